@@ -354,7 +354,7 @@ namespace DF_FileSearch
                 if (File.Exists(fileName))
                 {
                     string directoryString = Path.GetDirectoryName(fileName);
-                    string[] directorySelected = DF_RuleData_CheckBelongToRule(directoryString);
+                    string directorySelected = DF_RuleData_CheckBelongToRule(directoryString);
 
                     // The result depends only on whether the containing folder resolves to a rule.
                     // A missing file returns false.

@@ -5,8 +5,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 using System.IO;
-using stDocument = DF_FileSearch.DF_mod_1.stDocument;
-using DF_mod_1 = DF_FileSearch.DF_mod_1;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;

@@ -29,8 +29,6 @@ namespace DF_FileSearch
 			// 必須initialize
 			InitializeComponent();
 
-			buttonTargetTree.Visible = false;
-
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.StartPosition = FormStartPosition.CenterScreen;
 

@@ -886,19 +886,19 @@ namespace DF_FileSearch
         }	//End of “DF_ContextMenu_ItemClicked”
 
         /// <summary>
-        /// Runs DFFStore.exe on the selected file with /NOCOPY and reads a single line from its
-        /// standard output.
+        /// Runs this program in FILESTORE mode (the job of DFFStore.exe) on the selected file with
+        /// /NOCOPY and reads a single line from its standard output.
         /// </summary>
         private void DF_FileStoreOperation()
         {
             string sPDFFileNameFull = sSelectedImageNameFull;
-            string sDFStoreToolFilename = sExecFolderName + "\\DFFStore.exe";
+            string sDFStoreToolFilename = sExecFolderName + "\\DF-FileSearch.exe";	//FILESTORE mode of this program
 
             System.Diagnostics.Process ExternalProcess = new System.Diagnostics.Process();
             ExternalProcess.StartInfo.UseShellExecute = false;
             ExternalProcess.StartInfo.RedirectStandardOutput = true;
             ExternalProcess.StartInfo.RedirectStandardInput = true;
-            ExternalProcess.StartInfo.Arguments = "\"" + sPDFFileNameFull + "\" /NOCOPY";
+            ExternalProcess.StartInfo.Arguments = "FILESTORE \"" + sPDFFileNameFull + "\" /NOCOPY";
             ExternalProcess.StartInfo.FileName = sDFStoreToolFilename;
             ExternalProcess.Start();
 
@@ -1551,7 +1551,7 @@ namespace DF_FileSearch
                                 using(Graphics gr = Graphics.FromImage(bmp)) {
                                     gr.DrawImage(img, 0, 0, size.Width, size.Height);
                                 }
-                                bmp.Save(tbFileName);
+                                using (FileStream ts = new FileStream(tbFileName, FileMode.Create)) { bmp.Save(ts, System.Drawing.Imaging.ImageFormat.Png); }
 
                                 fs.Close();
                                 bmp.Dispose();
@@ -1602,10 +1602,9 @@ namespace DF_FileSearch
                         // A new box always starts with the global select-all state. Per-page flags
                         // are only shown again when DF_CheckBoxLabel_DisplayStatus runs.
                         cb[pictureAdd].Checked = bCheckBox;
-                        pb[pictureAdd].ImageLocation = sImageListAllTM[iImageListIndexTM[i]];
                         try
                             {
-                                pb[pictureAdd].Load();
+                                using (FileStream ts = new FileStream(sImageListAllTM[iImageListIndexTM[i]], FileMode.Open, FileAccess.Read)) { using (Image ti = Image.FromStream(ts)) { pb[pictureAdd].Image = new Bitmap(ti); } }
                                 string s = sImageListNameTM[iImageListIndexTM[i]].Replace("-DFThumbnail","");
                                 s = s.Replace(".bmp","");
                                 if(s.Contains("-jpg")) s = s.Replace("-jpg","");

@@ -45,12 +45,12 @@ namespace DF_FileSearch
             // end.
             if (args[0] == "IMAGE")
             {
-                Application.Run(new V4_FormDF_FileSearch3("Image", ""));
+                Application.Run(new V4_FormDF_FileSearch3("Image", "", args[0], ""));
                 return;
             }
             if (args[0] == "FILE")
             {
-                Application.Run(new V4_FormDF_FileSearch3("File", ""));
+                Application.Run(new V4_FormDF_FileSearch3("File", "", args[0], ""));
                 return;
             }
             if (args[0] == "BACKUP")

@@ -291,7 +291,6 @@ namespace DF_FileSearch
                         {
                             try
                             {
-                                string sReturn =
                                     dataFile.DF_Update_ConfigFileKW(sKWGroupFolderFull, sPasswordNew);
                             }
                             catch { }
@@ -330,7 +329,6 @@ namespace DF_FileSearch
                     {
                         try
                         {
-                            string sReturn =
                                 dataFile.DF_Update_ConfigFileKW(sKWGroupFolderFull, sPasswordNew);
                         }
                         catch { }

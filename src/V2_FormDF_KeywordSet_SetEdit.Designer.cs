@@ -561,6 +561,8 @@ namespace DF_FileSearch {
 				this.sListViewListSelected = this.sKWSetTable;
 				iListView_SecondIndexNum = iKWSetTableEntryNum;
 				DF_KWGroup_HighlightAll();
+				DF_KWSet_IdentifyCPID();
+				DF_KWSet_DisplayComponent();
 				DF_CheckBox_Reset();
 				DF_SetEntry_CheckBox();
 				iListView_KWSetIndexSelectedPrevious = clickedIndexNum;
@@ -688,6 +690,8 @@ namespace DF_FileSearch {
 					this.sKWSetTable = saveTable;
 				    this.iListView_KWSetIndexSelectedPrevious = this.iListView_KWSetIndexSelected;
 					DF_KWGroup_HighlightAll();
+					DF_KWSet_IdentifyCPID();
+					DF_KWSet_DisplayComponent();
 				    DF_CheckBox_Reset();
 				    DF_SetEntry_CheckBox();
 					DF_ListView_LoadFromList("ListViewKWSet", this.sKWSetTable);

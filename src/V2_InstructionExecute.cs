@@ -346,6 +346,39 @@ namespace DF_FileSearch {
         }
 
         /// <summary>
+        /// Takes the values of a storing set up by hand in V4_FormDF_MigrationDirect2 (no
+        /// instruction file), so that DF_Create_ActualFileName and DF_SQLite_InsertFileData work
+        /// on them as they do on an instruction's.
+        /// </summary>
+        public void DF_Set_StoreData(string operation, string ruleTopFolder, string targetFolder,
+                                     string namingRule, string namingSeparator, string keyInput,
+                                     string[] kwSet, string[] kwEntry, string kwMultipleTableName, string[,] kwMultiple,
+                                     string[] folderNameTitle, string[] folderNameActualText,
+                                     string tagText, string explanation, string colorSelection, string colorExplanation,
+                                     string pictureDate, string pictureTime, string cameraMaker, string cameraModel) {
+            sOperation = operation;
+            sRuleTopFolderNameFull = ruleTopFolder;
+            sRuleTargetFolderNameFull = targetFolder;
+            sNamingRule = namingRule;
+            sNamingSeparator = namingSeparator;
+            sKeyInput = keyInput;
+            sKWSet = kwSet;
+            sKWEntry = kwEntry;
+            sKWMultipleTableName = kwMultipleTableName;
+            sKWMultiple = kwMultiple;
+            sFolderNameTitle = folderNameTitle;
+            sFolderNameActualText = folderNameActualText;
+            sTagText = tagText;
+            sExplanation = explanation;
+            sColorSelection = colorSelection;
+            sColorExplanation = colorExplanation;
+            sPictureDate = pictureDate;
+            sPictureTime = pictureTime;
+            sCameraMaker = cameraMaker;
+            sCameraModel = cameraModel;
+        }
+
+        /// <summary>
         /// Reads the instruction and the top-folder settings, builds the naming context, then
         /// stores each file in turn. The order matters: later steps read fields set by the earlier
         /// ones.

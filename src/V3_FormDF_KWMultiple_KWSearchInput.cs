@@ -163,7 +163,7 @@ namespace DF_FileSearch
 			try
 			{
 				string _sSystemFolder = dataFile.DF_UserSystemFolder_Get() ;
-				string _sKWMultipleFile = _sSystemFolder + @"\" + "JALNERO-KWMultipleTable.db";
+				string _sKWMultipleFile = _sSystemFolder + @"\" + "DF-KWMultipleTable.db";
 				if( System.IO.File.Exists( _sKWMultipleFile ) )
 				{
 					string connectionString = String.Format("Data Source={0}", _sKWMultipleFile); 

@@ -274,6 +274,10 @@ namespace DF_FileSearch
                 form2.ShowDialog();
 
             }
+            else if (button == (Button)buttonBack)
+            {
+                this.Close();
+            }
             else if (button == (Button)buttonFolderName)
             {
             }
@@ -392,7 +396,7 @@ namespace DF_FileSearch
                     this.progressBar.Minimum = 0;
                     // The progress bar runs from 1 and steps once per thumbnail. Its maximum adds
                     // iSQLitePositionOriginalFileName to the thumbnail count.
-                    this.progressBar.Maximum = this.iThumbnailNumAll + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumAll + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int l = 0; l < this.iThumbnailNumAll; l++)
                     {
@@ -422,7 +426,7 @@ namespace DF_FileSearch
                 else if (this.sDisplayOption == "List")
                 {
                     this.progressBar.Minimum = 0;
-                    this.progressBar.Maximum = this.iThumbnailNumSelected + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumSelected + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int m = 0; m < this.iThumbnailNumSelected; m++)
                     {
@@ -445,7 +449,7 @@ namespace DF_FileSearch
                 else if (this.sDisplayOption == "Color")
                 {
                     this.progressBar.Minimum = 0;
-                    this.progressBar.Maximum = this.iThumbnailNumColor + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumColor + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int n = 0; n < this.iThumbnailNumColor; n++)
                     {
@@ -474,7 +478,7 @@ namespace DF_FileSearch
                 if (this.sDisplayOption == "All")
                 {
                     this.progressBar.Minimum = 0;
-                    this.progressBar.Maximum = this.iThumbnailNumAll + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumAll + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int i = 0; i < this.iThumbnailNumAll; i++)
                     {
@@ -497,7 +501,7 @@ namespace DF_FileSearch
                 else if (this.sDisplayOption == "List")
                 {
                     this.progressBar.Minimum = 0;
-                    this.progressBar.Maximum = this.iThumbnailNumSelected + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumSelected + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int j = 0; j < this.iThumbnailNumSelected; j++)
                     {
@@ -520,7 +524,7 @@ namespace DF_FileSearch
                 else if (this.sDisplayOption == "Color")
                 {
                     this.progressBar.Minimum = 0;
-                    this.progressBar.Maximum = this.iThumbnailNumColor + this.iSQLitePositionOriginalFileName;
+                    this.progressBar.Maximum = this.iThumbnailNumColor + iSQLitePositionOriginalFileName;
                     this.progressBar.Value = 1;
                     for (int k = 0; k < this.iThumbnailNumColor; k++)
                     {
@@ -749,9 +753,9 @@ namespace DF_FileSearch
                             // The tooltip is drawn at the mouse point shifted by
                             // iSQLitePositionOriginalFileName horizontally and
                             // iSearchTableEntryNum vertically.
-                            ClientPoint.X = location.X + this.iSQLitePositionOriginalFileName;
+                            ClientPoint.X = location.X + iSQLitePositionOriginalFileName;
                             Point location2 = e.Location;
-                            ClientPoint.Y = location2.Y + this.iSearchTableEntryNum;
+                            ClientPoint.Y = location2.Y + iSearchTableEntryNum;
                             this.tvTp.Show(s2, this.treeViewCabinetBinder, ClientPoint);
                             this.iXLocation = e.Location.X;
                             this.iYLocation = e.Location.Y;

@@ -815,7 +815,7 @@ namespace DF_FileSearch
                 System.IO.FileInfo f = new System.IO.FileInfo(sFolderFileNameFull[i]);
                 // The length is cast to float before formatting, so sizes above about 16 MB lose
                 // their exact byte count in the conversion.
-                string fileSize = dataFile.DF_ConvertToByte((float)f.Length);
+                string fileSize = dataFile.DF_ConvertToByte((long)(float)f.Length);
                 sFolderFileSize[i] = fileSize;
                 sFolderCreatedDateTime[i] = f.CreationTime.ToString();
                 sFolderUpdateDateTime[i] = f.LastWriteTime.ToString();

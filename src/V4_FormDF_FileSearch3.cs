@@ -859,7 +859,7 @@ namespace DF_FileSearch
                   new System.ComponentModel.CancelEventHandler(DF_TreeView_OpenContextMenu);
 
             /* Select File or Image Display */
-            sOptionFileImage = "File";
+            sOptionFileImage = fileOperation == "Image" ? "Image" : "File";
             if (sOptionFileImage == "File")
             {
                 this.radioButtonDisplayList.Checked = true;

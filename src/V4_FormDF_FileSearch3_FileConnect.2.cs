@@ -9,6 +9,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Threading;
 
+using DF_FileType = DF_FileSearch.V4_FormDF_FileSearch3.DF_FileType;
+
 namespace DF_FileSearch
 {
 	public partial class V4_FormDF_FileSearch3_FileConnect : System.Windows.Forms.Form
@@ -113,7 +115,7 @@ namespace DF_FileSearch
 												
 												for(int i = 0; i < iEntryNum; i++){
 													if(bEntryCheck[i]){
-														DF_ListView_DisplayFileList(sEntryName[i], dirName, "");
+														DF_ListView_DisplayFileList(sEntryName[i], "", "", "");
 														// A folder row stays visible only if at least one
 														// file under it was listed, or if bDisplayAllFolder
 														// is set.

@@ -6,10 +6,11 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using VBlib;
 using System.Collections.Generic;
 
 #endregion
+
+using DF_FileType = DF_FileSearch.V4_FormDF_FileSearch3.DF_FileType;
 
 namespace DF_FileSearch
 {

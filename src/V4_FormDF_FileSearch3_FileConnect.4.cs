@@ -8,6 +8,8 @@ using System.IO.IsolatedStorage;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
+using DF_FileType = DF_FileSearch.V4_FormDF_FileSearch3.DF_FileType;
+
 namespace DF_FileSearch
 {
     //--------------------------------------------------------

@@ -566,7 +566,7 @@ namespace DF_FileSearch
 
 									string sdirCreated = sdirNameRegistered + " " + sRegTime;
 
-									DF_ListView_DisplayFileList(reader.GetValue(2).ToString(), reader.GetValue(8).ToString(), sdirCreated);
+									DF_ListView_DisplayFileList(reader.GetValue(2).ToString(), reader.GetValue(8).ToString(), "", sdirCreated);
 								}
 								catch
 								{
@@ -1157,7 +1157,7 @@ namespace DF_FileSearch
 											}
 											if (DFDisplayIt == true)
 											{
-												DF_ListView_DisplayFileList(newFileNameFull, reader.GetValue(8).ToString(), sdirCreated);
+												DF_ListView_DisplayFileList(newFileNameFull, reader.GetValue(8).ToString(), "", sdirCreated);
 												// iFileDisplayedNum is not bounds-checked; a row
 												// beyond the array throws and is swallowed, so that
 												// file is shown but not listed.

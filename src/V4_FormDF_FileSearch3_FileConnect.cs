@@ -8,6 +8,8 @@ using System.Collections;
 using System.Drawing.Imaging;
 
 
+using DF_FileType = DF_FileSearch.V4_FormDF_FileSearch3.DF_FileType;
+
 namespace DF_FileSearch {
 	public partial class V4_FormDF_FileSearch3_FileConnect : System.Windows.Forms.Form
 	{

@@ -14,7 +14,6 @@ using System.Diagnostics;
 using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 using Ionic.Zip;
 using Microsoft.VisualBasic.Devices;
 

@@ -1084,7 +1084,7 @@ namespace DF_FileSearch
             treeView.Nodes.Clear();
             treeView.BeginUpdate();
             treeView.Nodes.Add(folderName);
-            DF_Read_TopFolder2(folderName);
+            DF_Read_TopFolder2();
             treeView.ExpandAll();
             treeView.EndUpdate();
             treeView.SelectedNode = treeView.Nodes[0];

@@ -1109,7 +1109,7 @@ namespace DF_FileSearch
 
                         //  "Edit"、"Delete"、"Register" の場合にはそれぞれの「バインダー」下の「手順書」を表示する
 
-                        if (sOperation == "EDIT" || sOperation == "DELETE" || sOperation == "REGISTER")
+                        if (sOperation == "EDIT" || sOperation == "DELETE" || sOperation == "REGISTER" || sOperation == "COPY")
                         {
                             // Only binder rows carry a non-empty Tag, so instruction files are
                             // listed under binders only.

@@ -244,6 +244,19 @@ namespace DF_FileSearch
 
 
 
+            // 手順書ファイルのコピーの場合
+            else if (sOperation == "COPY" && iNodeLevel == 3)
+            {
+                // The node Tag is the binder's .dfconf folder; the copy starts from the selected file.
+                sBinderURL = Path.GetDirectoryName(e.Node.Tag.ToString().Trim());
+                sRuleTopFolderNameFull = sBinderURL;
+                sTopFolderFull = sBinderURL;
+                labelBinderName.Text = sBinderName;
+                labelBinderURL.Text = sBinderURL;
+                DF_Get_NamingKeywordRule();
+                DF_CopyProcessStart("DF-Instruction-" + e.Node.Text.Trim() + ".ini");
+            }
+
             // フォルダの指定
             else if (iNodeLevel >= 2)
             {

@@ -152,13 +152,13 @@ namespace DF_FileSearch
             this.panel3.SuspendLayout();
             this.groupBoxConfirmation.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.pictureBox.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.panel2.SuspendLayout();
             this.groupBoxFileName.SuspendLayout();
             this.groupBoxKWGroup.SuspendLayout();
             this.groupBoxTagExplanation.SuspendLayout();
-            this.pictureBoxDF.BeginInit();
-            this.pictureBoxDFLogo.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDF)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDFLogo)).BeginInit();
             this.SuspendLayout();
             this.buttonStep1.BackColor = Color.FromArgb(0xfa, 250, 250);
             this.buttonStep1.FlatStyle = FlatStyle.Popup;
@@ -1413,7 +1413,7 @@ namespace DF_FileSearch
             this.groupBoxConfirmation.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.pictureBox.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.panel2.ResumeLayout(false);
             this.groupBoxFileName.ResumeLayout(false);
             this.groupBoxFileName.PerformLayout();
@@ -1421,8 +1421,8 @@ namespace DF_FileSearch
             this.groupBoxKWGroup.PerformLayout();
             this.groupBoxTagExplanation.ResumeLayout(false);
             this.groupBoxTagExplanation.PerformLayout();
-            this.pictureBoxDF.EndInit();
-            this.pictureBoxDFLogo.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDF)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxDFLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.Win32;
 using System.IO;
-using Approximations;
 using System.Data;
 using System.Data.SQLite;
 using Microsoft.VisualBasic.FileIO;
 using iTextSharp.text.pdf;
-using Reader;
 using Ionic.Zip;
 
 namespace DF_FileSearch

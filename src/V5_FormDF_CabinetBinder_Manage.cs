@@ -1819,7 +1819,7 @@ namespace DF_FileSearch
                 string sUserSystemFolder = dataFile.DF_UserSystemFolder_Get();
 
                 //ファイルの削除
-                string sFileCabinetIni = sUserSystemFolder + "\\DF-Cabinet.ini";
+                string sFileCabinetIni = sUserSystemFolder + "\\JALNERO-Cabinet.ini";
                 File.Delete(sFileCabinetIni);
             }
             catch

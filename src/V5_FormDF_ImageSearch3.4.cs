@@ -18,7 +18,6 @@ using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using Ionic.Zip;
 using iTextSharp.text.pdf;
-using iTextSharp.xmp;
 using iTextSharp.text.xml.xmp;
 
 namespace DF_FileSearch

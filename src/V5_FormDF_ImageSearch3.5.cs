@@ -1474,8 +1474,13 @@ namespace DF_FileSearch
                                 pb[iImageOpenNum].Height = iPictureBoxHeight;
 
                                 pb[iImageOpenNum].SizeMode = PictureBoxSizeMode.Zoom;
+                                pb[iImageOpenNum].Tag = sImageListAllTM[iImageListIndexTM[ic]];
 
                                 sFileStream.Close();
+                            }
+                            else
+                            {
+                                continue;
                             }
 
                             // If the thumbnail file does not exist, pb[iImageOpenNum] was never
@@ -1498,6 +1503,8 @@ namespace DF_FileSearch
                         }
                     }
                 }
+
+                iThumbnailNumAll = iImageOpenNum;
 
                 System.Windows.Forms.Application.DoEvents();
                 System.Threading.Thread.Sleep(1);

@@ -10,6 +10,8 @@ using System.Linq;
 using Microsoft.VisualBasic;
 
 
+using DF_FileType = DF_FileSearch.V5_FormDF_ImageSearch3.DF_FileType;
+
 namespace DF_FileSearch
 {
     public partial class V5_FormDF_ImageSearch3_ImageConnect : System.Windows.Forms.Form

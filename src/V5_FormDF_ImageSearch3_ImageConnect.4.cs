@@ -15,20 +15,7 @@ using Microsoft.Office.Interop.Outlook;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
-using MemberCS;
-using DFDesignerCS;
-using ConnectCS;
-using TablesCS;
 using DF_FileSearch;
-using LocatorCS;
-using Pre_DispatcherCS;
-using ExcelCS;
-using WordCS;
-using PowerPointCS;
-using PrintCS;
-using EmailCS;
-using FTPCS;
-using TranscribeCS;
 
 namespace DF_FileSearch
 {

@@ -18,6 +18,8 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using Image = System.Drawing.Image;
 
 
+using DF_FileType = DF_FileSearch.V5_FormDF_ImageSearch3.DF_FileType;
+
 namespace DF_FileSearch
 {
  	public partial class V5_FormDF_ImageSearch3_ImageConnect : Form

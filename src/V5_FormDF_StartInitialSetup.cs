@@ -34,7 +34,7 @@ namespace DF_FileSearch
 
 		/// <summary>
 		/// Shows the controls for "Initial", "Automatic" or "Manual". Any other value changes
-		/// nothing. "Automatic" leaves the drive box and its label as they were.
+		/// nothing. "Automatic" shows the drive box and its label.
 		/// </summary>
 		private void DF_Setup_Screen(string operation)
 		{
@@ -62,6 +62,9 @@ namespace DF_FileSearch
 				buttonSetupBinder.Visible = false;
 				buttonSetupKW.Visible = false;
 				buttonSetupKWTable.Visible = false;
+
+				comboBoxDevice.Visible = true;
+				labelAutomatic.Visible = true;
 
 				labelMessage1.Text = "";
 				labelCabinet.Visible = false;
@@ -186,7 +189,7 @@ namespace DF_FileSearch
 				string sInitialSetupFolder = Application.StartupPath;
 
 				// Deviceの取得
-				string sDeviceName = dataFile.DF_GetDeviceName(sInitialSetupFolder);
+				string sDeviceName = sDeviceSelected;
 				string sCabinetBinderFolder = sDeviceName + @"\DF-CabinetBinder";
 				string sUserUserSystemFolder = dataFile.DF_UserSystemFolder_Get();
 				string sMessage = "";
@@ -246,7 +249,7 @@ namespace DF_FileSearch
 				string sKWComponentTableSourceFileName = sInitialSetupFolder + @"\InitialSetup\DF-KWComponentTable.csv";
 				string sKWSetTableSourceFileName = sInitialSetupFolder + @"\InitialSetup\DF-KWSetTable.csv";
 
-				string sCabinetDestinationFileName = sUserUserSystemFolder + @"\DF-Cabinet.ini";
+				string sCabinetDestinationFileName = sUserUserSystemFolder + @"\JALNERO-Cabinet.ini";
 				string sConfDestinationFileName = sUserUserSystemFolder + @"\DFFSConf.ini";
 				string sKWComponentTableDestinationFileName = sUserUserSystemFolder + @"\DF-KWComponentTable.csv";
 				string sKWSetTableDestinationFileName = sUserUserSystemFolder + @"\DF-KWSetTable.csv";

@@ -1,0 +1,373 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DF_FileSearch;
+using Xunit;
+
+namespace DF_FileSearch.Tests
+{
+    /// <summary>
+    /// Photo windows (issue 6): V5_FormDF_ImageSearch3 (browse, search, colour, tags, rotation),
+    /// V5_FormDF_ImageSearch3_ImageConnect (pick related photos) and
+    /// V5_FormDF_ImageSearch3_ImageConnect_List (list them).
+    /// </summary>
+    public class ImageSearchTests : IDisposable
+    {
+        private const int iSQLitePositionFileConnect0 = 27;
+        private readonly string root;
+        private readonly string binder;
+
+        public ImageSearchTests()
+        {
+            root = Path.Combine(Path.GetTempPath(), "dfimg_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "appdata"));
+            Environment.SetEnvironmentVariable("DF_APPDATA", Path.Combine(root, "appdata"));
+            binder = Path.Combine(root, "BinderA");
+            Directory.CreateDirectory(binder);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                f.Close();
+            }
+            try { Directory.Delete(root, true); } catch { }
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        /// <summary>A 400x300 photo stored in the binder the way the binder stores it: record and thumbnail.</summary>
+        private string AddPhoto(string name)
+        {
+            string path = Path.Combine(binder, name);
+            using (var bmp = new Bitmap(400, 300))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.SteelBlue);
+                }
+                bmp.Save(path, ImageFormat.Jpeg);
+            }
+            var dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
+            dataFile.DF_RuleFolder_CreateThumbnail(binder, path);
+            return path;
+        }
+
+        private void AddCabinetWithBinder()
+        {
+            var rw = new V2_ReadWriteCabinet();
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderName1", "BinderA");
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderURL1", binder);
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(o, value);
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length
+                    && x.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(b => b));
+            return m.Invoke(o, args);
+        }
+
+        private static string Norm(string path)
+        {
+            return (path ?? "").Replace('\\', '/');
+        }
+
+        /// <summary>The thumbnails shown in the window's panel.</summary>
+        private static PictureBox[] Shown(Form form)
+        {
+            return Get<FlowLayoutPanel>(form, "flowLayoutPanel").Controls.OfType<PictureBox>().Where(p => p.Tag != null).ToArray();
+        }
+
+        /// <summary>The photo file names of the thumbnails shown, sorted.</summary>
+        private static string[] ShownNames(Form form)
+        {
+            var dataFile = new DFDataFile();
+            return Shown(form).Select(p => Path.GetFileName(Norm(dataFile.DF_Convert_FileName(p.Tag.ToString(), "THUMBNAIL-ORIGINAL"))))
+                .OrderBy(n => n).ToArray();
+        }
+
+        private static PictureBox BoxOf(Form form, string photoName)
+        {
+            string stem = Path.GetFileNameWithoutExtension(photoName) + "-DFThumbnail-";
+            return Shown(form).First(p => Path.GetFileName(Norm(p.Tag.ToString())).StartsWith(stem));
+        }
+
+        private static void Click(Form form, PictureBox box)
+        {
+            Call(form, "DF_PictureBox_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        /// <summary>Opens the photo window on the binder, as the binder's photo view does.</summary>
+        private V5_FormDF_ImageSearch3 OpenBinder()
+        {
+            var form = new V5_FormDF_ImageSearch3(binder, "SEARCH", binder);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// What DF_SearchTable_Edit takes over from the search dialog ("検索詳細設定") before it
+        /// starts the search.
+        /// </summary>
+        private static void Search(V5_FormDF_ImageSearch3 form, string type, string target, string words,
+            bool dateSearch = false, int dateType = 1, int period = 1, long date1 = 0)
+        {
+            Set(form, "bSearchStart", true);
+            Set(form, "sSearchTableType", type);
+            Set(form, "sSearchOption", type);
+            form.sSearchTarget = target;
+            Set(form, "sSearchWordInputRaw", words);
+            Set(form, "sSearchColorInputRaw", "");
+            Set(form, "bDateSearch", dateSearch);
+            Set(form, "iDateSearchType", dateType);
+            Set(form, "iDateSearchTimeType", period);
+            Set(form, "lDate1", date1);
+            form.DF_Reset_ImageListTable();
+            form.DF_Start_SearchOperation();
+        }
+
+        private string[] ReadSlots(string file)
+        {
+            var dataFile = new DFDataFile();
+            Assert.True(dataFile.DF_SQLDataFile_ReadRecord(file));
+            return Enumerable.Range(0, 10).Select(i => dataFile.sSQLiteDataList[iSQLitePositionFileConnect0 + i]).ToArray();
+        }
+
+        // ---------------------------------------------------------------- jobs
+
+        [Fact]
+        public void BrowseABindersPhotos_AsThumbnails()
+        {
+            AddPhoto("beach.jpg");
+            AddPhoto("mountain.jpg");
+
+            var form = OpenBinder();
+
+            Assert.Equal(new[] { "beach.jpg", "mountain.jpg" }, ShownNames(form));
+            Assert.All(Shown(form), p => Assert.NotNull(p.Image));
+            Assert.Equal(2, Get<int>(form, "iThumbnailNumAll"));
+            // select all marks every thumbnail
+            Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonSelectAll"), EventArgs.Empty);
+            Assert.Equal(2, form.DF_PictureBox_SelectedNum());
+        }
+
+        [Fact]
+        public void SearchPhotosByName()
+        {
+            AddPhoto("beach_2023.jpg");
+            AddPhoto("mountain_2023.jpg");
+            var form = OpenBinder();
+
+            Search(form, "AND", "FileName", "beach");
+
+            Assert.Equal(new[] { "beach_2023.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void TagSelectedPhotos_ThenSearchByKeyword()
+        {
+            string beach = AddPhoto("beach.jpg");
+            AddPhoto("mountain.jpg");
+            var form = OpenBinder();
+
+            Click(form, BoxOf(form, "beach.jpg"));
+            form.DF_Tag_AddNewTag_ToMutipleImages("旅行");
+
+            var reader = new DFDataFile();
+            Assert.Equal("旅行", reader.DF_TAG_ReadWriteSQLiteFile(beach, "READ", ""));
+
+            Search(form, "AND", "KW", "旅行");
+            Assert.Equal(new[] { "beach.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void SetColourOfSelectedPhoto_ThenSearchByColour()
+        {
+            string beach = AddPhoto("beach.jpg");
+            AddPhoto("mountain.jpg");
+            var form = OpenBinder();
+
+            Click(form, BoxOf(form, "beach.jpg"));
+            form.DF_PictureBox_UpdateImageColor("", "DFColor2");
+            Assert.Equal("DFColor2", new DFDataFile().DF_SQLDataFile_GetColorValue(beach));
+
+            // what the colour button does once the colour editor returns a colour
+            Set(form, "sSearchColorInputRaw", "DFColor2");
+            Set(form, "bSearchStart", true);
+            form.DF_Start_SearchOperationColor();
+
+            Assert.Equal(1, Get<int>(form, "iThumbnailNumColor"));
+            Assert.Equal(new[] { "beach.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void SearchPhotosByDate()
+        {
+            AddPhoto("new.jpg");
+            string old = AddPhoto("old.jpg");
+            File.SetLastWriteTime(old, new DateTime(2019, 5, 1));
+            var form = OpenBinder();
+
+            // modification date (1) before (0) 2020-01-01
+            Search(form, "AND", "FileName", "", true, 1, 0, 20200101);
+
+            Assert.Equal(new[] { "old.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void RotateSelectedPhoto_IsStoredAndShownAgain()
+        {
+            string beach = AddPhoto("beach.jpg");
+            var form = OpenBinder();
+
+            Click(form, BoxOf(form, "beach.jpg"));
+            Call(form, "DF_Rotate_Image", "R90");
+
+            Assert.Equal("R90", new DFDataFile().DF_SQLDataFile_GetRotationValue(beach));
+            // the next window that shows the photo turns it by the stored rotation
+            using (var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1"))
+            {
+                Image shown = Get<PictureBox>(connect, "pictureBoxTarget").Image;
+                Assert.Equal(300, shown.Width);
+                Assert.Equal(400, shown.Height);
+            }
+        }
+
+        [Fact]
+        public void ConnectRelatedPhotos_AndListThem()
+        {
+            string beach = AddPhoto("beach.jpg");
+            string sunset = AddPhoto("sunset.jpg");
+            AddPhoto("mountain.jpg");
+            AddCabinetWithBinder();
+
+            // "関連写真の追加" of the photo menu: pick sunset in the binder
+            var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1");
+            connect.Show();
+            var tree = Get<TreeView>(connect, "treeViewCabinetBinder");
+            TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
+            Assert.Equal("BinderA", binderNode.Text);
+            Call(connect, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+            Assert.Equal(new[] { "beach.jpg", "mountain.jpg", "sunset.jpg" }, ShownNames(connect));
+
+            Click(connect, BoxOf(connect, "sunset.jpg"));
+            Call(connect, "DF_Button_Clicked", Get<Button>(connect, "buttonPictureSelect"), EventArgs.Empty);
+            Assert.Equal(1, connect.iPictureConnectSelectedNum);
+            Assert.Equal(Norm(sunset), Norm(connect.sPictureListSelected[0]));
+            connect.Close();
+            // what the photo menu does when the dialog closes
+            new DFDataFile().DF_FileConnect_AddToSQLite(beach, connect.iPictureConnectSelectedNum, connect.sPictureListSelected);
+
+            string[] slots = ReadSlots(beach);
+            Assert.Equal(Norm(sunset), Norm(slots[0]));
+            Assert.Equal("", slots[1]);
+
+            // "関連写真の表示": the list shows the connected photo
+            using (var list = new V5_FormDF_ImageSearch3_ImageConnect_List("DISPLAY-DELETE", "DISPLAY", beach, binder, "BinderA", slots, 1))
+            {
+                Assert.Equal(1, list.iFileSelectedNum);
+                Assert.Equal(Norm(sunset), Norm(list.sImageListAll[0]));
+                Assert.Equal(1, Get<int>(list, "iPictureDisplayed"));
+            }
+        }
+
+        // ---------------------------------------------------------------- rules and error paths
+
+        [Fact]
+        public void NameSearchWithAnd_NeedsEveryWord()
+        {
+            AddPhoto("beach_2023.jpg");
+            AddPhoto("beach_2024.jpg");
+            AddPhoto("city_2023.jpg");
+            var form = OpenBinder();
+
+            Search(form, "AND", "FileName", "beach 2023");
+            Assert.Equal(new[] { "beach_2023.jpg" }, ShownNames(form));
+
+            // an empty search shows the whole binder again
+            Search(form, "AND", "FileName", "");
+            Assert.Equal(3, ShownNames(form).Length);
+        }
+
+        [Fact]
+        public void RotationBackToNone_ClearsTheStoredRotation()
+        {
+            string beach = AddPhoto("beach.jpg");
+            var form = OpenBinder();
+            PictureBox box = BoxOf(form, "beach.jpg");
+            Click(form, box);
+
+            Call(form, "DF_Rotate_Image", "L90");
+            Assert.Equal("L90", new DFDataFile().DF_SQLDataFile_GetRotationValue(beach));
+            Assert.True(box.Height > box.Width);
+
+            Call(form, "DF_Rotate_Image", "NONE");
+            Assert.Equal("", new DFDataFile().DF_SQLDataFile_GetRotationValue(beach));
+            Assert.True(box.Width > box.Height);
+        }
+
+        [Fact]
+        public void PhotoWithoutThumbnail_IsLeftOut()
+        {
+            AddPhoto("kept.jpg");
+            string noThumb = AddPhoto("nothumb.jpg");
+            File.Delete(new DFDataFile().DF_Convert_FileName(noThumb, "THUMBNAIL"));
+
+            var form = OpenBinder();
+
+            Assert.Equal(new[] { "kept.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void SearchLeavesOutPhotosWhoseFileIsGone()
+        {
+            AddPhoto("kept.jpg");
+            string gone = AddPhoto("gone.jpg");
+            File.Delete(gone);
+            var form = OpenBinder();
+
+            Search(form, "AND", "FileName", "");
+
+            Assert.Equal(new[] { "kept.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void ConnectWithNothingSelected_ConnectsNothing()
+        {
+            string beach = AddPhoto("beach.jpg");
+            AddPhoto("sunset.jpg");
+            AddCabinetWithBinder();
+
+            var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1");
+            connect.Show();
+            var tree = Get<TreeView>(connect, "treeViewCabinetBinder");
+            TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
+            Call(connect, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+            Call(connect, "DF_Button_Clicked", Get<Button>(connect, "buttonPictureSelect"), EventArgs.Empty);
+            Call(connect, "DF_Button_Clicked", Get<Button>(connect, "buttonBack"), EventArgs.Empty);
+
+            Assert.Equal(0, connect.iPictureConnectSelectedNum);
+            Assert.False(connect.bPictureConnectEdit);
+            new DFDataFile().DF_FileConnect_AddToSQLite(beach, connect.iPictureConnectSelectedNum, connect.sPictureListSelected);
+            Assert.All(ReadSlots(beach), s => Assert.Equal("", s));
+        }
+    }
+}

@@ -1,0 +1,317 @@
+using System;
+using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using DF_FileSearch;
+using iTextSharp.text.pdf;
+using Xunit;
+
+namespace DF_FileSearch.Tests
+{
+    /// <summary>
+    /// The scan station (pages from the scanner stand-in's folder DF_SCAN_SOURCE, shown,
+    /// reordered, made into a PDF), the image viewer (rotation stored in the binder's
+    /// DFData.db, slides) and the print size dialog (its preview).
+    /// </summary>
+    [Collection("DF_APPDATA")]
+    public class ViewerScanTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly string root;
+        private readonly string source;
+        private readonly string scan;
+        private readonly string binder;
+
+        public ViewerScanTests()
+        {
+            root = Path.Combine(Path.GetTempPath(), "dfviewer_" + Guid.NewGuid().ToString("N"));
+            source = Path.Combine(root, "scanner");
+            scan = Path.Combine(root, "scan");
+            binder = Path.Combine(root, "binder1");
+            Directory.CreateDirectory(source);
+            Directory.CreateDirectory(binder);
+            Directory.CreateDirectory(Path.Combine(root, "appdata"));
+            Environment.SetEnvironmentVariable("DF_APPDATA", Path.Combine(root, "appdata"));
+            Environment.SetEnvironmentVariable("DF_SCAN_SOURCE", source);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("DF_SCAN_SOURCE", null);
+            try { Directory.Delete(root, true); } catch { }
+        }
+
+        // ---- helpers ----
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        private static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        /// <summary>Calls the form's click handler as the named button does.</summary>
+        private static void Click(Form f, string button)
+        {
+            Call(f, "DF_Button_Clicked", Field(f, button), EventArgs.Empty);
+        }
+
+        private static void MakeJpeg(string path, int w, int h, Color c)
+        {
+            using (Bitmap b = new Bitmap(w, h))
+            {
+                using (Graphics g = Graphics.FromImage(b)) { g.Clear(c); }
+                b.Save(path, ImageFormat.Jpeg);
+            }
+        }
+
+        private static Image Shown(V5_FormDF_ImageViewer v)
+        {
+            return ((PictureBox)Field(v, "pictureBox")).Image;
+        }
+
+        private void Register(string fileName)
+        {
+            string db = Path.Combine(binder, ".DFCSVFolder", "DFData.db");
+            Type t = typeof(FormDF_ScanStation).Assembly.GetType("DF_FileSearch.DFDataFile");
+            object dataFile = Activator.CreateInstance(t, true);
+            t.GetMethod("DF_SQLDataFile_CreateDB", new[] { typeof(string) }).Invoke(dataFile, new object[] { db });
+            using (var cn = new SQLiteConnection("Data Source=" + db))
+            using (var cmd = cn.CreateCommand())
+            {
+                cn.Open();
+                cmd.CommandText = "INSERT INTO FileInfo (FolderName, FileName) VALUES (@d, @f)";
+                cmd.Parameters.AddWithValue("@d", binder);
+                cmd.Parameters.AddWithValue("@f", fileName);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private string Rotation(string fileName)
+        {
+            string db = Path.Combine(binder, ".DFCSVFolder", "DFData.db");
+            using (var cn = new SQLiteConnection("Data Source=" + db))
+            using (var cmd = cn.CreateCommand())
+            {
+                cn.Open();
+                cmd.CommandText = "SELECT Rotation FROM FileInfo WHERE FileName=@f";
+                cmd.Parameters.AddWithValue("@f", fileName);
+                return cmd.ExecuteScalar().ToString();
+            }
+        }
+
+        /// <summary>Width of the drawn (non-white) area on the first preview page.</summary>
+        private static int PreviewDrawnWidth(PrintDocument doc)
+        {
+            PreviewPrintController pc = new PreviewPrintController();
+            doc.PrintController = pc;
+            doc.Print();
+            using (Bitmap page = new Bitmap(pc.GetPreviewPageInfo()[0].Image))
+            {
+                int minX = int.MaxValue, maxX = -1;
+                for (int y = 0; y < page.Height; y += 4)
+                {
+                    for (int x = 0; x < page.Width; x++)
+                    {
+                        Color c = page.GetPixel(x, y);
+                        if (c.A > 0 && c.R > 150 && c.G < 100 && c.B < 100)
+                        {
+                            minX = Math.Min(minX, x);
+                            maxX = Math.Max(maxX, x);
+                        }
+                    }
+                }
+                return maxX - minX + 1;
+            }
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void ScanTwoPages_Reorder_MakePdf_PagesInNewOrder()
+        {
+            MakeJpeg(Path.Combine(source, "a.jpg"), 300, 400, Color.Red);
+            MakeJpeg(Path.Combine(source, "b.jpg"), 200, 400, Color.Blue);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                Click(f, "buttonScanStart");
+                // The scanner announces the transfer through the form's message filter.
+                Message m = Message.Create(f.Handle, 0x000F, IntPtr.Zero, IntPtr.Zero);
+                Assert.True(((IMessageFilter)f).PreFilterMessage(ref m));
+
+                Assert.Equal(2, f.iFileSelectedNum);
+                Assert.True(File.Exists(Path.Combine(scan, "000.jpg")));
+                Assert.True(File.Exists(Path.Combine(scan, "001.jpg")));
+                Assert.Equal(2, (int)Field(f, "iPictureDisplayed"));
+                PictureBox[] boxes = (PictureBox[])Field(f, "pbCurrent");
+                Assert.NotNull(boxes[0].Image);
+                Assert.NotNull(boxes[1].Image);
+                Assert.True(f.Enabled);
+                Assert.True(f.dPaperSizeX > 0 && f.dPaperSizeY > f.dPaperSizeX);
+
+                // Drag the second page in front of the first.
+                PictureBox second = boxes[1];
+                Call(f, "DF_PictureBox_MouseDown", second, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                second.Location = new Point(5, 35);
+                Call(f, "DF_PictureBox_MouseUp", second, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(1, f.iImageListIndexTM[0]);
+                Assert.Equal(0, f.iImageListIndexTM[1]);
+
+                // Make the PDF as 名前を付けて保存 does after its file dialog.
+                string pdf = Path.Combine(root, "scan.pdf");
+                new V4_FormDF_MigrationDirect2().DF_ScanStation_CreatePDF("WINDOWS", f.sImageListAll, f.iFileSelectedNum,
+                    f.sImageListRotation, pdf, "", f.dPaperSizeX, f.dPaperSizeY,
+                    (string)Field(f, "sRotation"), (string)Field(f, "sRotation180"), (string)Field(f, "sDFScanFolder"),
+                    f.iImageListIndexTM, f.bImageListSelectedTM);
+
+                PdfReader reader = new PdfReader(pdf);
+                Assert.Equal(2, reader.NumberOfPages);
+                int[] widths = new int[2];
+                for (int p = 1; p <= 2; p++)
+                {
+                    PdfDictionary xobjects = reader.GetPageN(p).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+                    foreach (PdfName key in xobjects.Keys)
+                    {
+                        PdfStream image = (PdfStream)PdfReader.GetPdfObject(xobjects.Get(key));
+                        widths[p - 1] = image.GetAsNumber(PdfName.Width).IntValue;
+                    }
+                }
+                Assert.Equal(new[] { 200, 300 }, widths);
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Viewer_RotatePhoto_IsStoredAndShownAgain()
+        {
+            string photo = Path.Combine(binder, "photo.jpg");
+            MakeJpeg(photo, 300, 200, Color.Green);
+            Register("photo.jpg");
+
+            V5_FormDF_ImageViewer v = new V5_FormDF_ImageViewer(photo, "", "SCREEN", "IMAGE", binder);
+            Assert.Equal(300, Shown(v).Width);
+            Click(v, "buttonRotateR");
+            Assert.Equal("R90", Rotation("photo.jpg"));
+            v.Dispose();
+
+            V5_FormDF_ImageViewer v2 = new V5_FormDF_ImageViewer(photo, "", "SCREEN", "IMAGE", binder, "Cabinet", "DFColor1", "", "");
+            Assert.Equal(200, Shown(v2).Width);
+            Assert.Equal(300, Shown(v2).Height);
+            Click(v2, "buttonRotateNone");
+            Assert.Equal("", Rotation("photo.jpg"));
+            Assert.Equal(300, Shown(v2).Width);
+            v2.Dispose();
+        }
+
+        [Fact]
+        public void PrintSizeAdjust_PreviewFollowsSize()
+        {
+            string photo = Path.Combine(binder, "photo.jpg");
+            MakeJpeg(photo, 400, 300, Color.Red);
+            FormDF_Print_SizeAdjust p = new FormDF_Print_SizeAdjust(photo, new PageSettings());
+            Assert.Equal("NONE", p.sCancel);
+            PrintDocument doc = (PrintDocument)Field(p, "DFPrintDocument");
+
+            int full = PreviewDrawnWidth(doc);
+            ((NumericUpDown)Field(p, "numericUpDownSize")).Value = 50;
+            int half = PreviewDrawnWidth(doc);
+
+            Assert.True(full > 100);
+            Assert.InRange(half, full / 2 - 3, full / 2 + 3);
+            p.Dispose();
+        }
+
+        // ---- rules and error paths ----
+
+        [Fact]
+        public void Scan_WithoutScannerSource_AddsNothingAndGivesTheFormBack()
+        {
+            Environment.SetEnvironmentVariable("DF_SCAN_SOURCE", null);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                Click(f, "buttonScanStart");
+                Assert.True(f.Enabled);
+                Assert.Equal(0, f.iFileSelectedNum);
+                Assert.Empty(Directory.GetFiles(scan, "*.jpg"));
+                Assert.NotEqual("次のページをスキャン", ((Button)Field(f, "buttonScanStart")).Text);
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Viewer_Slides_ShowOriginalsOfThumbnails_AndNextWraps()
+        {
+            MakeJpeg(Path.Combine(binder, "a.jpg"), 300, 200, Color.Red);
+            MakeJpeg(Path.Combine(binder, "b.jpg"), 120, 200, Color.Blue);
+            string thumbs = Path.Combine(binder, ".DFThumbnail");
+            string[] list = { thumbs + "\\a-DFThumbnail-jpg.bmp", thumbs + "\\b-DFThumbnail-jpg.bmp" };
+
+            V5_FormDF_ImageViewer v = new V5_FormDF_ImageViewer(list, new int[] { 0, 1 }, 2, "SLIDE", binder, 1);
+            Assert.Equal(120, Shown(v).Width);
+            Assert.Equal("2 / 2", ((Label)Field(v, "labelPage")).Text);
+            Click(v, "buttonNext");
+            Assert.Equal(300, Shown(v).Width);
+            Assert.Equal("1 / 2", ((Label)Field(v, "labelPage")).Text);
+            v.Dispose();
+        }
+
+        [Fact]
+        public void PrintSizeAdjust_UnreadablePicture_IsCancelled()
+        {
+            string bad = Path.Combine(binder, "broken.jpg");
+            File.WriteAllText(bad, "not a picture");
+            FormDF_Print_SizeAdjust p = new FormDF_Print_SizeAdjust(bad, new PageSettings());
+            Assert.Equal("CANCEL", p.sCancel);
+            p.Dispose();
+        }
+
+        [Fact]
+        public void PictUtil_SavesPalettedTopDownDib_AsJpeg()
+        {
+            // 1-bit DIB, 16 x 16, top-down (negative height), palette black / white:
+            // the first 8 rows white, the last 8 black. Rows are 4 bytes.
+            IntPtr dib = Marshal.AllocHGlobal(40 + 8 + 16 * 4);
+            byte[] header = new byte[40];
+            BitConverter.GetBytes(40).CopyTo(header, 0);
+            BitConverter.GetBytes(16).CopyTo(header, 4);
+            BitConverter.GetBytes(-16).CopyTo(header, 8);
+            BitConverter.GetBytes((short)1).CopyTo(header, 12);
+            BitConverter.GetBytes((short)1).CopyTo(header, 14);
+            Marshal.Copy(header, 0, dib, 40);
+            Marshal.Copy(new byte[] { 0, 0, 0, 0, 255, 255, 255, 0 }, 0, dib + 40, 8);
+            byte[] rows = new byte[16 * 4];
+            for (int y = 0; y < 8; y++) { rows[y * 4] = 0xFF; rows[y * 4 + 1] = 0xFF; }
+            Marshal.Copy(rows, 0, dib + 48, rows.Length);
+
+            string jpg = Path.Combine(root, "page.jpg");
+            PictUtil.SaveDibAs(dib, jpg);
+
+            using (FileStream fs = new FileStream(jpg, FileMode.Open, FileAccess.Read))
+            using (Bitmap b = new Bitmap(fs))
+            {
+                Assert.Equal(ImageFormat.Jpeg.Guid, b.RawFormat.Guid);
+                Assert.Equal(new Size(16, 16), b.Size);
+                Assert.True(b.GetPixel(8, 2).GetBrightness() > 0.8f);
+                Assert.True(b.GetPixel(8, 13).GetBrightness() < 0.2f);
+            }
+        }
+    }
+}
