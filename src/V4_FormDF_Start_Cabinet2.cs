@@ -79,7 +79,7 @@ namespace DF_FileSearch
             }
             else if (sender == buttonOldFile)
             {
-                form = new FormDF_BaseBackup();
+                form = new V4_FormDF_FileSearch3("FILE", "", "OLD-FILE", "");
             }
             else if (sender == buttonClose)
             {

@@ -42,7 +42,8 @@ namespace DF_FileSearch.Tests
         {
             string path = Path.Combine(binder, name);
             File.WriteAllText(path, text);
-            new DFDataFile().DF_SQLDataFile_InsertFileData(path);
+            // Stored as a file pasted into a binder is stored: a new record, then the insert.
+            new DFDataFile().DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
             return path;
         }
 
@@ -166,8 +167,7 @@ namespace DF_FileSearch.Tests
             using (var list = new V4_FormDF_FileSearch3_FileConnect_List("EDIT", "BinderA", binder, a, slots, 1, "NONE"))
             {
                 var rows = Get<ListView>(list, "listView").Items;
-                Assert.Equal(1, rows.Count);
-                Assert.Equal("b.txt", rows[0].Text);
+                Assert.Equal("b.txt", Assert.Single(rows.Cast<ListViewItem>()).Text);
             }
         }
 

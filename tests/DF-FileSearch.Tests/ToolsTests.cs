@@ -357,7 +357,7 @@ namespace DF_FileSearch.Tests
                 Assert.Empty(script.Errors);
             }
 
-            string binder = Path.Combine(location, "契約書");
+            string binder = location + @"\契約書";   // the program joins paths with a backslash
             Assert.Equal("契約書", BinderIni(binder, "RuleName"));
             Assert.Equal("契約書のバインダー", BinderIni(binder, "Description"));
             Assert.True(File.Exists(Db(binder)));
@@ -388,9 +388,9 @@ namespace DF_FileSearch.Tests
             Assert.NotNull(binderNode);
             Call(window, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, 0, 0));
             var names = new List<string>();
-            foreach (ListViewItem item in ((ListView)Field(window, "listView")).Items) names.Add(item.Text);
-            Assert.Contains(names, n => n.Contains("a.txt"));
-            Assert.Contains(names, n => n.Contains("b.pdf"));
+            foreach (ListViewItem item in ((ListView)Field(window, "listView")).Items) names.Add(item.SubItems[1].Text);
+            Assert.Contains("a.txt", names);
+            Assert.Contains("b.pdf", names);
         }
 
         [Fact]
