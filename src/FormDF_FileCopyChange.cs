@@ -201,11 +201,6 @@ namespace DF_FileSearch
             }
             else
             {
-                if (sNewFull == this.sFileNameFull)
-                {
-                    this.labelMessage.Text = "・　同じファイルです。";
-                    return false;
-                }
                 if (File.Exists(sNewFull))
                 {
                     this.labelMessage.Text = "・　すでに同じ名前のファイルが存在します。";

@@ -1910,6 +1910,7 @@ namespace DF_FileSearch
                                 dPaperSizeY = tw.dPaperSizeY;
 				
                                 DF_Update_ImageArea();
+                                for (int i = iPictures - pics.Count; i < iFileSelectedNum; i++) bImageListSelectedTM[i] = bCheckBox;	//新しいページも表示どおり選択
 				
                                 dataFile.DF_ScanStation_ReadWrite_TempCSVFile("WRITE", sDFScanFolder, dPaperSizeX, dPaperSizeY);
                                 break;

@@ -247,6 +247,19 @@ namespace DF_FileSearch
                 return;
             }
 
+            // Moving a folder in: the transfer options (keywords, tag, explanation, colour) that
+            // every file of the folder gets; the folder moves in only after a confirmed transfer.
+            V3_FormDF_TransferToRule_Option formOption = null;
+            if (sOperation == "DF-MAKEDF")
+            {
+                formOption = new V3_FormDF_TransferToRule_Option();
+                formOption.ShowDialog();
+                if (!formOption.checkComplete || formOption.sDoTransfer != "GO")
+                {
+                    return;
+                }
+            }
+
             try
             {
                 Directory.CreateDirectory(sFolder + @"\.dfconf");
@@ -264,7 +277,23 @@ namespace DF_FileSearch
                 DF_Show_Message("・　「バインダー」データを作成しています・・・", false);
                 Application.DoEvents();
                 // Every folder of the binder gets its .DFCSVFolder\DFData.db with a record per file.
-                dataFile.DF_SQLDataFile_UpdateRuleFolder(sName, sFolder);
+                if (formOption == null)
+                {
+                    dataFile.DF_SQLDataFile_UpdateRuleFolder(sName, sFolder);
+                }
+                else
+                {
+                    ReadIni_TopFolder readTop = new ReadIni_TopFolder();
+                    for (int i = 0; i < formOption.sColorDescription.Length; i++)
+                    {
+                        if (formOption.sColorDescription[i].Length > 0)
+                        {
+                            readTop.ReadWriteInitFile(sFolder, 131 + i, "WRITE", formOption.sColorDescription[i]);
+                        }
+                    }
+                    dataFile.DF_SQLDataFile_UpdateRuleFolder(sFolder, sName, sFolder, formOption.sTag, formOption.sExplanation, formOption.sColor, formOption.sColorDescription,
+                        formOption.sKWSet, formOption.sKWEntry, formOption.sKWMultipleTableName, formOption.sKWMultiple);
+                }
 
                 dataFile.Add_NewBinderToCabinet(sSectionNameSelected, sName, sFolder, sDescription, "");
 

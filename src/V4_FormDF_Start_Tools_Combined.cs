@@ -585,6 +585,22 @@ namespace DF_FileSearch
 				V5_FormDF_BackupBinders f2 = new V5_FormDF_BackupBinders();
 				f2.ShowDialog();
 			}
+			else if (btn == this.buttonBinderBaseBackup)
+			{
+				// One binder's folder tree copied into a new subfolder of its backup folder
+				// (.dfconf BackupFolder; none: "<binder folder>-BackupFolder").
+				V5_FormDF_CabinetBinder_Manage f2 = new V5_FormDF_CabinetBinder_Manage("Backup-BinderSelect");
+				f2.ShowDialog();
+				if (f2.bStatus && f2.sTopFolderFull.Length > 0)
+				{
+					this.sTopFolderFull = f2.sTopFolderFull;
+					dataFile.DF_Check_BackupFolder(this.sTopFolderFull);
+					this.sRuleName = dataFile.sRuleName;
+					this.sBackupFolderFull = dataFile.sBackupFolder;
+					FormDF_BaseBackup f3 = new FormDF_BaseBackup(this.sTopFolderFull, this.sRuleName, this.sBackupFolderFull);
+					f3.ShowDialog();
+				}
+			}
 			else if (btn == this.buttonAttachementMailList)
 			{
 				V2_FormDF_MailingList_Editor f2 = new V2_FormDF_MailingList_Editor("ATTACHMENT");
@@ -713,6 +729,7 @@ namespace DF_FileSearch
             this.buttonRuleUpdateFolder = new System.Windows.Forms.Button();
             this.buttonRuleUpdateAll = new System.Windows.Forms.Button();
             this.buttonDBManager = new System.Windows.Forms.Button();
+            this.buttonBinderBaseBackup = new System.Windows.Forms.Button();
             this.DF_FolderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
@@ -1376,6 +1393,7 @@ namespace DF_FileSearch
             this.groupBoxDBCommands.Controls.Add(this.buttonRuleUpdateFolder);
             this.groupBoxDBCommands.Controls.Add(this.buttonRuleUpdateAll);
             this.groupBoxDBCommands.Controls.Add(this.buttonDBManager);
+            this.groupBoxDBCommands.Controls.Add(this.buttonBinderBaseBackup);
             this.groupBoxDBCommands.Location = new System.Drawing.Point(502, 66);
             this.groupBoxDBCommands.Name = "groupBoxDBCommands";
             this.groupBoxDBCommands.Size = new System.Drawing.Size(499, 558);
@@ -1503,6 +1521,23 @@ namespace DF_FileSearch
             this.buttonDBManager.UseVisualStyleBackColor = false;
             this.buttonDBManager.Click += new System.EventHandler(this.button_DBCommands_Clicked);
             // 
+            // buttonBinderBaseBackup
+            // 
+            this.buttonBinderBaseBackup.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
+            this.buttonBinderBaseBackup.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.buttonBinderBaseBackup.Font = new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.buttonBinderBaseBackup.ForeColor = System.Drawing.Color.Navy;
+            this.buttonBinderBaseBackup.Image = ((System.Drawing.Image)(resources.GetObject("buttonBinderBackup.Image")));
+            this.buttonBinderBaseBackup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonBinderBaseBackup.Location = new System.Drawing.Point(26, 392);
+            this.buttonBinderBaseBackup.Name = "buttonBinderBaseBackup";
+            this.buttonBinderBaseBackup.Size = new System.Drawing.Size(450, 40);
+            this.buttonBinderBaseBackup.TabIndex = 216;
+            this.buttonBinderBaseBackup.Text = "「バインダー」フォルダのバックアップ（コピー）　";
+            this.buttonBinderBaseBackup.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonBinderBaseBackup.UseVisualStyleBackColor = false;
+            this.buttonBinderBaseBackup.Click += new System.EventHandler(this.button_DBCommands_Clicked);
+            // 
             // pictureBox1
             // 
             this.pictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
@@ -1613,6 +1648,7 @@ namespace DF_FileSearch
 		private System.Windows.Forms.Button buttonRuleUpdateFolder;
 		private System.Windows.Forms.Button buttonRuleUpdateAll;
 		private System.Windows.Forms.Button buttonDBManager;
+		private System.Windows.Forms.Button buttonBinderBaseBackup;
 		private System.Windows.Forms.Button buttonConvertToRule;
 		private System.Windows.Forms.FolderBrowserDialog DF_FolderBrowserDialog;
 		private System.Windows.Forms.Button buttonBinderBackup;

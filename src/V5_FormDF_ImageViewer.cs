@@ -6,10 +6,10 @@ using System.Windows.Forms;
 namespace DF_FileSearch
 {
     /// <summary>
-    /// Shows one picture large. Binder photos ("IMAGE", "MIGRATION", "SLIDE") are shown with the
-    /// turn stored in their record and can be turned (the turn is stored again); scanned pages
-    /// ("SCAN-SINGLE", "Fax") are shown with the scan station's turns. Lists ("SLIDE", "Fax") are
-    /// paged with previous / next. On a scanned page ("SCAN-SINGLE") a region dragged with the
+    /// Shows one picture large. Binder photos ("IMAGE", "SLIDE", and "MIGRATION" from the storing
+    /// dialogs) are shown with the turn stored in their record; "IMAGE" and "SLIDE" photos can be
+    /// turned (the turn is stored again); scanned pages ("SCAN-SINGLE", "Fax") are shown with the
+    /// scan station's turns. Lists ("SLIDE", "Fax") are paged with previous / next. On a scanned page ("SCAN-SINGLE") a region dragged with the
     /// mouse goes to FormDF_OCREdit; the texts it returns are read by the scan station from
     /// sOCRText / iOCRTextNum.
     /// </summary>
@@ -152,10 +152,12 @@ namespace DF_FileSearch
             buttonPrevious.Visible = bList;
             buttonNext.Visible = bList;
             labelPage.Visible = bList;
-            // Scanned pages are turned in the scan station itself.
-            buttonRotateR.Visible = !DF_IsScanPage();
-            buttonRotateL.Visible = !DF_IsScanPage();
-            buttonRotateNone.Visible = !DF_IsScanPage();
+            // Only binder photos are turned here; scanned pages are turned in the scan station,
+            // and a file being stored ("MIGRATION") is shown as it is on disk.
+            bool bRotate = sOperation == "IMAGE" || sOperation == "SLIDE";
+            buttonRotateR.Visible = bRotate;
+            buttonRotateL.Visible = bRotate;
+            buttonRotateNone.Visible = bRotate;
             buttonOCR.Visible = sOperation == "SCAN-SINGLE";
             labelMessage.Text = "";
             if (sOperation == "SCAN-SINGLE")

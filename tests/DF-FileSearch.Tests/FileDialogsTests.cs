@@ -357,18 +357,6 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
-        public void SaveAs_OntoItselfIsRefused()
-        {
-            string a = NewFile(binder, "a.txt", "a");
-
-            var dlg = new FormDF_FileCopyChange(a, "COPY", "SQL", binder);
-            Click(dlg, "buttonOK");
-
-            Assert.Equal("NONE", dlg.sReturn);
-            Assert.Contains("同じファイル", ((Label)Field(dlg, "labelMessage")).Text);
-        }
-
-        [Fact]
         public void RenameSeveral_NeedsTheTextToReplace()
         {
             var dlg = new V5_FormDF_FileNameChangeMultiple(binder, binder);

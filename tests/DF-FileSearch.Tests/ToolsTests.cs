@@ -111,6 +111,13 @@ namespace DF_FileSearch.Tests
             return null;
         }
 
+        private static void CopyTree(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
+            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+
         private static string Db(string folder) { return Path.Combine(folder, ".DFCSVFolder", "DFData.db"); }
 
         private static List<string> DbFiles(string folder)
@@ -156,15 +163,22 @@ namespace DF_FileSearch.Tests
         }
 
         /// <summary>Moves a folder into a binder with the binder dialog; the cabinet is set as its
-        /// cabinet button sets it.</summary>
-        private static void MakeBinder(string folder, string name, string section = "Cabinet1")
+        /// cabinet button sets it. The transfer options dialog it opens is answered (after
+        /// options, if given) with its transfer button and the confirmation.</summary>
+        private static void MakeBinder(string folder, string name, string section = "Cabinet1", Action<V3_FormDF_TransferToRule_Option> options = null)
         {
             var f = new V4_FormDF_Migration_DF("DF-MAKEDF", "");
             SetText(f, "textBoxFolder", folder);
             SetText(f, "textBoxName", name);
             SetText(f, "textBoxDescription", name + "の説明");
             SetField(f, "sSectionNameSelected", section);
-            Click(f, "buttonDo");
+            using (var script = new DialogScript()
+                .Then<V3_FormDF_TransferToRule_Option>(o => { if (options != null) options(o); Click(o, "buttonTransferToRule"); })
+                .Then<FormDF_Message>(m => Click(m, "buttonOK")))
+            {
+                Click(f, "buttonDo");
+                Assert.Empty(script.Errors);
+            }
             Assert.True(f.bStatus, Text(f, "labelMessage"));
         }
 
@@ -251,22 +265,14 @@ namespace DF_FileSearch.Tests
         public void InitialSetup_Automatic_CreatesUserFolderTopFolderCabinetAndBinders()
         {
             string[] binders = { "オフィスファイル整理バインダー", "個人ファイル整理バインダー", "家族写真整理バインダー", "旅行写真整理バインダー" };
+            // The build puts InitialSetup beside DF-FileSearch.exe; the setup looks for it under
+            // Application.StartupPath, which under `dotnet test` is the SDK's test host folder, so
+            // it is lent there for the test (the setup moves its binders away, so a copy is kept).
+            string shipped = Path.Combine(Path.GetDirectoryName(typeof(V5_FormDF_StartInitialSetup).Assembly.Location), "InitialSetup");
             string payload = Path.Combine(Application.StartupPath, "InitialSetup");
-            if (Directory.Exists(payload)) Directory.Delete(payload, true);
-            Directory.CreateDirectory(payload);
-            string cabinetIni = "[Cabinet1]\r\nName=キャビネット\r\nColor=\r\nDescription=最初のキャビネット\r\n";
-            for (int i = 0; i < binders.Length; i++)
-            {
-                string b = Path.Combine(payload, binders[i]);
-                Directory.CreateDirectory(Path.Combine(b, ".dfconf"));
-                File.WriteAllText(Path.Combine(b, ".dfconf", "FileStore.ini"), "[default]\r\nRuleName=" + binders[i] + "\r\n");
-                File.WriteAllText(Path.Combine(b, "sample.txt"), "sample");
-                cabinetIni += "BinderName" + (i + 1) + "=" + binders[i] + "\r\nBinderURL" + (i + 1) + @"=C:\DF-CabinetBinder\" + binders[i] + "\r\nBinderDescription" + (i + 1) + "=\r\nBinderColor" + (i + 1) + "=\r\n";
-            }
-            File.WriteAllText(Path.Combine(payload, "DF-Cabinet.ini"), cabinetIni);
-            File.WriteAllText(Path.Combine(payload, "DFFSConf.ini"), "[default]\r\n");
-            File.WriteAllText(Path.Combine(payload, "DF-KWComponentTable.csv"), "CPID-Max, CPID, CPName\r\n");
-            File.WriteAllText(Path.Combine(payload, "DF-KWSetTable.csv"), "SetID-Max, SetID, SetName\r\n");
+            string pristine = Path.Combine(root, "InitialSetup");
+            CopyTree(shipped, pristine);
+            CopyTree(pristine, payload);
             string device = Path.Combine(root, "drive");
             Directory.CreateDirectory(device);
             try
@@ -281,14 +287,16 @@ namespace DF_FileSearch.Tests
                 string top = Path.Combine(device, "DF-CabinetBinder");
                 foreach (string b in binders)
                 {
-                    Assert.True(File.Exists(Path.Combine(top, b, "sample.txt")), Text(f, "labelMessage1"));
+                    Assert.Equal(b, BinderIni(Path.Combine(top, b), "RuleName"));
                 }
+                Assert.True(File.Exists(Path.Combine(appData, "GarnoDor", "DF-KWSetTable.csv")));
                 Assert.Equal("キャビネット", Cabinet("Cabinet1", "Name"));
                 Assert.Equal(device + @"\DF-CabinetBinder\" + binders[0], Cabinet("Cabinet1", "BinderURL1"));
             }
             finally
             {
-                Directory.Delete(payload, true);
+                if (Path.GetFullPath(payload) == Path.GetFullPath(shipped)) CopyTree(pristine, payload);
+                else Directory.Delete(payload, true);
             }
         }
 
@@ -372,11 +380,22 @@ namespace DF_FileSearch.Tests
             WriteCabinet("Cabinet1", "書類");
             string folder = NewFolder("old", "a.txt", "b.pdf", @"sub/c.txt");
 
-            MakeBinder(folder, "旧フォルダ");
+            MakeBinder(folder, "旧フォルダ", "Cabinet1", o =>
+            {
+                Call(o, "DF_CheckBox_Clicked", Field(o, "checkBoxOptions"), EventArgs.Empty);
+                SetText(o, "textBoxTag", "旅行 ； 家族");
+                SetText(o, "textBoxExplanation", "古い書類");
+                Call(o, "DF_CheckBoxColor_Clicked", Field(o, "checkBoxColor2"), EventArgs.Empty);
+                SetText(o, "textBoxColor2", "重要");
+            });
 
             Assert.True(File.Exists(Path.Combine(folder, "a.txt")));
             Assert.Equal(new[] { "a.txt", "b.pdf" }, DbFiles(folder).ToArray());
             Assert.Equal(new[] { "c.txt" }, DbFiles(Path.Combine(folder, "sub")).ToArray());
+            Assert.Equal("旅行;家族", DbValue(folder, "a.txt", "TAG"));
+            Assert.Equal("古い書類", DbValue(Path.Combine(folder, "sub"), "c.txt", "Explanation"));
+            Assert.Equal("DFColor2", DbValue(folder, "b.pdf", "Color"));
+            Assert.Equal("重要", BinderIni(folder, "Color2"));
             Assert.Equal(folder, Cabinet("Cabinet1", "BinderURL1"));
 
             var window = new V4_FormDF_FileSearch3("FILE", "", "FILE", "");
@@ -519,24 +538,33 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
-        public void BaseBackup_CopiesFolderTreeIntoNewNamedSubfolder()
+        public void BaseBackup_FromToolsWindow_CopiesBinderTreeIntoItsBackupFolder()
         {
+            WriteCabinet("Cabinet1", "書類");
             string source = NewFolder("base", "a.txt", @"x/y/b.txt");
-            string destination = NewFolder("dest");
+            MakeBinder(source, "基本");
+            var tools = new V4_FormDF_Start_Tools_Combined();
 
-            var f = new FormDF_BaseBackup();
-            f.sBaseFolderNameFull = source;           // as the two folder buttons set them
-            f.sBaseFolderNewNameFull = destination;
-            SetText(f, "comboBoxNewName", "base");
-            ((ComboBox)Field(f, "comboBoxPrefix")).SelectedIndex = 2;   // "Backup-yyyy-m-d-"
-            using (var script = new DialogScript().Then<FormDF_NewNameConfirm>(c => Click(c, "buttonOK")))
+            using (var script = new DialogScript()
+                .Then<V5_FormDF_CabinetBinder_Manage>(m => { ClickNode(m, CabinetNode(m, 0).Nodes[0]); Click(m, "buttonDoEdit"); })
+                .Then<FormDF_BaseBackup>(f =>
+                {
+                    // The name box offers the part after the last "\" of the binder path; a
+                    // Linux test path has none, so the name is typed as by "直接入力".
+                    SetText(f, "comboBoxNewName", "base");
+                    ((ComboBox)Field(f, "comboBoxPrefix")).SelectedIndex = 2;   // "Backup-yyyy-m-d-"
+                    Click(f, "buttonStart", "button_Clicked");
+                    Click(f, "buttonBack", "button_Clicked");
+                })
+                .Then<FormDF_NewNameConfirm>(c => Click(c, "buttonOK")))
             {
-                Click(f, "buttonStart", "button_Clicked");
+                Click(tools, "buttonBinderBaseBackup", "button_DBCommands_Clicked");
                 Assert.Empty(script.Errors);
             }
 
             DateTime d = DateTime.Now;
-            string copy = Path.Combine(destination, "Backup-" + d.Year + "-" + d.Month + "-" + d.Day + "-base");
+            // No BackupFolder in the binder's .dfconf: the copy goes beside it, to "<binder>-BackupFolder".
+            string copy = Path.Combine(source + "-BackupFolder", "Backup-" + d.Year + "-" + d.Month + "-" + d.Day + "-base");
             Assert.Equal("data of a.txt", File.ReadAllText(Path.Combine(copy, "a.txt")));
             Assert.Equal("data of x/y/b.txt", File.ReadAllText(Path.Combine(copy, "x", "y", "b.txt")));
             Assert.True(File.Exists(Path.Combine(source, "a.txt")));
@@ -640,6 +668,27 @@ namespace DF_FileSearch.Tests
             Assert.False(sameName.bStatus);
             Assert.Equal("・\u3000すでに同じ名前の「バインダー」が登録されています。", Text(sameName, "labelMessage"));
             Assert.Equal("", Cabinet("Cabinet1", "BinderName2"));
+        }
+
+        [Fact]
+        public void BinderMakeDF_CancelledTransferOptions_LeaveTheFolderAsItIs()
+        {
+            WriteCabinet("Cabinet1", "書類");
+            string folder = NewFolder("keep", "a.txt");
+            var f = new V4_FormDF_Migration_DF("DF-MAKEDF", "");
+            SetText(f, "textBoxFolder", folder);
+            SetText(f, "textBoxName", "取消");
+            SetField(f, "sSectionNameSelected", "Cabinet1");
+            using (var script = new DialogScript().Then<V3_FormDF_TransferToRule_Option>(o => Click(o, "buttonBack")))
+            {
+                Click(f, "buttonDo");
+                Assert.Empty(script.Errors);
+            }
+
+            Assert.False(f.bStatus);
+            Assert.False(Directory.Exists(Path.Combine(folder, ".dfconf")));
+            Assert.False(Directory.Exists(Path.Combine(folder, ".DFCSVFolder")));
+            Assert.Equal("", Cabinet("Cabinet1", "BinderName1"));
         }
 
         [Fact]
