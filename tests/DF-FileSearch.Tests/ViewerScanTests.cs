@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -15,7 +17,8 @@ namespace DF_FileSearch.Tests
 {
     /// <summary>
     /// The scan station (pages from the scanner stand-in's folder DF_SCAN_SOURCE, shown,
-    /// reordered, made into a PDF), the image viewer (rotation stored in the binder's
+    /// reordered, made into a PDF, stored into a binder and listed in the file window, a page's
+    /// print preview), the image viewer (rotation stored in the binder's
     /// DFData.db, slides) and the print size dialog (its preview).
     /// </summary>
     [Collection("DF_APPDATA")]
@@ -62,6 +65,82 @@ namespace DF_FileSearch.Tests
         private static void Click(Form f, string button)
         {
             Call(f, "DF_Button_Clicked", Field(f, button), EventArgs.Empty);
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)Field(o, name);
+        }
+
+        private static void ClickNode(Form f, string handler, TreeView tree, TreeNode node)
+        {
+            Call(f, handler, tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+        }
+
+        /// <summary>
+        /// Runs act; each modal form it opens is handed (posted) to answer once. Returns the
+        /// forms answered, in order.
+        /// </summary>
+        private static List<Form> AnswerModals(Action act, Action<Form> answer)
+        {
+            var answered = new List<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!d.Modal || !d.Visible || answered.Contains(d)) continue;
+                    answered.Add(d);
+                    d.BeginInvoke(new Action(() => answer(d)));
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return answered;
+        }
+
+        /// <summary>Cabinet1 holding binder1 (a binder as the start window registers it).</summary>
+        private void MakeBinder()
+        {
+            Directory.CreateDirectory(Path.Combine(binder, ".dfconf"));
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.DF_Update_DFConfFile(binder, "binder1", "スキャン文書");
+            new V2_ReadWriteCabinet().ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
+            dataFile.Add_NewBinderToCabinet("Cabinet1", "binder1", binder, "スキャン文書", "ColorRed");
+        }
+
+        /// <summary>Scans the pages in the scanner stand-in's folder into the station.</summary>
+        private static void Scan(FormDF_ScanStation f)
+        {
+            Click(f, "buttonScanStart");
+            Message m = Message.Create(f.Handle, 0x000F, IntPtr.Zero, IntPtr.Zero);
+            ((IMessageFilter)f).PreFilterMessage(ref m);
+        }
+
+        /// <summary>
+        /// 「バインダー」に整理: the storing wizard opens modal with the pages; binder1 and its top
+        /// folder are picked, the steps run through with the tag given, and 保存 is pressed; the
+        /// closing message is closed. Returns the modal forms shown, in order.
+        /// </summary>
+        private static List<Form> StoreIntoBinder(FormDF_ScanStation f, string tag)
+        {
+            return AnswerModals(() => Click(f, "buttonScanSave"), d =>
+            {
+                var w = d as V4_FormDF_MigrationDirect2;
+                if (w == null) { d.Close(); return; }
+                Click(w, "buttonBinderSelection");
+                TreeView cabinets = Get<TreeView>(w, "treeViewCabinetBinder");
+                ClickNode(w, "DF_NodeSelected_CabinetBinder", cabinets, cabinets.Nodes[0].Nodes[0].Nodes[0]);
+                TreeView folders = Get<TreeView>(w, "treeView");
+                ClickNode(w, "TreeView_NodeMouseClicked", folders, folders.Nodes[0]);
+                Click(w, "buttonNext1");
+                Click(w, "buttonNext2");
+                Click(w, "buttonNext3");
+                Get<TextBox>(w, "textBoxTag").Text = tag;
+                Click(w, "buttonNext4");
+                Click(w, "buttonFileSave");
+            });
         }
 
         private static void MakeJpeg(string path, int w, int h, Color c)
@@ -195,6 +274,102 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void ScanStation_StorePdfIntoBinder_FileWindowListsIt()
+        {
+            MakeBinder();
+            MakeJpeg(Path.Combine(source, "a.jpg"), 300, 400, Color.Red);
+            MakeJpeg(Path.Combine(source, "b.jpg"), 200, 400, Color.Blue);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                f.Show();
+                Scan(f);
+                Assert.Equal(2, f.iFileSelectedNum);
+
+                // 「バインダー」に整理: the storing wizard opens modal with the pages; the binder
+                // and its top folder are picked, the steps run through, and 保存 is pressed.
+                List<Form> shown = StoreIntoBinder(f, "請求書");
+                Assert.IsType<V4_FormDF_MigrationDirect2>(shown[0]);
+                Assert.Contains(shown, d => d is FormDF_MessageFinish);
+
+                string stored = Path.Combine(binder, "ScannedFile.pdf");
+                Assert.True(File.Exists(stored));
+                Assert.Equal(2, new PdfReader(stored).NumberOfPages);
+                DFDataFile row = new DFDataFile();
+                Assert.True(row.DF_SQLDataFile_ReadRecord(stored));
+                Assert.Equal("請求書", row.sSQLiteDataList[38]);
+
+                // The file window, as the start window opens it, lists it when the binder is clicked.
+                var window = new V4_FormDF_FileSearch3("FILE", "", "FILE", "");
+                try
+                {
+                    window.Show();
+                    TreeView tree = Get<TreeView>(window, "treeViewCabinetBinder");
+                    ClickNode(window, "DF_NodeSelected_CabinetBinder", tree, tree.Nodes[0].Nodes[0].Nodes[0]);
+                    string[] rows = Get<ListView>(window, "listView").Items.Cast<ListViewItem>()
+                        .Where(i => i.SubItems.Count > 2 && i.SubItems[2].Text != "Folder" && i.SubItems[2].Text != "Binder")
+                        .Select(i => i.SubItems[1].Text).ToArray();
+                    Assert.Equal(new[] { "ScannedFile.pdf" }, rows);
+                }
+                finally { window.Dispose(); }
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ScanStation_PrintPreviewOfAPage_ShowsThatPage()
+        {
+            MakeJpeg(Path.Combine(source, "a.jpg"), 300, 400, Color.Red);
+            MakeJpeg(Path.Combine(source, "b.jpg"), 200, 400, Color.Blue);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                f.Show();
+                Scan(f);
+
+                // Right-click the second page, then 印刷 in its menu: the print dialog (OK), then the preview.
+                PictureBox page = ((PictureBox[])Field(f, "pbCurrent"))[1];
+                Call(f, "DF_PictureBox_MouseClick", page, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                ContextMenuStrip menu = Get<ContextMenuStrip>(f, "DFContextMenuStrip");
+                Call(f, "DF_PictureBox_OpenContextMenu", menu, new System.ComponentModel.CancelEventArgs());
+                ToolStripItem print = menu.Items.Cast<ToolStripItem>().First(i => i.Text == "印刷");
+
+                int blue = 0, red = 0;
+                List<Form> shown = AnswerModals(() => Call(f, "DF_ContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(print)), d =>
+                {
+                    var preview = d as PrintPreviewDialog;
+                    if (preview == null) { ((Button)d.AcceptButton).PerformClick(); return; }
+                    PreviewPrintController pc = new PreviewPrintController();
+                    preview.Document.PrintController = pc;
+                    preview.Document.Print();
+                    using (Bitmap sheet = new Bitmap(pc.GetPreviewPageInfo()[0].Image))
+                    {
+                        for (int y = 0; y < sheet.Height; y += 4)
+                            for (int x = 0; x < sheet.Width; x += 4)
+                            {
+                                Color c = sheet.GetPixel(x, y);
+                                if (c.B > 150 && c.R < 100 && c.G < 100) blue++;
+                                if (c.R > 150 && c.G < 100 && c.B < 100) red++;
+                            }
+                    }
+                    preview.Close();
+                });
+                Assert.Contains(shown, d => d is PrintPreviewDialog);
+                Assert.True(blue > 100, "the page is not in the preview");
+                Assert.Equal(0, red);
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void Viewer_RotatePhoto_IsStoredAndShownAgain()
         {
             string photo = Path.Combine(binder, "photo.jpg");
@@ -235,6 +410,42 @@ namespace DF_FileSearch.Tests
         }
 
         // ---- rules and error paths ----
+
+        [Fact]
+        public void ScanStation_StoreAsJpeg_StoresOnlyTheCheckedPages()
+        {
+            MakeBinder();
+            MakeJpeg(Path.Combine(source, "a.jpg"), 300, 400, Color.Red);
+            MakeJpeg(Path.Combine(source, "b.jpg"), 200, 400, Color.Blue);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                f.Show();
+                Scan(f);
+                CheckBox jpg = Get<CheckBox>(f, "checkBoxSaveJPG");
+                jpg.Checked = true;
+                Call(f, "DF_CheckBox_Clicked", jpg, EventArgs.Empty);
+                CheckBox first = ((CheckBox[])Field(f, "cb"))[0];
+                first.Checked = false;
+                Call(f, "DF_CheckBoxLabel_Clicked", first, EventArgs.Empty);
+
+                StoreIntoBinder(f, "");
+
+                string[] stored = Directory.GetFiles(binder, "*.jpg");
+                Assert.Single(stored);
+                using (Bitmap b = new Bitmap(stored[0]))
+                {
+                    Assert.Equal(200, b.Width);
+                }
+                Assert.True(new DFDataFile().DF_SQLDataFile_ReadRecord(stored[0]));
+                Assert.Empty(Directory.GetFiles(binder, "*.pdf"));
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
+        }
 
         [Fact]
         public void Scan_WithoutScannerSource_AddsNothingAndGivesTheFormBack()
