@@ -248,13 +248,17 @@ namespace DF_FileSearch
                 this.listView.Items.Add(lvItem);
             }
 
-            // Each call subscribes these handlers again. The constructor calls this once.
+            // The handlers are removed before they are added, so the rebuild after an edit does not
+            // subscribe them twice.
+            this.listView.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.DF_ListView_MouseMove);
+            this.listView.MouseLeave -= new EventHandler(this.DF_ListView_MouseLeave);
             this.listView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DF_ListView_MouseMove);
             this.listView.MouseLeave += new EventHandler(this.DF_ListView_MouseLeave);
 
             // ListView.ShowItemToolTips stays false, so an item's ToolTipText appears only through
             // lvTp. Owner drawing sends painting to DF_LvTp_Draw for its own font and colors.
             lvTp.OwnerDraw = true; //- 自動描写しない
+            lvTp.Draw -= new DrawToolTipEventHandler(this.DF_LvTp_Draw);
             lvTp.Draw += new DrawToolTipEventHandler(this.DF_LvTp_Draw);
             lvTp.BackColor = Color.White; //- 色を指定する
         }
@@ -481,7 +485,17 @@ namespace DF_FileSearch
             if (e.ClickedItem.ToString() == "「しおり」の編集")
             {
                 V4_FormDF_SearchTable_Edit formDF_SearchTable_Edit = new V4_FormDF_SearchTable_Edit(sRuleTopFolderNameFull, sRuleName, "", sFileImage, "EDIT");
+                // 一覧で選ばれている「しおり」を編集する（選択がなければ先頭）
+                iListViewSelectedIndex = 0;
+                foreach (ListViewItem item in this.listView.SelectedItems)
+                {
+                    iListViewSelectedIndex = item.Index;
+                }
+                formDF_SearchTable_Edit.DF_ListView_MoveToSelectedItem(iListViewSelectedIndex);
                 formDF_SearchTable_Edit.ShowDialog();
+                // 編集・並べ替え・削除の結果で一覧を作り直す
+                this.DF_Read_SearchTable();
+                this.DF_Display_SearchNames();
             }
             else if (e.ClickedItem.ToString() == "「しおり」の選択")
             {

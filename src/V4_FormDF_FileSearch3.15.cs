@@ -461,6 +461,11 @@ namespace DF_FileSearch
                         DFContextMenuStrip.Items.Add("　[DF] 　インテリジェント・バインダー");
                         DFContextMenuStrip.Items.Add("-");
                     }
+                    if (sOperation == "OLD-FILE")
+                    {
+                        DFContextMenuStrip.Items.Add("[DF] 　保管庫へ移すリストから除外");
+                        DFContextMenuStrip.Items.Add("-");
+                    }
                     DFContextMenuStrip.Items.Add("メニューを閉じる");
                 }
                 else

@@ -623,6 +623,8 @@ namespace DF_FileSearch
                     // DF - Exclude from [保管庫へ移すリスト]
                     else if (e.ClickedItem.ToString() == "[DF] 　保管庫へ移すリストから除外")
                     {
+                        DF_OldFile_RemoveFiles();
+                        DF_OldFile_DisplayFilesWORemoved();
                     }
 
                     // Keyword Multiple.

@@ -35,6 +35,36 @@ namespace DF_FileSearch
                     DF_SearchTable_EditImage("SETUP");
                 }
             }
+            else if (button == (Button)this.buttonSetupRegister)
+            {
+                // 「しおり」の登録: 今の検索条件に名前を付けて、バインダーの「しおり」に加える
+                if (this.sCabinetBinderSelection == "Binder" && this.sBinderURL.Length > 0)
+                {
+                    FormDF_NewNameInput frmNaming = new FormDF_NewNameInput("・　新しい「しおり」の名前を入力してください。");
+                    frmNaming.ShowDialog();
+                    if (frmNaming.sName.Length > 0)
+                    {
+                        this.sSearchTableName = frmNaming.sName;
+                        this.sRuleTopFolderNameFull = this.sBinderURL;
+                        this.DF_Shiori_AddNew();
+                    }
+                }
+                else
+                {
+                    this.labelMessage.Text = "「しおり」は「バインダー」環境で機能します。";
+                }
+            }
+            else if (button == (Button)this.buttonSearchName)
+            {
+                if (this.sCabinetBinderSelection == "Binder" && this.sBinderURL.Length > 0)
+                {
+                    this.DF_SearchTable_Display();
+                }
+                else
+                {
+                    this.labelMessage.Text = "「しおり」は「バインダー」環境で機能します。";
+                }
+            }
             else if (button == (Button)buttonColorSelection)
             {
                 if (sOptionFileImage == "File")
@@ -280,6 +310,27 @@ namespace DF_FileSearch
             }
             else if (button == (Button)buttonFolderName)
             {
+                // 保管庫のフォルダを選び（ini 231 に記憶）、確認の後に一覧のファイルを移す
+                if (sOperation == "OLD-FILE")
+                {
+                    ReadIni readIni = new ReadIni();
+                    string sArchive = readIni.ReadInitFile(231);
+                    if (sArchive.Length > 0)
+                    {
+                        DFFolderBrowserDialog.SelectedPath = sArchive;
+                    }
+                    DFFolderBrowserDialog.Description = "保管庫のフォルダを選択してください。";
+                    if (DFFolderBrowserDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        readIni.ReadInitFile(231, "UPDATE", DFFolderBrowserDialog.SelectedPath);
+                        FormDF_Message formDF_Message = new FormDF_Message("・　保管庫へ移す", "・　一覧のファイルを保管庫へ移します。", "OldFile", DFFolderBrowserDialog.SelectedPath);
+                        formDF_Message.ShowDialog();
+                        if (formDF_Message.bReturnValue)
+                        {
+                            DF_OldFile_MoveFiles();
+                        }
+                    }
+                }
             }
             else if (button == (Button)buttonFileOrganize)
             {
@@ -897,9 +948,167 @@ namespace DF_FileSearch
             return inLine.Replace(",", "");
         }
 
+        /// <summary>
+        /// Shows the binder's saved search conditions (「しおり」). A picked one becomes the current
+        /// condition and the binder is searched with it, as after the condition editor; "RESET"
+        /// clears the conditions and lists the whole binder again.
+        /// </summary>
         public void DF_SearchTable_Display()
         {
+            FormDF_SearchTable_Display searchTable = new FormDF_SearchTable_Display(this.sBinderURL, "FILE", this.sBinderName);
+            searchTable.ShowDialog();
+            if (searchTable.sComplete == "RESET")
+            {
+                this.sSearchTableType = "OR";
+                this.sSearchTableFileName = "";
+                this.sSearchTableWord = "";
+                this.sSearchTableColor = "";
+                this.sSearchTableDateSearch = "NONE";
+                this.bFileTypeList[11] = true;
+                this.bSearchConditionSet = false;
+                this.bColorConditionSet = false;
+                this.sDisplayOption = "All";
+                this.pictureBoxSearchInput.Visible = true;
+                this.textBoxSearchText.Visible = true;
+                this.textBoxSearchText.Text = "";
+                if (this.sCSVOrSQL == "SQL")
+                {
+                    this.buttonColorSelection.Visible = true;
+                }
+                this.Display_FileList();
+                return;
+            }
+            if (searchTable.sComplete != "COMPLETED")
+            {
+                return;
+            }
 
+            this.sSearchTableName = searchTable.sSearchTableName;
+            this.sSearchTableFileName = "";
+            this.sSearchTableType = searchTable.sSearchTableType;
+            this.sSearchTableWord = searchTable.sSearchTableWord;
+            this.sSearchTableDateSearch = searchTable.sSearchTableDateSearch;
+            this.sSearchTableDateType = searchTable.sSearchTableDateType;
+            this.sSearchTableDatePeriod = searchTable.sSearchTableDatePeriod;
+            this.sSearchTableDate1 = searchTable.sSearchTableDate1;
+            this.sSearchTableDate2 = searchTable.sSearchTableDate2;
+            this.sSearchTableRuleFolder = searchTable.sSearchTableRuleFolder;
+            this.sSearchTableData = searchTable.sSearchTableData;
+            this.sSearchTableFileType = searchTable.sSearchTableFileType;
+            this.sSearchTableFileTypeFreeForm = searchTable.sSearchTableFileTypeFreeForm;
+            this.sSearchTableColor = searchTable.sSearchTableColor;
+            this.sSearchTarget = searchTable.sSearchTarget;
+            this.iSearchTableNumberDays = 0;
+            if (searchTable.sSearchTableNumberDays.Length > 0)
+            {
+                this.iSearchTableNumberDays = Convert.ToInt16(searchTable.sSearchTableNumberDays);
+            }
+
+            // The stored file-type flags and free-form types become the type masks of the search.
+            this.sSearchFileTypeInputRaw = searchTable.sSearchTableFileTypeFreeForm;
+            this.DF_SearchTable_CreateFileTypeList();
+            this.DF_SearchTable_FileTypeDecode();
+            this.DF_SetFileTypeMask(DF_FileType.Word, this.bFileTypeWord);
+            this.DF_SetFileTypeMask(DF_FileType.Excel, this.bFileTypeExcel);
+            this.DF_SetFileTypeMask(DF_FileType.PowerPoint, this.bFileTypePowerPoint);
+            this.DF_SetFileTypeMask(DF_FileType.Image, this.bFileTypeImage);
+            this.DF_SetFileTypeMask(DF_FileType.HTML, this.bFileTypeHTML);
+            this.DF_SetFileTypeMask(DF_FileType.PDF, this.bFileTypePDF);
+            this.DF_SetFileTypeMask(DF_FileType.FX, this.bFileTypeFX);
+            this.DF_SetFileTypeMask(DF_FileType.CSV, this.bFileTypeCSV);
+            this.DF_SetFileTypeMask(DF_FileType.Exe, this.bFileTypeExe);
+            this.DF_SetFileTypeMask(DF_FileType.Dll, this.bFileTypeDll);
+            this.DF_SetFileTypeMask(DF_FileType.DF, this.bFileTypeDF);
+            this.DF_SetFileTypeMask(DF_FileType.AllType, this.bFileTypeAll);
+
+            try
+            {
+                this.lDate1 = Convert.ToInt32(this.sSearchTableDate1);
+            }
+            catch
+            {
+                this.lDate1 = 0L;
+            }
+            try
+            {
+                this.lDate2 = Convert.ToInt32(this.sSearchTableDate2);
+            }
+            catch
+            {
+                this.lDate2 = 0L;
+            }
+            this.sSearchOption = this.sSearchTableType;
+            this.sSearchFileNameInputRaw = this.sSearchTableFileName;
+            this.sSearchFileNameInputRawOriginal = this.sSearchTableFileName;
+            this.sSearchWordInputRaw = this.sSearchTableWord;
+            this.sSearchWordInputRawOriginal = this.sSearchTableWord;
+            this.sSearchColorInputRaw = this.sSearchTableColor;
+            this.sSearchColorInputRawOriginal = this.sSearchTableColor;
+            this.bDateSearch = !(this.sSearchTableDateSearch == "NONE" || this.sSearchTableDateSearch == "");
+            if (this.sSearchTableDateType == "CREATION")
+            {
+                this.iDateSearchType = 0;
+            }
+            else if (this.sSearchTableDateType == "ACCESS")
+            {
+                this.iDateSearchType = 2;
+            }
+            else if (this.sSearchTableDateType == "PICTURE")
+            {
+                this.iDateSearchType = 3;
+            }
+            else
+            {
+                this.iDateSearchType = 1;
+            }
+            if (this.sSearchTableDatePeriod == "BEFORE")
+            {
+                this.iDateSearchTimeType = 0;
+            }
+            else if (this.sSearchTableDatePeriod == "BETWEEN")
+            {
+                this.iDateSearchTimeType = 2;
+            }
+            else if (this.sSearchTableDatePeriod == "SPECIFIED")
+            {
+                this.iDateSearchTimeType = 3;
+            }
+            else if (this.sSearchTableDatePeriod == "ONE-WEEK")
+            {
+                this.iDateSearchTimeType = 4;
+            }
+            else if (this.sSearchTableDatePeriod == "NUMBER-DAY")
+            {
+                this.iDateSearchTimeType = 5;
+            }
+            else
+            {
+                this.iDateSearchTimeType = 1;
+            }
+
+            // The binder is searched as after the condition editor.
+            if (this.sTopFolderFull.Length > 0)
+            {
+                this.buttonColorSelection.Visible = false;
+                this.pictureBoxSearchInput.Visible = false;
+                this.textBoxSearchText.Visible = false;
+                this.textBoxSearchText.Text = "";
+                this.bSearchConditionSet = true;
+                this.sDisplayOption = "List";
+                this.sBackCheck = "SELECTED";
+                this.labelMessage.Text = "";
+                this.iListViewListedNumTotal = 0;
+                this.bListViewCreateInitial = true;
+                this.bInitialDisplay = true;
+                this.listView.Columns.Clear();
+                this.listView.Items.Clear();
+                this.DF_ListView_DisplayBinderHeader(this.sBinderURL);
+                if (dataFile.DF_SQLDataFile_CountRecord(this.sTopFolderFull) == 0)
+                {
+                    this.DF_ListView_DisplayFolderHeader(this.sTopFolderFull);
+                }
+                this.DF_Start_SearchOperationDBTable();
+            }
         }
 
         /// <summary>

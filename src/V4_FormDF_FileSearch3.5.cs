@@ -757,16 +757,63 @@ namespace DF_FileSearch
 
 		public void DF_OldFile_DisplayFilesWORemoved()
 		{
+			// The rows of the list are put back without the ones DF_OldFile_RemoveFiles marked.
+			ListViewItem[] itemsDisplayed = new ListViewItem[listView.Items.Count];
+			listView.Items.CopyTo(itemsDisplayed, 0);
+			listView.Items.Clear();
+			iFileDisplayedNum = itemsDisplayed.Length;
 			for(int iTemp = 0; iTemp < iFileDisplayedNum;iTemp++)
 			{
 				if(sFileListDisplayed[iTemp,1] != "REMOVED")
 				{
+					listView.Items.Add(itemsDisplayed[iTemp]);
 				}
+				sFileListDisplayed[iTemp,1] = "";
 			}
 		}//DF_OldFile_DisplayFilesWORemoved
 
 		public void DF_OldFile_MoveFiles()
 		{
+			// Every file left in the list goes to the archive folder (ini 231) with its record,
+			// CSV and thumbnail, in the same steps as the move to another binder.
+			string sArchive = new ReadIni().ReadInitFile(231);
+			DF_SelectedFileList_CreateFromListView();
+			int iMoved = 0;
+			for(int i = 0; i < iFileSelectedNum; i++)
+			{
+				string sFile = sFileListSelected[i];
+				string sNewFile = sArchive + "\\" + Path.GetFileName(sFile);
+				if(!File.Exists(sFile) || File.Exists(sNewFile))
+				{
+					continue;
+				}
+				try
+				{
+					bool bRecord = dataFile.DF_SQLDataFile_ReadRecord(sFile);
+					File.Move(sFile, sNewFile);
+					if(bRecord)
+					{
+						dataFile.DF_SQLDataFile_InsertFileData(sNewFile);
+						dataFile.DF_SQLDataFile_DeleteARecord("", dataFile.DF_SQLDataFile_GetName(sFile), sFile);
+					}
+					foreach(string sKind in new string[] { "CSV", "THUMBNAIL" })
+					{
+						string sData = dataFile.DF_Convert_FileName(sFile, sKind);
+						if(File.Exists(sData))
+						{
+							string sDataNew = dataFile.DF_Convert_FileName(sNewFile, sKind);
+							Directory.CreateDirectory(Path.GetDirectoryName(sDataNew));
+							File.Move(sData, sDataNew);
+						}
+					}
+					iMoved++;
+				}
+				catch
+				{
+				}
+			}
+			DF_ListView_UpdateDisplay();
+			labelMessage.Text = "・　" + iMoved + " 個のファイルを保管庫へ移しました。";
 		}//DF_OldFile_MoveFiles
 
 

@@ -1373,6 +1373,9 @@ namespace DF_FileSearch
                                 buttonSetupFile.Visible = true;
                                 buttonColorSelection.Visible = true;
                                 comboBoxDisplayOrder.Visible = true;
+                                // 「しおり」はファイル表示のバインダーで使う
+                                buttonSearchName.Visible = (sOptionFileImage == "File");
+                                buttonSetupRegister.Visible = (sOptionFileImage == "File");
 
                                 if (sOptionFileImage == "File")
                                 {

@@ -26,6 +26,8 @@ namespace DF_FileSearch
             this.textBoxSearchText = new System.Windows.Forms.TextBox();
             this.buttonSetupFile = new System.Windows.Forms.Button();
             this.buttonColorSelection = new System.Windows.Forms.Button();
+            this.buttonSearchName = new System.Windows.Forms.Button();
+            this.buttonSetupRegister = new System.Windows.Forms.Button();
             this.comboBoxDisplayOrder = new System.Windows.Forms.ComboBox();
             this.comboBoxThumbnailSize = new System.Windows.Forms.ComboBox();
             this.buttonDisplayOrder = new System.Windows.Forms.Button();
@@ -324,6 +326,38 @@ namespace DF_FileSearch
             this.buttonColorSelection.UseVisualStyleBackColor = false;
             this.buttonColorSelection.Visible = false;
             this.buttonColorSelection.Click += new System.EventHandler(this.DF_Button_Clicked);
+            // 
+            // buttonSearchName
+            // 
+            this.buttonSearchName.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.buttonSearchName.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.buttonSearchName.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.buttonSearchName.Font = new System.Drawing.Font("Meiryo UI", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.buttonSearchName.ForeColor = System.Drawing.Color.Black;
+            this.buttonSearchName.Location = new System.Drawing.Point(418, 120);
+            this.buttonSearchName.Name = "buttonSearchName";
+            this.buttonSearchName.Size = new System.Drawing.Size(98, 26);
+            this.buttonSearchName.TabIndex = 137;
+            this.buttonSearchName.Text = "「しおり」で検索";
+            this.buttonSearchName.UseVisualStyleBackColor = false;
+            this.buttonSearchName.Visible = false;
+            this.buttonSearchName.Click += new System.EventHandler(this.DF_Button_Clicked);
+            // 
+            // buttonSetupRegister
+            // 
+            this.buttonSetupRegister.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.buttonSetupRegister.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.buttonSetupRegister.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.buttonSetupRegister.Font = new System.Drawing.Font("Meiryo UI", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.buttonSetupRegister.ForeColor = System.Drawing.Color.Black;
+            this.buttonSetupRegister.Location = new System.Drawing.Point(520, 120);
+            this.buttonSetupRegister.Name = "buttonSetupRegister";
+            this.buttonSetupRegister.Size = new System.Drawing.Size(98, 26);
+            this.buttonSetupRegister.TabIndex = 138;
+            this.buttonSetupRegister.Text = "「しおり」の登録";
+            this.buttonSetupRegister.UseVisualStyleBackColor = false;
+            this.buttonSetupRegister.Visible = false;
+            this.buttonSetupRegister.Click += new System.EventHandler(this.DF_Button_Clicked);
             // 
             // comboBoxDisplayOrder
             // 
@@ -686,6 +720,8 @@ namespace DF_FileSearch
             this.Controls.Add(this.textBoxSearchText);
             this.Controls.Add(this.buttonSetupFile);
             this.Controls.Add(this.buttonColorSelection);
+            this.Controls.Add(this.buttonSearchName);
+            this.Controls.Add(this.buttonSetupRegister);
             this.Controls.Add(this.comboBoxDisplayOrder);
             this.Controls.Add(this.comboBoxThumbnailSize);
             this.Controls.Add(this.buttonDisplayOrder);
@@ -723,5 +759,9 @@ namespace DF_FileSearch
             this.PerformLayout();
 
         }
+
+        // 「しおり」（保存した検索条件）で検索する・今の検索条件を「しおり」に登録する
+        private System.Windows.Forms.Button buttonSearchName;
+        private System.Windows.Forms.Button buttonSetupRegister;
     }
 }

@@ -800,6 +800,8 @@ namespace DF_FileSearch
 
             sOperation = operation;
             sFileOperation = fileOperation;
+            // 「古いファイル」: フォルダの選択ボタンで保管庫を選び、一覧のファイルを移す
+            buttonFolderName.Visible = (sOperation == "OLD-FILE");
 
             if (sToolTipDisplay == "DISPLAY"){
                 this.checkBoxTTDisplay.Checked = true;

@@ -154,6 +154,7 @@ namespace DF_FileSearch {
 		public string[,] RuleCPIDList = new string[iKWSetEntryTableEntryNum, iKWSetEntryTableEntryWidth];
 		private string sCheckDelete = "NONE";
 		private string sShioriNamePrevious = "";
+		private int iListView_IndexNew;
 		public string sSearchTarget = "FileName";
 		private string sCSVOrSQL = "SQL";
 
@@ -352,6 +353,8 @@ namespace DF_FileSearch {
 				this.DF_Reset_DisplayAreas();
 				this.buttonUpdateDB.Text = "この条件でフィルタ";
 				this.buttonBack.Text = "終了";
+				// 右クリックで、表示中の「しおり」の並べ替え・削除のメニューを開く
+				this.ContextMenuStrip = this.DFContextMenuStrip;
 				if ((fileImage) == "IMAGE") {
 					this.buttonFileType.Visible = false;
 					this.textBoxFileType.Visible = false;
@@ -510,6 +513,11 @@ namespace DF_FileSearch {
 				this.textBoxFileName.Text = DF_TextBoxWord_Trim(textBoxFileName.Text);
 				this.textBoxKW.Text = DF_TextBoxWord_Trim(textBoxKW.Text);
 				this.textBoxColor.Text = DF_TextBoxWord_Trim(textBoxColor.Text);
+				// 「しおり」の編集では、画面の条件を表示中の「しおり」に書き戻して保存する
+				if (this.sEditSetup == ("EDIT")) {
+					this.DF_Update_ListViewEntry();
+					this.DF_Update_SearchTableDB();
+				}
 				//空白セルチェックする(常に空白OK）
 				int countUser = this.textBoxFileName.Text.Length;
 				// countColor holds the keyword length and countType holds the colour length. The
@@ -658,7 +666,15 @@ namespace DF_FileSearch {
 		private void DF_ListView_ClickedSingle(object sender, System.EventArgs e) {
 		}
 
-		private void DF_ListView_MoveToSelectedItem() {
+		// 選択された「しおり」を画面に表示する（この画面には一覧がないので、1件ずつ表示する）
+		public void DF_ListView_MoveToSelectedItem(int index) {
+			this.iListViewItemSelectedIndex = index;
+			this.iListViewItemSelectedIndexPrevious = index;
+			this.DF_Reset_DisplayAreas();
+			if (this.iSearchNameNumTotal > 0) {
+				this.DF_Display_SearchData();
+			}
+			this.DF_Display_SearchNames();
 		}
 
 
@@ -708,7 +724,13 @@ namespace DF_FileSearch {
 			}
 		}
 
+		// 表示中の「しおり」の番号と名前を、一覧と同じ「番号 - 名前」で出す
 		public void DF_Display_SearchNames() {
+			if (this.iSearchNameNumTotal > 0) {
+				this.labelMessage.Text = "・「しおり」 " + (this.iListViewItemSelectedIndex + 1).ToString() + " - " + this.sSearchNameList[this.iListViewItemSelectedIndex, 0];
+			} else {
+				this.labelMessage.Text = "";
+			}
 		}
 
 		public void DF_ListView_ItemMove(string upDown) {
@@ -805,6 +827,27 @@ namespace DF_FileSearch {
 
 		//ListViewの名称を更新する
 		public void DF_Update_ListViewEntry() {
+			if (this.iSearchNameNumTotal > 0) {
+				int i = this.iListViewItemSelectedIndex;
+				// 名前は画面にないので、そのまま残す
+				string sName = this.sSearchNameList[i, 0];
+				this.DF_Get_InputData_FromForm();
+				this.sSearchTableName = sName;
+				this.sSearchNameList[i, 1] = this.sSearchTableType;
+				this.sSearchNameList[i, 2] = this.sSearchTableWord;
+				this.sSearchNameList[i, 3] = this.sSearchTableDateSearch;
+				this.sSearchNameList[i, 4] = this.sSearchTableDateType;
+				this.sSearchNameList[i, 5] = this.sSearchTableDatePeriod;
+				this.sSearchNameList[i, 6] = this.sSearchTableDate1;
+				this.sSearchNameList[i, 7] = this.sSearchTableDate2;
+				this.sSearchNameList[i, 8] = this.sSearchTableRuleFolder;
+				this.sSearchNameList[i, 9] = this.sSearchTableData;
+				this.sSearchNameList[i, 10] = this.DF_SearchTable_FileTypeEncode();
+				this.sSearchNameList[i, 11] = this.sSearchFileTypeInputRaw;
+				this.sSearchNameList[i, 12] = this.textBoxDayInputNumber.Text;
+				this.sSearchNameList[i, 13] = this.sSearchTableColor;
+				this.sSearchNameList[i, 14] = this.sSearchTarget;
+			}
 		}
 
 		//データベースを更新する
@@ -2060,8 +2103,16 @@ namespace DF_FileSearch {
 		private void DF_ContextMenu_Opening(System.Object sender, System.ComponentModel.CancelEventArgs e) {
 			ContextMenuStrip contextMenuStrip = (ContextMenuStrip)sender;
 			this.DFContextMenuStrip.Items.Clear();
-			this.DFContextMenuStrip.Items.Add("削除");
-			this.DFContextMenuStrip.Items.Add("-");
+			if (this.iSearchNameNumTotal > 0) {
+				this.DFContextMenuStrip.Items.Add("(選択した項目) 最初に移動");
+				this.DFContextMenuStrip.Items.Add("(選択した項目) 1つ上に移動");
+				this.DFContextMenuStrip.Items.Add("(選択した項目) 1つ下に移動");
+				this.DFContextMenuStrip.Items.Add("(選択した項目) 最後に移動");
+				this.DFContextMenuStrip.Items.Add("(選択した項目) 指定した位置に移動");
+				this.DFContextMenuStrip.Items.Add("-");
+				this.DFContextMenuStrip.Items.Add("削除");
+				this.DFContextMenuStrip.Items.Add("-");
+			}
 			this.DFContextMenuStrip.Items.Add("メニューを閉じる");
 			//メニューを表示する
 			e.Cancel = false;
@@ -2102,6 +2153,7 @@ namespace DF_FileSearch {
 					int newPositionNum = (int)NumberForm.lIndex;
 					// The typed position is 1-based and must lie between 1 and the row count.
 					if (newPositionNum > 0 && newPositionNum <= this.iSearchNameNumCurrent) {
+						this.iListView_IndexNew = newPositionNum;
 						DF_ListView_ChangePosition("NUMBER");
 					}
 				}
@@ -2114,6 +2166,9 @@ namespace DF_FileSearch {
 					this.buttonBack.Text = "キャンセル";
 					sCheckDelete = "DELETED";
 					DF_Delete_ListViewItem();
+					this.iSearchNameNumCurrent = this.iSearchNameNumTotal;
+					DF_ListView_MoveToSelectedItem(this.iListViewItemSelectedIndex);
+					DF_Update_SearchTableDB();
 				}
 			} else if (e.ClickedItem.ToString() == "名前の変更") {
 				return;
@@ -2121,7 +2176,48 @@ namespace DF_FileSearch {
 			}
 		}
 
+		// 表示中の「しおり」を指定の位置に移し、保存する。間の「しおり」は1つずつずれる
 		public void DF_ListView_ChangePosition(string operation) {
+			int iIndex = this.iListViewItemSelectedIndex;
+			int iNew = iIndex;
+			if (operation == "TOP") {
+				iNew = 0;
+			} else if (operation == "UP") {
+				iNew = iIndex - 1;
+			} else if (operation == "DOWN") {
+				iNew = iIndex + 1;
+			} else if (operation == "BOTTOM") {
+				iNew = this.iSearchNameNumTotal - 1;
+			} else if (operation == "NUMBER") {
+				iNew = this.iListView_IndexNew - 1;
+			}
+			if (iNew == iIndex || iNew < 0 || iNew >= this.iSearchNameNumTotal) {
+				return;
+			}
+			string[] sDummyList = new string[iSearchTableEntryNum];
+			for (int j = 0; j < iSearchTableEntryNum; j++) {
+				sDummyList[j] = this.sSearchNameList[iIndex, j];
+			}
+			if (iNew < iIndex) {
+				for (int i = iIndex; i > iNew; i--) {
+					for (int j = 0; j < iSearchTableEntryNum; j++) {
+						this.sSearchNameList[i, j] = this.sSearchNameList[i - 1, j];
+					}
+				}
+			} else {
+				for (int i = iIndex; i < iNew; i++) {
+					for (int j = 0; j < iSearchTableEntryNum; j++) {
+						this.sSearchNameList[i, j] = this.sSearchNameList[i + 1, j];
+					}
+				}
+			}
+			for (int j = 0; j < iSearchTableEntryNum; j++) {
+				this.sSearchNameList[iNew, j] = sDummyList[j];
+			}
+			this.iListViewItemSelectedIndexPrevious = iIndex;
+			this.iListViewItemSelectedIndex = iNew;
+			this.DF_Display_SearchNames();
+			this.DF_Update_SearchTableDB();
 		}
 
 

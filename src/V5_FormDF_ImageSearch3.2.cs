@@ -306,6 +306,21 @@ namespace DF_FileSearch
                 }
                 else if (btn == buttonBinderSelect)
                 {
+                    // The binder picked in the cabinet dialog is shown as the 3-argument
+                    // constructor shows its folder.
+                    V5_FormDF_CabinetBinder_Manage frm = new V5_FormDF_CabinetBinder_Manage("Binder-Select");
+                    frm.ShowDialog();
+                    if (frm.bStatus == true && frm.sTopFolderFull.Length > 0)
+                    {
+                        sBinderURL = frm.sTopFolderFull;
+                        sBinderName = frm.sBinderName;
+                        sBaseFolderName[0] = sBinderURL;
+                        sTopFolderFull = sBinderURL;
+                        sRuleTopFolderNameFull = sBinderURL;
+                        labelFolderName.Text = sTopFolderFull;
+                        DF_Start_Simple("START-FULL");
+                        DF_Start_SearchOperation();
+                    }
                 }
                 else if (btn == buttonImageOrganize)
                 {

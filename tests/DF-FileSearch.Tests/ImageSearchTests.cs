@@ -169,6 +169,50 @@ namespace DF_FileSearch.Tests
             Assert.Equal(2, form.DF_PictureBox_SelectedNum());
         }
 
+        /// <summary>
+        /// 「バインダー」の選択 of the window: the cabinet dialog opens; the binder node is clicked
+        /// (or not) and the dialog is closed.
+        /// </summary>
+        private static void PickBinder(V5_FormDF_ImageSearch3 form, bool clickBinder)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var pick = Application.OpenForms.OfType<V5_FormDF_CabinetBinder_Manage>().FirstOrDefault(f => f.Visible);
+                if (pick == null) return;
+                timer.Stop();
+                var tree = Get<TreeView>(pick, "treeViewCabinetBinder");
+                TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                if (clickBinder)
+                {
+                    Call(pick, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+                }
+                pick.Close();
+            };
+            timer.Start();
+            Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonBinderSelect"), EventArgs.Empty);
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void BrowseABindersPhotos_FromTheStartWindowsSearchButton()
+        {
+            AddPhoto("beach.jpg");
+            AddPhoto("mountain.jpg");
+            AddCabinetWithBinder();
+
+            // 写真の表示・検索 opens the window bare, as the start window does
+            var form = new V5_FormDF_ImageSearch3("SEARCH", "", "SEARCH", "");
+            form.Show();
+            Assert.Empty(Shown(form));
+
+            PickBinder(form, true);
+
+            Assert.Equal(Norm(binder), Norm(form.sBinderURL));
+            Assert.Equal(new[] { "beach.jpg", "mountain.jpg" }, ShownNames(form));
+            Assert.True(Get<FlowLayoutPanel>(form, "flowLayoutPanel").Visible);
+        }
+
         [Fact]
         public void SearchPhotosByName()
         {
@@ -347,6 +391,20 @@ namespace DF_FileSearch.Tests
             Search(form, "AND", "FileName", "");
 
             Assert.Equal(new[] { "kept.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void BinderDialogClosedWithoutABinder_ShowsNothing()
+        {
+            AddPhoto("beach.jpg");
+            AddCabinetWithBinder();
+            var form = new V5_FormDF_ImageSearch3("SEARCH", "", "SEARCH", "");
+            form.Show();
+
+            PickBinder(form, false);
+
+            Assert.Equal("", form.sBinderURL);
+            Assert.Empty(Shown(form));
         }
 
         [Fact]
