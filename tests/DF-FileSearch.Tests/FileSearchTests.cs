@@ -108,9 +108,9 @@ namespace DF_FileSearch.Tests
         }
 
         /// <summary>Opens the window as Program.cs does ("File"/"FILE" or "Image"/"IMAGE") and clicks BinderA.</summary>
-        private V4_FormDF_FileSearch3 OpenBinderA(string fileOrImage = "File")
+        private V4_FormDF_FileSearch3 OpenBinderA(string fileOrImage = "File", string operation = null)
         {
-            var form = new V4_FormDF_FileSearch3(fileOrImage, "", fileOrImage.ToUpper(), "");
+            var form = new V4_FormDF_FileSearch3(fileOrImage, "", operation ?? fileOrImage.ToUpper(), "");
             forms.Add(form);
             form.Show();
             var tree = Get<TreeView>(form, "treeViewCabinetBinder");
@@ -506,6 +506,59 @@ namespace DF_FileSearch.Tests
             Assert.Equal(1, Get<int>(form, "iImageListSelectedNum"));
             Assert.Equal(Norm(beach), Norm(Get<string[]>(form, "sImageListSelected")[0]));
             Assert.Equal(Norm(box.Tag.ToString()), Norm(Get<string[]>(form, "sImageListSelectedTM")[0]));
+        }
+
+        [Fact]
+        public void OldFiles_FilteredByDate_LeaveOneOut_MoveToTheArchive()
+        {
+            foreach (string n in new[] { "old1.txt", "old2.txt", "old3.txt" })
+            {
+                File.SetLastWriteTime(AddFile(binderA, n), new DateTime(2015, 1, 1));
+            }
+            AddFile(binderA, "new.txt");
+            string archive = Path.Combine(root, "Archive");
+            Directory.CreateDirectory(archive);
+            new ReadIni().ReadInitFile(231, "UPDATE", archive);
+            // the start window's button opens the window so
+            var form = OpenBinderA("FILE", "OLD-FILE");
+
+            // 検索詳細設定: modified before this year
+            Answer<V4_FormDF_SearchTable_Edit>(() => Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonSetupFile"), EventArgs.Empty), dialog =>
+            {
+                Get<CheckBox>(dialog, "checkBoxDateNO").Checked = true;
+                Call(dialog, "DF_CheckBox_Selected", Get<CheckBox>(dialog, "checkBoxDateNO"), EventArgs.Empty);
+                Get<RadioButton>(dialog, "radioButtonDateModify").Checked = true;
+                Get<RadioButton>(dialog, "radioButtonDateBefore").Checked = true;
+                Call(dialog, "DF_RadioButton_Selected", Get<RadioButton>(dialog, "radioButtonDateBefore"), EventArgs.Empty);
+                Press(dialog, "buttonUpdateDB");
+            });
+            Assert.Equal(new[] { "old1.txt", "old2.txt", "old3.txt" }, Rows(form));
+
+            SelectRows(form, "old2.txt");
+            Menu(form, "[DF] 　保管庫へ移すリストから除外");
+            Assert.Equal(new[] { "old1.txt", "old3.txt" }, Rows(form));
+
+            // フォルダの選択: the folder dialog opens on the remembered archive, then the confirmation
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != form);
+                if (shown is FormDF_Message) Press(shown, "buttonOK");
+                else if (shown != null) shown.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonFolderName"), EventArgs.Empty);
+            timer.Dispose();
+
+            foreach (string n in new[] { "old1.txt", "old3.txt" })
+            {
+                Assert.False(File.Exists(Path.Combine(binderA, n)));
+                Assert.True(new DFDataFile().DF_SQLDataFile_ReadRecord(Path.Combine(archive, n)));
+            }
+            Assert.True(File.Exists(Path.Combine(binderA, "old2.txt")));
+            Assert.True(File.Exists(Path.Combine(binderA, "new.txt")));
+            Assert.Equal(Norm(archive), Norm(new ReadIni().ReadInitFile(231)));
+            Assert.Equal("・　2 個のファイルを保管庫へ移しました。", Get<Label>(form, "labelMessage").Text);
         }
 
         // ---------------------------------------------------------------- rules

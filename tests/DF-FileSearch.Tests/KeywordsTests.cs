@@ -452,6 +452,189 @@ namespace DF_FileSearch.Tests
             Assert.Equal("KW", list.sSearchTarget);
         }
 
+        /// <summary>The saved conditions as the program reads them back: key 1..15 of each section.</summary>
+        private string Saved(string section, int key)
+        {
+            return (string)Call(NewInternal("ReadIni_SearchTable"), "ReadWriteInitFile", binder, section, key, "READ", "", "FILE");
+        }
+
+        private string[] SavedNames()
+        {
+            int total = Convert.ToInt32(Saved("total", 16));
+            return Enumerable.Range(1, total).Select(i => Saved(i.ToString(), 1)).ToArray();
+        }
+
+        /// <summary>Files of the binder in its database, each with a tag, as the program adds them.</summary>
+        private void AddTaggedFile(string name, string tag)
+        {
+            string file = binder + "\\" + name;
+            File.WriteAllText(file, "x");
+            var dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, file);
+            dataFile.DF_TAG_ReadWriteSQLiteFile(file, "WRITE", tag);
+        }
+
+        /// <summary>Opens the file window as Program.cs does and clicks the binder in the cabinet tree.</summary>
+        private V4_FormDF_FileSearch3 OpenFileWindow()
+        {
+            var rw = new V2_ReadWriteCabinet();
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "Cabinet1");
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderName1", "Binder1");
+            rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderURL1", binder);
+            var form = Open(new V4_FormDF_FileSearch3("File", "", "FILE", ""));
+            var tree = Get<TreeView>(form, "treeViewCabinetBinder");
+            TreeNode node = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Binder1");
+            Call(form, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+            return form;
+        }
+
+        private static string[] Rows(V4_FormDF_FileSearch3 form)
+        {
+            return Get<ListView>(form, "listView").Items.Cast<ListViewItem>()
+                .Where(i => i.SubItems.Count > 6 && i.SubItems[2].Text != "Folder" && i.SubItems[2].Text != "Binder" && i.SubItems[2].Text != "Cabinet")
+                .Select(i => i.SubItems[1].Text).ToArray();
+        }
+
+        private V4_FormDF_SearchTable_Edit OpenConditionEditor(int index)
+        {
+            // as 「しおり」の編集 in the list opens it
+            var edit = Open(new V4_FormDF_SearchTable_Edit(binder, "Binder1", "", "FILE", "EDIT"));
+            edit.DF_ListView_MoveToSelectedItem(index);
+            return edit;
+        }
+
+        private static void EditorMenu(V4_FormDF_SearchTable_Edit edit, string text)
+        {
+            ClickMenu(edit, "DFContextMenuStrip", "DF_ContextMenu_Opening", "DF_ContextMenu_ItemClicked", text);
+        }
+
+        [Fact]
+        public void SearchCondition_SavedFromTheFileWindow_AfterFilteringWithTheEditor()
+        {
+            AddTaggedFile("a.txt", "work");
+            AddTaggedFile("memo.txt", "travel");
+            var form = OpenFileWindow();
+            Answering(() => Click(form, "buttonSetupFile"), On<V4_FormDF_SearchTable_Edit>(d =>
+            {
+                Get<RadioButton>(d, "radioButtonSearchKWOnly").Checked = true;
+                Get<TextBox>(d, "textBoxKW").Text = "travel";
+                Click(d, "buttonUpdateDB");
+            }));
+            Assert.Equal(new[] { "memo.txt" }, Rows(form));
+
+            Answering(() => Click(form, "buttonSetupRegister"), On<FormDF_NewNameInput>(d =>
+            {
+                Get<TextBox>(d, "textBoxName").Text = "Trips";
+                Click(d, "buttonOK");
+            }));
+            Assert.Equal(new[] { "Trips" }, SavedNames());
+            Assert.Equal("travel", Saved("1", 3));
+            Assert.Equal("KW", Saved("1", 15));
+            Assert.Equal("OR", Saved("1", 2));
+        }
+
+        [Fact]
+        public void SearchCondition_PickedInTheFileWindow_FiltersTheBinder()
+        {
+            AddTaggedFile("a.txt", "work");
+            AddTaggedFile("memo.txt", "travel");
+            SaveConditions("work", "travel");
+            var form = OpenFileWindow();
+            Assert.Equal(2, Rows(form).Length);
+
+            Answering(() => Click(form, "buttonSearchName"), On<FormDF_SearchTable_Display>(d =>
+            {
+                Get<ListView>(d, "listView").Items[1].Selected = true;
+                d.DF_ListView_ShioriSelected();
+            }));
+            Assert.Equal(new[] { "memo.txt" }, Rows(form));
+        }
+
+        [Fact]
+        public void SearchCondition_EditedFromTheList_IsWrittenBack()
+        {
+            SaveConditions("alpha", "beta");
+            var list = Open(new FormDF_SearchTable_Display(binder, "FILE", "Binder1"));
+            Get<ListView>(list, "listView").Items[1].Selected = true;
+            string shown = null;
+            Answering(() => ClickMenu(list, "DFContextMenuStrip", "DF_PictureBox_OpenContextMenu", "DF_ContextMenu_ItemClicked", "「しおり」の編集"),
+                On<V4_FormDF_SearchTable_Edit>(d =>
+                {
+                    shown = Get<TextBox>(d, "textBoxKW").Text;
+                    Get<TextBox>(d, "textBoxKW").Text = "beta delta";
+                    Get<RadioButton>(d, "radioButtonSearchOR").Checked = true;
+                    Click(d, "buttonUpdateDB");
+                }));
+            Assert.Equal("beta", shown);
+            Assert.Equal(new[] { "cond1", "cond2" }, SavedNames());
+            Assert.Equal("beta delta", Saved("2", 3));
+            Assert.Equal("OR", Saved("2", 2));
+            Assert.Equal("KW", Saved("2", 15));
+            Assert.Equal("alpha", Saved("1", 3));
+            // the list shows the edited condition
+            Get<ListView>(list, "listView").Items[1].Selected = true;
+            list.DF_ListView_ShioriSelected();
+            Assert.Equal("beta delta", list.sSearchTableWord);
+        }
+
+        [Fact]
+        public void SearchCondition_ReorderedAndDeletedInTheEditor_IsSaved()
+        {
+            SaveConditions("a", "b", "c");
+            var edit = OpenConditionEditor(2);
+            Assert.Equal("c", Get<TextBox>(edit, "textBoxKW").Text);
+
+            EditorMenu(edit, "(選択した項目) 最初に移動");
+            Assert.Equal(new[] { "cond3", "cond1", "cond2" }, SavedNames());
+
+            Answering(() => EditorMenu(edit, "(選択した項目) 指定した位置に移動"), On<FormDF_NewNumberInput>(d =>
+            {
+                Get<TextBox>(d, "textBoxNumber").Text = "2";
+                Click(d, "buttonOK");
+            }));
+            Assert.Equal(new[] { "cond1", "cond3", "cond2" }, SavedNames());
+            EditorMenu(edit, "(選択した項目) 1つ下に移動");
+            Assert.Equal(new[] { "cond1", "cond2", "cond3" }, SavedNames());
+            Assert.Equal("c", Saved("3", 3));
+
+            // 削除 asks first; the following condition is shown afterwards
+            Answering(() => EditorMenu(edit, "削除"), On<FormDF_Message>(d => Click(d, "buttonOK")));
+            Assert.Equal(new[] { "cond1", "cond2" }, SavedNames());
+            Assert.Equal("b", Get<TextBox>(edit, "textBoxKW").Text);
+        }
+
+        [Fact]
+        public void SearchCondition_MovesPastTheEnds_AndCancelledDelete_ChangeNothing()
+        {
+            SaveConditions("a", "b");
+            var edit = OpenConditionEditor(0);
+            EditorMenu(edit, "(選択した項目) 1つ上に移動");
+            Answering(() => EditorMenu(edit, "(選択した項目) 指定した位置に移動"), On<FormDF_NewNumberInput>(d =>
+            {
+                Get<TextBox>(d, "textBoxNumber").Text = "5";
+                Click(d, "buttonOK");
+            }));
+            Answering(() => EditorMenu(edit, "削除"), On<FormDF_Message>(d => Click(d, "buttonBack")));
+            Assert.Equal(new[] { "cond1", "cond2" }, SavedNames());
+
+            // with nothing saved the menu only closes
+            Answering(() => EditorMenu(edit, "削除"), On<FormDF_Message>(d => Click(d, "buttonOK")));
+            Answering(() => EditorMenu(edit, "削除"), On<FormDF_Message>(d => Click(d, "buttonOK")));
+            Assert.Empty(SavedNames());
+            var menu = Get<ContextMenuStrip>(edit, "DFContextMenuStrip");
+            Call(edit, "DF_ContextMenu_Opening", menu, new CancelEventArgs());
+            Assert.Equal(new[] { "メニューを閉じる" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+        }
+
+        [Fact]
+        public void SearchCondition_RegisterWithoutABinder_OnlyShowsTheMessage()
+        {
+            var form = Open(new V4_FormDF_FileSearch3("File", "", "FILE", ""));
+            Click(form, "buttonSetupRegister");
+            Assert.Equal("「しおり」は「バインダー」環境で機能します。", Get<Label>(form, "labelMessage").Text);
+            Assert.False(File.Exists(binder + "\\.dfconf\\JALNERO-SearchTableFile.ini"));
+        }
+
         [Fact]
         public void SearchConditionEditor_FileTypeDialog_BackKeepsTheOldTypes()
         {
