@@ -165,7 +165,8 @@ namespace DF_FileSearch
 			buttonFileOrganize.Visible = true;
 			buttonSelectAll.Visible = false;
 			buttonSelectNO.Visible = false;
-			string fullPath = e.Node.FullPath;
+			// The root node holds the folder name only; the base in front of it makes the path full.
+			string fullPath = e.Node.FullPath.Contains(sTopURLBase) ? e.Node.FullPath : sTopURLBase + "\\" + e.Node.FullPath;
 			try
 			{
 				if (e.Button == MouseButtons.Left)

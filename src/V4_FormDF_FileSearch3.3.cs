@@ -331,6 +331,21 @@ namespace DF_FileSearch
                         }
                     }
                 }
+                // 整理するファイルのフォルダを選び（ini 401 に記憶）、フォルダ・ツリーを作る
+                else if (sOperation == "MIGRATION")
+                {
+                    DFFolderBrowserDialog.Description = "[ DF ] 整理するファイルのフォルダの選択";
+                    DFFolderBrowserDialog.ShowNewFolderButton = false;
+                    if (DFFolderBrowserDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        new ReadIni().ReadInitFile(401, "UPDATE", DFFolderBrowserDialog.SelectedPath);
+                        sLastSelectedTopFolderNameFull = DFFolderBrowserDialog.SelectedPath;
+                        sTopFolderFull = sLastSelectedTopFolderNameFull;
+                        splitContainer.Visible = true;
+                        treeViewCabinetBinder2.BringToFront();
+                        DF_Set_TopFolderBaseBase();
+                    }
+                }
             }
             else if (button == (Button)buttonFileOrganize)
             {

@@ -1475,6 +1475,7 @@ namespace DF_FileSearch
 
                                 pb[iImageOpenNum].SizeMode = PictureBoxSizeMode.Zoom;
                                 pb[iImageOpenNum].Tag = sImageListAllTM[iImageListIndexTM[ic]];
+                                sThumbnailNames[iImageOpenNum] = sImageListAllTM[iImageListIndexTM[ic]];   // 整理・スライドショーが読む
 
                                 sFileStream.Close();
                             }

@@ -62,6 +62,14 @@ namespace DF_FileSearch
             if (e.Button == MouseButtons.Right)
             { 
             }
+            else if (e.Node.Tag == null)
+            {
+                // フォルダ・ツリー（MIGRATION／FAX）: ノードに Tag はなく、選んだフォルダの写真を表示する
+                sTopFolderFull = e.Node.FullPath.Contains(sTopURLBase) ? e.Node.FullPath : sTopURLBase + "\\" + e.Node.FullPath;
+                sBaseFolderName[0] = sTopFolderFull;
+                labelFolderName.Text = sTopFolderFull;
+                DF_Update_DisplayArea();
+            }
             else
             {
                 sBinderURL = e.Node.Tag.ToString().Trim();

@@ -191,10 +191,15 @@ namespace DF_FileSearch.Tests
         /// </summary>
         private void SendTwoFilesFromFileWindow(params KeyValuePair<Type, Action<Form>>[] answers)
         {
+            SendTwoFilesFrom(() => new V4_FormDF_FileSearch3("FILE", "", "FILE", ""), answers);
+        }
+
+        private void SendTwoFilesFrom(Func<V4_FormDF_FileSearch3> window, params KeyValuePair<Type, Action<Form>>[] answers)
+        {
             AddCabinetWithBinder();
             AddFile("a.txt", "alpha");
             AddFile("b.txt", "bravo");
-            using (var fs = new V4_FormDF_FileSearch3("FILE", "", "FILE", ""))
+            using (var fs = window())
             {
                 fs.Show();
                 var tree = Get<TreeView>(fs, "treeViewCabinetBinder");
@@ -209,6 +214,8 @@ namespace DF_FileSearch.Tests
                 Assert.Equal(2, lv.SelectedItems.Count);
                 Call(fs, "DF_ListView2_MouseClick", lv, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 var menu = Get<ContextMenuStrip>(fs, "DFContextMenuStrip");
+                Call(fs, "DF_ListView_OpenContextMenu", menu, new CancelEventArgs());
+                Assert.Contains(menu.Items.Cast<ToolStripItem>(), i => i.Text == "添付ファイルとして送信");
                 Answering(() => Call(fs, "DF_ContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("添付ファイルとして送信"))), answers);
             }
         }
@@ -383,6 +390,27 @@ namespace DF_FileSearch.Tests
                 Assert.Contains(B64("bravo"), message);
             }
             Assert.Equal("me@example.com", new ReadIni().ReadInitFile(62));
+        }
+
+        [Fact]
+        public void SendMailWindow_SendsTwoSelectedFilesOverSmtp()
+        {
+            AllowAddress("yamada@example.com");
+            var ini = new ReadIni();
+            ini.ReadInitFile(61, "UPDATE", "127.0.0.1");
+            ini.ReadInitFile(62, "UPDATE", "me@example.com");
+
+            using (var sink = new SmtpSink())
+            {
+                // 「添付ファイルの送信」 as the start window opens it.
+                SendTwoFilesFrom(() => new V4_FormDF_FileSearch3("MAIL", "", "SEND-MAIL", ""),
+                    On(Choose("SMTP")),
+                    On<V2_FormDF_MailSetupSMTP>(f => Compose(f, "yamada@example.com", "yamada@example.com")));
+
+                string message = Assert.Single(sink.Messages);
+                Assert.Contains(B64("alpha"), message);
+                Assert.Contains(B64("bravo"), message);
+            }
         }
 
         [Fact]

@@ -482,6 +482,99 @@ namespace DF_FileSearch.Tests
             Assert.Equal("COMPLETED", f.sCompleted);
         }
 
+        /// <summary>
+        /// Runs act; its folder dialog is answered OK on the folder it opens on, and the storing
+        /// wizard it opens stores into BinderA\2024 with key input "見積" and keyword A社.
+        /// </summary>
+        private static void AnswerFolderDialogAndWizard(Action act)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (shown is V4_FormDF_MigrationDirect2 wizard)
+                {
+                    timer.Stop();
+                    PickBinderAndFolder(wizard, "2024");
+                    FillKeywords(wizard, "見積");
+                    FinishAndSave(wizard);
+                    wizard.Close();
+                }
+                else if (shown != null && shown.GetType().Namespace != typeof(V4_FormDF_MigrationDirect2).Namespace)
+                {
+                    shown.DialogResult = DialogResult.OK;   // the folder dialog
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void StartWindow_OrganiseFiles_FolderThenBinder()
+        {
+            NewFile("memo.txt", "メモ");
+            NewFile("plan.txt", "計画");
+            new ReadIni().ReadInitFile(401, "UPDATE", inbox);   // the folder chosen last time
+            var w = new V4_FormDF_FileSearch3("MIGRATION");
+            w.Show();
+
+            // フォルダの選択, then the folder in the folder tree: its files are listed
+            AnswerFolderDialogAndWizard(() => Click(w, "buttonFolderName"));
+            TreeView tree = Get<TreeView>(w, "treeViewCabinetBinder2");
+            Assert.Equal("inbox", tree.Nodes[0].Text);
+            ClickNode(w, "DF_NodeSelected_CabinetBinder2", tree, tree.Nodes[0]);
+            ListView list = Get<ListView>(w, "listView");
+            Assert.True(list.Visible);
+            ListViewItem memo = list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "memo.txt");
+            Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "plan.txt");
+
+            // the file is picked and organised into BinderA\2024
+            memo.Selected = true;
+            AnswerFolderDialogAndWizard(() => Click(w, "buttonFileOrganize"));
+            w.Close();
+
+            string stored = Path.Combine(folder2024, "見積-memo.txt");
+            Assert.Equal("メモ", File.ReadAllText(stored));
+            Assert.False(File.Exists(Path.Combine(folder2024, "見積-plan.txt")));
+            Assert.Equal("A社", Record(stored).sSQLiteDataList[iKWS1]);
+            Assert.Contains("見積-memo.txt", FileWindowList("A社"));
+        }
+
+        [Fact]
+        public void StartWindow_OrganisePhotos_FolderThenBinder()
+        {
+            foreach (string n in new[] { "beach.jpg", "hill.jpg" })
+            {
+                using (var bmp = new System.Drawing.Bitmap(160, 120))
+                {
+                    bmp.Save(Path.Combine(inbox, n), System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+            }
+            new ReadIni().ReadInitFile(202, "UPDATE", inbox);   // the photo folder chosen last time
+            var w = new V5_FormDF_ImageSearch3("MIGRATION");
+            w.Show();
+
+            // 目的の写真保存場所の選択, then the folder in the folder tree: its photos as thumbnails
+            Button folderButton = Get<Button>(w, "buttonFolderName");
+            AnswerFolderDialogAndWizard(() => Call(w, "DFBaseNameTree_Click", folderButton, EventArgs.Empty));
+            TreeView tree = Get<TreeView>(w, "treeViewCabinetBinder");
+            Assert.Equal("inbox", tree.Nodes[0].Text);
+            ClickNode(w, "DF_NodeSelected_CabinetBinder", tree, tree.Nodes[0]);
+            PictureBox[] boxes = Get<FlowLayoutPanel>(w, "flowLayoutPanel").Controls.OfType<PictureBox>().Where(p => p.Tag != null).ToArray();
+            Assert.Equal(2, boxes.Length);
+
+            // one photo picked, then 写真を「バインダー」に整理 into BinderA\2024
+            PictureBox beach = boxes.First(p => Path.GetFileName(Norm(p.Tag.ToString())).StartsWith("beach"));
+            Call(w, "DF_PictureBox_MouseClick", beach, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            AnswerFolderDialogAndWizard(() => Click(w, "buttonPrint"));
+            w.Close();
+
+            Assert.True(File.Exists(Path.Combine(folder2024, "見積-beach.jpg")));
+            Assert.False(File.Exists(Path.Combine(folder2024, "見積-hill.jpg")));
+            Assert.Equal("A社", Record(Path.Combine(folder2024, "見積-beach.jpg")).sSQLiteDataList[iKWS1]);
+        }
+
         // ---------------------------------------------------------------- rules
 
         [Fact]

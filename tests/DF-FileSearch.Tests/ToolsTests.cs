@@ -724,5 +724,57 @@ namespace DF_FileSearch.Tests
             Assert.True(rename.bCloseCheck);
             Assert.Equal("書類", rename.sCabinetNameNew);
         }
+
+        /// <summary>設定・編集ツール: every enabled button is clicked; each window it opens is closed by a timer.</summary>
+        [Fact]
+        public void ToolsWindow_EachEnabledButtonOpensItsWindowWithoutAnException()
+        {
+            WriteCabinet("Cabinet1", "書類");
+            MakeBinder(NewFolder("書類バインダー", "a.txt"), "書類バインダー");
+            var errors = new List<string>();
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception.GetType().Name + ": " + e.Exception.Message);
+            Application.ThreadException += onError;
+            using (var tools = new V4_FormDF_Start_Tools_Combined())
+            {
+                tools.Show();
+                var buttons = new List<Button>();
+                var pending = new Stack<Control>(new Control[] { tools });
+                while (pending.Count > 0)
+                {
+                    foreach (Control c in pending.Pop().Controls)
+                    {
+                        pending.Push(c);
+                        if (c is Button && c != Field(tools, "buttonBack") && c.Visible && c.Enabled) buttons.Add((Button)c);
+                    }
+                }
+                var before = new HashSet<Form>();
+                foreach (Form f in Application.OpenForms) before.Add(f);
+                var opened = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var open = new List<Form>();
+                    foreach (Form f in Application.OpenForms) if (f.Visible && before.Add(f)) open.Add(f);
+                    foreach (Form f in open) { opened.Add(f.GetType().Name); f.Close(); }
+                };
+                timer.Start();
+                try
+                {
+                    foreach (Button b in buttons)
+                    {
+                        int n = opened.Count;
+                        try { b.PerformClick(); }
+                        catch (Exception ex) { errors.Add(b.Name + ": " + (ex.InnerException ?? ex).Message); }
+                        // The ...Management buttons only bring their panel to the front.
+                        if (opened.Count == n && !b.Name.EndsWith("Management")) errors.Add(b.Name + ": no window");
+                    }
+                }
+                finally { timer.Stop(); timer.Dispose(); Application.ThreadException -= onError; }
+                Assert.True(tools.Visible);
+                Assert.Contains("V4_FormDF_Migration_DF", opened);
+                Assert.Contains("V2_FormDF_KeywordSet_GroupEdit", opened);
+            }
+            Assert.Empty(errors);
+        }
     }
 }

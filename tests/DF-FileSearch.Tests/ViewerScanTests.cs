@@ -370,6 +370,45 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void FaxStation_ReceivedFaxFolderChosen_PagesListed_StoredIntoBinder()
+        {
+            MakeBinder();
+            string fax = Path.Combine(root, "fax");
+            Directory.CreateDirectory(fax);
+            MakeJpeg(Path.Combine(fax, "fax1.jpg"), 300, 400, Color.Red);
+            MakeJpeg(Path.Combine(fax, "fax2.jpg"), 200, 400, Color.Blue);
+            new ReadIni().ReadInitFile(203, "UPDATE", fax);
+            // 「受信ファックスの整理」 as the start window opens it.
+            FormDF_ScanStation f = new FormDF_ScanStation("FAX");
+            try
+            {
+                f.Show();
+                Assert.False(Get<GroupBox>(f, "groupBoxScan").Visible);
+                // フォルダ参照: the folder dialog proposes the received-fax folder; OK.
+                List<Form> asked = AnswerModals(() => Click(f, "buttonNewFolder"), d =>
+                {
+                    Button ok = d.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    ok.PerformClick();
+                });
+                Assert.Single(asked);
+                Assert.Equal(fax, Get<Label>(f, "labelScanFolder").Text);
+                Assert.Equal(2, f.iFileSelectedNum);
+                Assert.Equal(2, (int)Field(f, "iPictureDisplayed"));
+
+                List<Form> shown = StoreIntoBinder(f, "");
+                Assert.Equal("「バインダー」でファックスの整理", shown[0].Text);
+                string stored = Path.Combine(binder, "FaxedFile.pdf");
+                Assert.True(File.Exists(stored));
+                Assert.Equal(2, new PdfReader(stored).NumberOfPages);
+                Assert.True(new DFDataFile().DF_SQLDataFile_ReadRecord(stored));
+            }
+            finally
+            {
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void Viewer_RotatePhoto_IsStoredAndShownAgain()
         {
             string photo = Path.Combine(binder, "photo.jpg");
