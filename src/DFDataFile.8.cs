@@ -139,7 +139,7 @@ namespace DF_FileSearch
                         }
                         // The thumbnail is always written as JPEG, whatever the source format or
                         // the extension of thumbnailName.
-                        using (FileStream ts = new FileStream(thumbnailName, FileMode.Create)) { canvas.Save(ts, System.Drawing.Imaging.ImageFormat.Jpeg); }
+                        canvas.Save(thumbnailName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                         // The image is released before the stream is closed, because an Image made
                         // by FromStream may still read from its stream until it is disposed.

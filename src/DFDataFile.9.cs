@@ -380,7 +380,7 @@ namespace DF_FileSearch
                     }
                     // The bitmap is saved before the source stream is closed, because an image
                     // read with Image.FromStream needs its stream to stay open while it is used.
-                    using (FileStream ts = new FileStream(thumbNameFull, FileMode.Create)) { bmp.Save(ts, ImageFormat.Jpeg); }
+                    bmp.Save(thumbNameFull, ImageFormat.Jpeg);
                     img.Dispose();
                     img = null;
                     fs.Close();

@@ -29,6 +29,8 @@ namespace DF_FileSearch
 			// 必須initialize
 			InitializeComponent();
 
+			buttonTargetTree.Visible = false;
+
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.StartPosition = FormStartPosition.CenterScreen;
 

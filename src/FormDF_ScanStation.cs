@@ -1551,7 +1551,7 @@ namespace DF_FileSearch
                                 using(Graphics gr = Graphics.FromImage(bmp)) {
                                     gr.DrawImage(img, 0, 0, size.Width, size.Height);
                                 }
-                                using (FileStream ts = new FileStream(tbFileName, FileMode.Create)) { bmp.Save(ts, System.Drawing.Imaging.ImageFormat.Png); }
+                                bmp.Save(tbFileName);
 
                                 fs.Close();
                                 bmp.Dispose();
@@ -1602,9 +1602,10 @@ namespace DF_FileSearch
                         // A new box always starts with the global select-all state. Per-page flags
                         // are only shown again when DF_CheckBoxLabel_DisplayStatus runs.
                         cb[pictureAdd].Checked = bCheckBox;
+                        pb[pictureAdd].ImageLocation = sImageListAllTM[iImageListIndexTM[i]];
                         try
                             {
-                                using (FileStream ts = new FileStream(sImageListAllTM[iImageListIndexTM[i]], FileMode.Open, FileAccess.Read)) { using (Image ti = Image.FromStream(ts)) { pb[pictureAdd].Image = new Bitmap(ti); } }
+                                pb[pictureAdd].Load();
                                 string s = sImageListNameTM[iImageListIndexTM[i]].Replace("-DFThumbnail","");
                                 s = s.Replace(".bmp","");
                                 if(s.Contains("-jpg")) s = s.Replace("-jpg","");

@@ -70,7 +70,7 @@ namespace DF_FileSearch
                 // PictureBox does not depend on the Bitmap that is disposed at the end of this
                 // block. The handle from GetHbitmap has to be released with DeleteObject, or one
                 // GDI object leaks per thumbnail.
-                using (Bitmap bmp = new Bitmap(new MemoryStream(File.ReadAllBytes(sThumbnailSelected[i]))))
+                using (Bitmap bmp = new Bitmap(sThumbnailSelected[i]))
                 {
                     // ハンドルを取得
                     IntPtr ip = bmp.GetHbitmap();

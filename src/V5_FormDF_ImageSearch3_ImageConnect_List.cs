@@ -4531,7 +4531,7 @@ namespace DF_FileSearch
                         }
                         try
                         {
-                            pb[pbNum].Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(pb[pbNum].ImageLocation)));
+                            pb[pbNum].Load();
                             int width = pb[pbNum].Image.Width;
                             int height = pb[pbNum].Image.Height;
                             string imageNameFull = dataFile.DF_Convert_FileName(sImageListAllTM[iImageListIndexTM[i]], "THUMBNAIL-ORIGINAL");
