@@ -42,7 +42,7 @@ namespace DF_FileSearch
 			this.checkBoxOutlook.Checked = true;
 			this.checkBoxSMTP.Checked = false;
 			this.sSelection = "OUTLOOK";
-			this.checkBoxSMTP.Enabled = true;
+			this.checkBoxSMTP.Enabled = false;
 			this.bAddressSelection = true;
 			this.checkBoxProtection.Checked = true;
 		}

@@ -226,7 +226,6 @@ namespace DF_FileSearch.Tests
             {
                 if (server == "SMTP")
                 {
-                    Assert.True(Get<CheckBox>(f, "checkBoxSMTP").Enabled);
                     Call(f, "DF_CheckBox_Clicked", Get<CheckBox>(f, "checkBoxSMTP"), EventArgs.Empty);
                 }
                 Click(f, "buttonNext");
