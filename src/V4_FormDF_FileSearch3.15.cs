@@ -562,7 +562,7 @@ namespace DF_FileSearch
         /// Splits the whole path at every '.'. Mode 1 returns the text after the last dot, or ""
         /// when there is none; mode 0 returns the text just before the last dot.
         /// </summary>
-        public string DFGetFileExtension(string sFullFileName, int iNameOrExtension)
+        public static string DFGetFileExtension(string sFullFileName, int iNameOrExtension)
         {
             string sExtensionStr = "";
             char[] delimiterChars = { '.' };

@@ -775,7 +775,7 @@ namespace DF_FileSearch
 		public void DF_OldFile_MoveFiles()
 		{
 			// Every file left in the list goes to the archive folder (ini 231) with its record,
-			// CSV and thumbnail, in the same steps as the move to another binder.
+			// CSV and thumbnail, as the move to another binder does.
 			string sArchive = new ReadIni().ReadInitFile(231);
 			DF_SelectedFileList_CreateFromListView();
 			int iMoved = 0;
@@ -787,29 +787,9 @@ namespace DF_FileSearch
 				{
 					continue;
 				}
-				try
+				if(V5_FormDF_FileImageMove.DF_MoveFileWithData(dataFile, sFile, sNewFile, null))
 				{
-					bool bRecord = dataFile.DF_SQLDataFile_ReadRecord(sFile);
-					File.Move(sFile, sNewFile);
-					if(bRecord)
-					{
-						dataFile.DF_SQLDataFile_InsertFileData(sNewFile);
-						dataFile.DF_SQLDataFile_DeleteARecord("", dataFile.DF_SQLDataFile_GetName(sFile), sFile);
-					}
-					foreach(string sKind in new string[] { "CSV", "THUMBNAIL" })
-					{
-						string sData = dataFile.DF_Convert_FileName(sFile, sKind);
-						if(File.Exists(sData))
-						{
-							string sDataNew = dataFile.DF_Convert_FileName(sNewFile, sKind);
-							Directory.CreateDirectory(Path.GetDirectoryName(sDataNew));
-							File.Move(sData, sDataNew);
-						}
-					}
 					iMoved++;
-				}
-				catch
-				{
 				}
 			}
 			DF_ListView_UpdateDisplay();

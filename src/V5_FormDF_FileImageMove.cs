@@ -90,68 +90,85 @@ namespace DF_FileSearch
                 {
                     continue;
                 }
-                // The record is read while the photo is still in place.
-                bool bRecord = false;
-                try
+                string sThumbnail = (this.sThumbnailNames != null && this.sThumbnailNames[i] != null && this.sThumbnailNames[i].Length > 0)
+                    ? this.sThumbnailNames[i] : null;
+                if (DF_MoveFileWithData(dataFile, sFile, sNewFile, sThumbnail))
                 {
-                    bRecord = dataFile.DF_SQLDataFile_ReadRecord(sFile);
+                    iMoved++;
                 }
-                catch
-                {
-                }
-                try
-                {
-                    File.Move(sFile, sNewFile);
-                }
-                catch
-                {
-                    continue;
-                }
-                if (bRecord)
-                {
-                    try
-                    {
-                        dataFile.DF_SQLDataFile_InsertFileData(sNewFile);
-                    }
-                    catch
-                    {
-                    }
-                    dataFile.DF_SQLDataFile_DeleteARecord("", dataFile.DF_SQLDataFile_GetName(sFile), sFile);
-                }
-                try
-                {
-                    string sCSV = dataFile.DF_Convert_FileName(sFile, "CSV");
-                    if (File.Exists(sCSV))
-                    {
-                        string sCSVNew = dataFile.DF_Convert_FileName(sNewFile, "CSV");
-                        Directory.CreateDirectory(Path.GetDirectoryName(sCSVNew));
-                        File.Move(sCSV, sCSVNew);
-                    }
-                }
-                catch
-                {
-                }
-                try
-                {
-                    string sThumbnail = (this.sThumbnailNames != null && this.sThumbnailNames[i] != null && this.sThumbnailNames[i].Length > 0)
-                        ? this.sThumbnailNames[i] : dataFile.DF_Convert_FileName(sFile, "THUMBNAIL");
-                    string sThumbnailNew = dataFile.DF_Convert_FileName(sNewFile, "THUMBNAIL");
-                    if (File.Exists(sThumbnail) && !File.Exists(sThumbnailNew))
-                    {
-                        Directory.CreateDirectory(Path.GetDirectoryName(sThumbnailNew));
-                        File.Move(sThumbnail, sThumbnailNew);
-                    }
-                    else if (dataFile.DF_Check_PictureFile(sNewFile))
-                    {
-                        dataFile.DF_CreateANewThumbnail(sNewFile);
-                    }
-                }
-                catch
-                {
-                }
-                iMoved++;
             }
             return iMoved;
+        }
+
+        /// <summary>
+        /// Moves one file to sNewFile with its record, keyword CSV and thumbnail (sThumbnail, or the
+        /// file's own when null). Returns false when the file itself could not be moved. The file
+        /// window's move of old files to the archive uses it too.
+        /// </summary>
+        internal static bool DF_MoveFileWithData(DFDataFile dataFile, string sFile, string sNewFile, string sThumbnail)
+        {
+            // The record is read while the file is still in place.
+            bool bRecord = false;
+            try
+            {
+                bRecord = dataFile.DF_SQLDataFile_ReadRecord(sFile);
+            }
+            catch
+            {
+            }
+            try
+            {
+                File.Move(sFile, sNewFile);
+            }
+            catch
+            {
+                return false;
+            }
+            if (bRecord)
+            {
+                try
+                {
+                    dataFile.DF_SQLDataFile_InsertFileData(sNewFile);
+                }
+                catch
+                {
+                }
+                dataFile.DF_SQLDataFile_DeleteARecord("", dataFile.DF_SQLDataFile_GetName(sFile), sFile);
+            }
+            try
+            {
+                string sCSV = dataFile.DF_Convert_FileName(sFile, "CSV");
+                if (File.Exists(sCSV))
+                {
+                    string sCSVNew = dataFile.DF_Convert_FileName(sNewFile, "CSV");
+                    Directory.CreateDirectory(Path.GetDirectoryName(sCSVNew));
+                    File.Move(sCSV, sCSVNew);
+                }
+            }
+            catch
+            {
+            }
+            try
+            {
+                if (sThumbnail == null)
+                {
+                    sThumbnail = dataFile.DF_Convert_FileName(sFile, "THUMBNAIL");
+                }
+                string sThumbnailNew = dataFile.DF_Convert_FileName(sNewFile, "THUMBNAIL");
+                if (File.Exists(sThumbnail) && !File.Exists(sThumbnailNew))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(sThumbnailNew));
+                    File.Move(sThumbnail, sThumbnailNew);
+                }
+                else if (dataFile.DF_Check_PictureFile(sNewFile))
+                {
+                    dataFile.DF_CreateANewThumbnail(sNewFile);
+                }
+            }
+            catch
+            {
+            }
+            return true;
         }
 
         protected override void Dispose(bool disposing)

@@ -538,24 +538,8 @@ namespace DF_FileSearch
         /// </summary>
         public int DFReadSearchWordLine()
         {
-            sSearchWordInputRaw = sSearchWordInputRaw.TrimStart();
-            sSearchWordInputRaw = sSearchWordInputRaw.TrimEnd();
-            int iSSearchWordInputNum = 0;
-            if (sSearchWordInputRaw.Length > 0)
-            {
-                char[] delimiterChars = { '　', ' ' };
-                sSearchWordInput = sSearchWordInputRaw.Split(delimiterChars);
-                iSSearchWordInputNum = sSearchWordInput.Length;
-                for (int index = 0; index < iSSearchWordInputNum; index++)
-                {
-                    sSearchWordInput[index] = sSearchWordInput[index].Trim();
-                }
-                return iSSearchWordInputNum;
-            }
-            else
-            {
-                return 0;
-            }
+            sSearchWordInputRaw = sSearchWordInputRaw.Trim();
+            return DFReadSearchWordColorLine("KW", sSearchWordInputRaw);
         }
 
         /// <summary>
@@ -639,40 +623,11 @@ namespace DF_FileSearch
         }
 
         /// <summary>
-        /// ファイル名または拡張子の取得を行っています。
+        /// ファイル名または拡張子の取得を行っています（ファイル検索と同じ分け方）。
         /// </summary>
         public string DFGetFileExtension(string sFullFileName, int iNameOrExtension)
         {
-            // Mode 1 returns the part after the last dot ("" without a dot); mode 0 the part
-            // before it.
-            string sFileExtention = "";
-            char[] delimiterChars = { '.' };
-            string[] sFileName = sFullFileName.Split(delimiterChars);
-            int iSFileNameNum = 0;
-            foreach (string buff in sFileName)
-            {
-                sFileExtention = buff;
-                iSFileNameNum++;
-            }
-            if (iSFileNameNum < 2)
-            {
-                sFileExtention = "";
-            }
-            if (iNameOrExtension == 0)
-            {
-                if (iSFileNameNum < 2)
-                {
-                    return sFileName[0];
-                }
-                else
-                {
-                    return sFileName[iSFileNameNum - 2];
-                }
-            }
-            else
-            {
-                return sFileExtention;
-            }
+            return V4_FormDF_FileSearch3.DFGetFileExtension(sFullFileName, iNameOrExtension);
         }
 
         /// <summary>
