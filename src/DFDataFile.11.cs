@@ -129,11 +129,12 @@ namespace DF_FileSearch
         #region FileInfo: single values
 
         /// <summary>
-        /// Rotation column of the file's record ("R90", "L90" or ""); "" when there is no record.
+        /// Rotation of the file's record ("R90", "L90" or ""), read with DF_SQLDataFile_ReadRecord;
+        /// "" when there is no record.
         /// </summary>
         public string DF_SQLDataFile_GetRotationValue(string fileName)
         {
-            return DF_SQLDataFile_ReadColumnValue(fileName, "Rotation");
+            return DF_SQLDataFile_ReadRecord(fileName) ? sSQLiteDataList[iSQLitePositionRotation].Trim() : "";
         }
 
         /// <summary>
@@ -141,38 +142,7 @@ namespace DF_FileSearch
         /// </summary>
         public string DF_SQLDataFile_GetColorValue(string fileName)
         {
-            return DF_SQLDataFile_ReadColumnValue(fileName, "Color");
-        }
-
-        // columnName is one of the fixed FileInfo column names given above, never user text.
-        private string DF_SQLDataFile_ReadColumnValue(string fileName, string columnName)
-        {
-            string value = "";
-            string sDFDataFile = DF_SQLDataFile_GetName(fileName);
-            if (File.Exists(sDFDataFile))
-            {
-                try
-                {
-                    using (var cn = new SQLiteConnection(string.Format("Data Source={0}", sDFDataFile)))
-                    using (var cmd = cn.CreateCommand())
-                    {
-                        cn.Open();
-                        cmd.CommandText = "Select " + columnName + " from FileInfo WHERE FileName==@fileName";
-                        cmd.Parameters.AddWithValue("@fileName", Path.GetFileName(fileName));
-                        using (SQLiteDataReader dr = cmd.ExecuteReader())
-                        {
-                            if (dr.Read())
-                            {
-                                value = dr.GetValue(0).ToString().Trim();
-                            }
-                        }
-                    }
-                }
-                catch
-                {
-                }
-            }
-            return value;
+            return DF_SQLDataFile_ReadRecord(fileName) ? sSQLiteDataList[iSQLitePositionColor].Trim() : "";
         }
 
         #endregion

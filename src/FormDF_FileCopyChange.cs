@@ -16,7 +16,6 @@ namespace DF_FileSearch
         public string sFileNameNewFull = "";
         private string sFileNameFull = "";
         private string sOperation = "";
-        private string sCSVOrSQL = "";
         private string sTopFolderRuleFull = "";
         private DFDataFile dataFile = new DFDataFile();
         private Label labelTitle;
@@ -39,7 +38,6 @@ namespace DF_FileSearch
         public FormDF_FileCopyChange(string fileNameFull, string operation, string csvOrSQL, string topFolderRuleFull)
         {
             this.InitializeComponent();
-            this.sCSVOrSQL = csvOrSQL;
             this.sTopFolderRuleFull = topFolderRuleFull;
             DF_SetInitialValues(fileNameFull, operation, "");
         }
