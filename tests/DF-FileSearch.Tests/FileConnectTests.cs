@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -53,16 +54,6 @@ namespace DF_FileSearch.Tests
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderName1", "BinderA");
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderURL1", binder);
-        }
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
         private static string Norm(string path)

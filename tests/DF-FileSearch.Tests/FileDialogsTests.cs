@@ -7,6 +7,7 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -38,16 +39,6 @@ namespace DF_FileSearch.Tests
         }
 
         // ---- helpers ----
-
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static void SetText(Form f, string control, string text)
-        {
-            ((Control)Field(f, control)).Text = text;
-        }
 
         /// <summary>Calls the dialog's click handler as the named button does.</summary>
         private static void Click(Form f, string button)

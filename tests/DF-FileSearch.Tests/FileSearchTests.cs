@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -55,19 +56,9 @@ namespace DF_FileSearch.Tests
 
         // ---------------------------------------------------------------- helpers
 
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, Any).GetValue(o);
-        }
-
         private static void Set(object o, string field, object value)
         {
             o.GetType().GetField(field, Any).SetValue(o, value);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, Any).Invoke(o, args);
         }
 
         private static string Norm(string path)

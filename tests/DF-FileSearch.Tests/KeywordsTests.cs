@@ -8,6 +8,7 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -48,24 +49,6 @@ namespace DF_FileSearch.Tests
         }
 
         // ---------------------------------------------------------------- helpers
-
-        private static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        private static T Get<T>(object o, string name) { return (T)Field(o, name); }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);
-            return m.Invoke(o, args);
-        }
 
         /// <summary>Raises the button's Click event, as a mouse click does (also for hidden buttons).</summary>
         private static void Click(Form f, string button)

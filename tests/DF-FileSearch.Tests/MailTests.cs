@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -23,7 +24,6 @@ namespace DF_FileSearch.Tests
     [Collection("DF_APPDATA")]
     public class MailTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root;
         private readonly string binder;
         private readonly string outlook;
@@ -47,26 +47,6 @@ namespace DF_FileSearch.Tests
         }
 
         // ---------------------------------------------------------------- helpers
-
-        // Private members are looked up along the base classes too (V2_FormDF_MailSetupSMTP).
-        private static T Get<T>(object o, string field)
-        {
-            Type t = o.GetType();
-            while (t.GetField(field, Any) == null) t = t.BaseType;
-            return (T)t.GetField(field, Any).GetValue(o);
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            Type t = o.GetType();
-            while (t.GetMethod(method, Any) == null) t = t.BaseType;
-            return t.GetMethod(method, Any).Invoke(o, args);
-        }
-
-        private static void SetText(Form f, string control, string text)
-        {
-            Get<Control>(f, control).Text = text;
-        }
 
         private static void Click(Form f, string button)
         {

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -20,8 +21,6 @@ namespace DF_FileSearch.Tests
     [Collection("DF_APPDATA")]
     public class MigrationTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         // FileInfo slots of sSQLiteDataList
         private const int iFileName = 2, iKeyInput = 19, iOriginalFileName = 20, iTag = 38, iExplanation = 39,
             iKWSSetName = 55, iKWSTitle1 = 56, iKWS1 = 57;
@@ -66,17 +65,6 @@ namespace DF_FileSearch.Tests
         }
 
         // ---------------------------------------------------------------- helpers
-
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, Any).GetValue(o);
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            MethodInfo m = o.GetType().GetMethods(Any).First(x => x.Name == method && x.GetParameters().Length == args.Length);
-            return m.Invoke(o, args);
-        }
 
         private static void Click(Form f, string button)
         {

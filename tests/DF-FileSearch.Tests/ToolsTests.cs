@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DF_FileSearch;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -18,7 +19,6 @@ namespace DF_FileSearch.Tests
     [Collection("DF_APPDATA")]
     public class ToolsTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root;
         private readonly string appData;
 
@@ -45,28 +45,9 @@ namespace DF_FileSearch.Tests
 
         // ---- helpers ----
 
-        private static FieldInfo FieldOf(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, Any);
-                if (fi != null) return fi;
-            }
-            throw new MissingFieldException(name);
-        }
-
-        private static object Field(object o, string name) { return FieldOf(o.GetType(), name).GetValue(o); }
-
         private static void SetField(object o, string name, object value) { FieldOf(o.GetType(), name).SetValue(o, value); }
 
-        private static void SetText(Form f, string control, string text) { ((Control)Field(f, control)).Text = text; }
-
         private static string Text(Form f, string control) { return ((Control)Field(f, control)).Text; }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, Any).Invoke(o, args);
-        }
 
         /// <summary>Calls the form's click handler as the named button does.</summary>
         private static void Click(Form f, string button, string handler = "DF_Button_Clicked")

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DF_FileSearch;
 using iTextSharp.text.pdf;
 using Xunit;
+using static DF_FileSearch.Tests.FormAccess;
 
 namespace DF_FileSearch.Tests
 {
@@ -24,7 +25,6 @@ namespace DF_FileSearch.Tests
     [Collection("DF_APPDATA")]
     public class ViewerScanTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly string root;
         private readonly string source;
         private readonly string scan;
@@ -51,25 +51,10 @@ namespace DF_FileSearch.Tests
 
         // ---- helpers ----
 
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, Any).Invoke(o, args);
-        }
-
         /// <summary>Calls the form's click handler as the named button does.</summary>
         private static void Click(Form f, string button)
         {
             Call(f, "DF_Button_Clicked", Field(f, button), EventArgs.Empty);
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)Field(o, name);
         }
 
         private static void ClickNode(Form f, string handler, TreeView tree, TreeNode node)

@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DF_FileSearch.Tests
+{
+    /// <summary>
+    /// Reflection helpers shared by the form tests (use with
+    /// <c>using static DF_FileSearch.Tests.FormAccess;</c>): private fields and methods are
+    /// looked up on the object's type and then along its base classes.
+    /// </summary>
+    internal static class FormAccess
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        internal static FieldInfo FieldOf(Type t, string name)
+        {
+            for (Type type = t; type != null; type = type.BaseType)
+            {
+                FieldInfo fi = type.GetField(name, Any);
+                if (fi != null) return fi;
+            }
+            throw new MissingFieldException(t.Name, name);
+        }
+
+        internal static object Field(object o, string name) { return FieldOf(o.GetType(), name).GetValue(o); }
+
+        internal static T Get<T>(object o, string name) { return (T)Field(o, name); }
+
+        /// <summary>
+        /// Calls the method named <paramref name="method"/> taking args.Length parameters, preferring
+        /// an overload whose parameter types fit the arguments.
+        /// </summary>
+        internal static object Call(object o, string method, params object[] args)
+        {
+            int count = args == null ? 0 : args.Length;
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo[] named = t.GetMethods(Any | BindingFlags.DeclaredOnly)
+                    .Where(x => x.Name == method && x.GetParameters().Length == count).ToArray();
+                MethodInfo m = named.FirstOrDefault(x => x.GetParameters()
+                                   .Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(b => b))
+                               ?? named.FirstOrDefault();
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(o.GetType().Name, method);
+        }
+
+        internal static void SetText(Form f, string control, string text) { ((Control)Field(f, control)).Text = text; }
+    }
+}
