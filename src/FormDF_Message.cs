@@ -17,10 +17,39 @@ namespace DF_FileSearch
 
         public FormDF_Message(string operation, string originalFileName)
         {
+            InitializeComponent();
+            this.progressBar.Visible = false;
+            this.labelTitle.Text = "・\u3000ファイルのデータの削除";
+            this.labelMessage.Text = "ファイルのデータを削除しています。";
+            this.labelFileName.Text = originalFileName;
+            this.buttonOK.Visible = false;
+            this.buttonBack.Visible = false;
+            this.Shown += new System.EventHandler(this.DF_Outlook_Shown);
+
+            dataFile.DF_Outlook_SQLiteDelete(operation, originalFileName);
         }
 
         public FormDF_Message(string operation, string originalFileName, string finalFileName, string explanation, int count)
         {
+            InitializeComponent();
+            this.progressBar.Visible = false;
+            this.labelTitle.Text = "・\u3000ファイルのデータのコピー";
+            this.labelMessage.Text = "ファイルのデータをコピーしています。";
+            this.labelFileName.Text = finalFileName;
+            this.buttonOK.Visible = false;
+            this.buttonBack.Visible = false;
+            this.Shown += new System.EventHandler(this.DF_Outlook_Shown);
+
+            dataFile.DF_Outlook_SQLiteCopy(operation, originalFileName, finalFileName, explanation);
+        }
+
+        /// <summary>
+        /// The two Outlook modes have no buttons: the work is done in the constructor and the
+        /// window closes itself as soon as it is shown, so Application.Run returns.
+        /// </summary>
+        private void DF_Outlook_Shown(object sender, System.EventArgs e)
+        {
+            DF_Close_MessageDialog();
         }
 
 		public FormDF_Message(string title, string message, string operation) {
