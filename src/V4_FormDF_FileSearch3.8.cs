@@ -1023,6 +1023,11 @@ namespace DF_FileSearch
 				DFContextMenuStripImage.Items.Add("　タグの編集");
 				DFContextMenuStripImage.Items.Add("　説明文の編集");
 				DFContextMenuStripImage.Items.Add("-");
+				DFContextMenuStripImage.Items.Add("　印刷 　（拡大／印刷位置調整）");
+				DFContextMenuStripImage.Items.Add("-");
+				DFContextMenuStripImage.Items.Add("関連写真の追加");
+				DFContextMenuStripImage.Items.Add("関連写真の表示");
+				DFContextMenuStripImage.Items.Add("-");
 				DFContextMenuStripImage.Items.Add("メニューを閉じる");
 
 				// Index 16 is the colour code edit item. Inserting or removing any earlier item

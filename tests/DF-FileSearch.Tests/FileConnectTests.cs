@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,7 +17,8 @@ namespace DF_FileSearch.Tests
     /// <summary>
     /// Related files (issue 5): the file window's "関連ファイルの追加" opens
     /// V4_FormDF_FileSearch3_FileConnect, and "関連ファイルの表示" opens
-    /// V4_FormDF_FileSearch3_FileConnect_List ("EDIT").
+    /// V4_FormDF_FileSearch3_FileConnect_List ("EDIT"); in photo mode (issue 15) the photo menu's
+    /// "関連写真の追加" / "関連写真の表示" open V5_FormDF_ImageSearch3_ImageConnect and its list.
     /// </summary>
     public class FileConnectTests : IDisposable
     {
@@ -45,6 +48,23 @@ namespace DF_FileSearch.Tests
             File.WriteAllText(path, text);
             // Stored as a file pasted into a binder is stored: a new record, then the insert.
             new DFDataFile().DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
+            return path;
+        }
+
+        private string AddPhoto(string name)
+        {
+            string path = Path.Combine(binder, name);
+            using (var bmp = new Bitmap(120, 90))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.SteelBlue);
+                }
+                bmp.Save(path, ImageFormat.Jpeg);
+            }
+            var dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
+            dataFile.DF_RuleFolder_CreateThumbnail(binder, path);
             return path;
         }
 
@@ -104,6 +124,31 @@ namespace DF_FileSearch.Tests
             Call(list, "DF_ListView_OpenContextMenu", menu, new CancelEventArgs());
             ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);
             Call(list, "DF_ContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
+        }
+
+        /// <summary>
+        /// Opens the file window's photo menu and clicks the item; the dialog it opens modal is
+        /// handed to answer, then closed.
+        /// </summary>
+        private static void PhotoMenu(V4_FormDF_FileSearch3 form, string text, Action<Form> answer)
+        {
+            var menu = Get<ContextMenuStrip>(form, "DFContextMenuStripImage");
+            Call(form, "DF_PictureBox_OpenContextMenu", menu, new CancelEventArgs());
+            ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);
+            Form shown = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (shown == null) return;
+                timer.Stop();
+                Form d = shown;
+                d.BeginInvoke(new Action(() => { try { answer(d); } finally { d.Close(); } }));
+            };
+            timer.Start();
+            Call(form, "DF_ContextMenuImage_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
+            timer.Dispose();
+            Assert.NotNull(shown);
         }
 
         /// <summary>Runs act; a FormDF_Message it opens is closed, and its texts returned.</summary>
@@ -228,6 +273,58 @@ namespace DF_FileSearch.Tests
             Assert.Null(FindRow(lv, "b.txt"));
             Assert.Null(FindRow(lv, "a.txt"));
             fc.Close();
+        }
+
+        [Fact]
+        public void PhotoMenuOfTheFileWindow_ConnectTwoPhotos_ShowThem_RemoveOne()
+        {
+            Directory.CreateDirectory(Path.Combine(binder, ".dfconf"));
+            string beach = AddPhoto("beach.jpg");
+            string mountain = AddPhoto("mountain.jpg");
+            string sunset = AddPhoto("sunset.jpg");
+            AddCabinetWithBinder();
+            // the file window as `DF-FileSearch.exe IMAGE` opens it; BinderA is clicked
+            var form = new V4_FormDF_FileSearch3("Image", "", "IMAGE", "");
+            form.Show();
+            var tree = Get<TreeView>(form, "treeViewCabinetBinder");
+            Call(form, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[0].Nodes[0], MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+            PictureBox box = Get<FlowLayoutPanel>(form, "flowLayoutPanel").Controls.OfType<PictureBox>()
+                .First(p => p.Tag != null && p.Tag.ToString().Contains("beach"));
+            Call(form, "DF_PictureBox_MouseEnter", box, EventArgs.Empty);
+            Assert.Equal(Slots(), ReadSlots(beach));
+
+            // 関連写真の追加: in the picker the binder is clicked, mountain and sunset chosen, 戻る
+            PhotoMenu(form, "関連写真の追加", d =>
+            {
+                var pick = (V5_FormDF_ImageSearch3_ImageConnect)d;
+                var pickTree = Get<TreeView>(pick, "treeViewCabinetBinder");
+                Call(pick, "DF_NodeSelected_CabinetBinder", pickTree, new TreeNodeMouseClickEventArgs(pickTree.Nodes[0].Nodes[0].Nodes[0], MouseButtons.Left, 1, pickTree.Width - 2, pickTree.Height - 2));
+                foreach (PictureBox p in Get<FlowLayoutPanel>(pick, "flowLayoutPanel").Controls.OfType<PictureBox>()
+                             .Where(p => p.Tag != null && !p.Tag.ToString().Contains("beach")))
+                {
+                    Call(pick, "DF_PictureBox_MouseClick", p, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                }
+                Call(pick, "DF_Button_Clicked", Get<Button>(pick, "buttonPictureSelect"), EventArgs.Empty);
+                Call(pick, "DF_Button_Clicked", Get<Button>(pick, "buttonBack"), EventArgs.Empty);
+            });
+            Assert.Equal(Slots(mountain, sunset).Select(Norm), ReadSlots(beach).Select(Norm));
+
+            // 関連写真の表示: the list shows both; sunset is taken off and the list saved
+            int listed = 0;
+            PhotoMenu(form, "関連写真の表示", d =>
+            {
+                var list = (V5_FormDF_ImageSearch3_ImageConnect_List)d;
+                listed = list.iFileSelectedNum;
+                PictureBox p = Get<PictureBox[]>(list, "pb").First(b => b != null && b.ImageLocation.Contains("sunset"));
+                Call(list, "DF_PictureBox_MouseClick", p, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                var menu = Get<ContextMenuStrip>(list, "DFContextMenuStrip");
+                Call(list, "DF_PictureBox_OpenContextMenu", menu, new CancelEventArgs());
+                Call(list, "DF_ContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Text == "　関連写真から取り消し")));
+                Call(list, "DF_Button_Clicked", Get<Button>(list, "buttonPictureConnect"), EventArgs.Empty);
+            });
+            Assert.Equal(2, listed);
+            Assert.Equal(Slots(mountain).Select(Norm), ReadSlots(beach).Select(Norm));
+            form.Dispose();
         }
 
         // ---------------------------------------------------------------- rules and error paths
