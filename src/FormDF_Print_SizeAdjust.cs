@@ -80,6 +80,9 @@ namespace DF_FileSearch
                 {
                     try
                     {
+                        // The preview control leaves its preview controller on the document (Mono);
+                        // a standard one sends the page to the printer.
+                        DFPrintDocument.PrintController = new StandardPrintController();
                         DFPrintDocument.Print();
                         psPageSetting = DFPrintDocument.DefaultPageSettings;
                     }

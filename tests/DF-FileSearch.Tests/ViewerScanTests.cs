@@ -20,7 +20,7 @@ namespace DF_FileSearch.Tests
     /// The scan station (pages from the scanner stand-in's folder DF_SCAN_SOURCE, shown,
     /// reordered, made into a PDF, stored into a binder and listed in the file window, a page's
     /// print preview), the image viewer (rotation stored in the binder's
-    /// DFData.db, slides) and the print size dialog (its preview).
+    /// DFData.db, slides) and the print size dialog (its preview, its print on the default printer).
     /// </summary>
     [Collection("DF_APPDATA")]
     public class ViewerScanTests : IDisposable
@@ -194,6 +194,17 @@ namespace DF_FileSearch.Tests
                     }
                 }
                 return maxX - minX + 1;
+            }
+        }
+
+        /// <summary>Jobs the CUPS server lists, pending and completed.</summary>
+        private static int PrintJobs()
+        {
+            using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
         }
 
@@ -431,6 +442,42 @@ namespace DF_FileSearch.Tests
             Assert.True(full > 100);
             Assert.InRange(half, full / 2 - 3, full / 2 + 3);
             p.Dispose();
+        }
+
+        [Fact]
+        public void ScanStation_EnlargedPrint_PrintsOnTheDefaultPrinter()
+        {
+            MakeJpeg(Path.Combine(source, "a.jpg"), 300, 400, Color.Red);
+            FormDF_ScanStation f = new FormDF_ScanStation(scan, "dummy");
+            try
+            {
+                f.Show();
+                Scan(f);
+                PictureBox page = ((PictureBox[])Field(f, "pbCurrent"))[0];
+                Call(f, "DF_PictureBox_MouseClick", page, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                ContextMenuStrip menu = Get<ContextMenuStrip>(f, "DFContextMenuStrip");
+                Call(f, "DF_PictureBox_OpenContextMenu", menu, new System.ComponentModel.CancelEventArgs());
+                ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == "印刷 　（拡大／印刷位置調整）");
+                int jobs = PrintJobs();
+
+                // The size dialog draws its preview as on screen; 印刷, the print dialog (OK), then 完了.
+                List<Form> shown = AnswerModals(() => Call(f, "DF_ContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(item)), d =>
+                {
+                    var adjust = d as FormDF_Print_SizeAdjust;
+                    if (adjust == null) { ((Button)d.AcceptButton).PerformClick(); return; }
+                    Get<PrintPreviewControl>(adjust, "printPreviewControl").Refresh();
+                    Click(adjust, "buttonPrint");
+                    Click(adjust, "buttonBack");
+                });
+                Assert.IsType<FormDF_Print_SizeAdjust>(shown[0]);
+                Assert.Equal(2, shown.Count);
+                Assert.Equal(jobs + 1, PrintJobs());
+            }
+            finally
+            {
+                Application.RemoveMessageFilter(f);
+                f.Dispose();
+            }
         }
 
         // ---- rules and error paths ----
