@@ -45,6 +45,8 @@ namespace DF_FileSearch
                     if (frmNaming.sName.Length > 0)
                     {
                         this.sSearchTableName = frmNaming.sName;
+                        // 今の検索の語（簡易検索は sSearchTableWord を空にして、語を sSearchWordInputRaw に置く）
+                        this.sSearchTableWord = this.sSearchWordInputRaw;
                         this.sRuleTopFolderNameFull = this.sBinderURL;
                         this.DF_Shiori_AddNew();
                     }
@@ -999,7 +1001,8 @@ namespace DF_FileSearch
             }
 
             this.sSearchTableName = searchTable.sSearchTableName;
-            this.sSearchTableFileName = "";
+            // 「しおり」の語は検索対象（ファイル名・キーワード）のどれにも使う
+            this.sSearchTableFileName = searchTable.sSearchTableWord;
             this.sSearchTableType = searchTable.sSearchTableType;
             this.sSearchTableWord = searchTable.sSearchTableWord;
             this.sSearchTableDateSearch = searchTable.sSearchTableDateSearch;

@@ -389,7 +389,8 @@ namespace DF_FileSearch
             string[,] sRule100Table = readWriteIni100.DF_Rule100_Read("Full");
             for (int k = 0; k < 100; k++)
             {
-                if (sRule100Table[k, 0] == folderName)
+                // 一覧の行は "\" で連結され、フォルダ・ダイアログの答えは "/" のこともあるので、区切りをそろえて比べる
+                if (sRule100Table[k, 0].Replace('\\', '/') == folderName.Replace('\\', '/'))
                 {
                     if (remove)
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Reflection;
@@ -111,6 +112,31 @@ namespace DF_FileSearch.Tests
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderName1", binderName);
             rw.ReadWriteCabinet_Table("Write", "Cabinet1", "BinderURL1", binderURL);
+        }
+
+        /// <summary>Runs act; the first T it shows is handed to answer, which closes it.</summary>
+        private static void Answer<T>(Action act, Action<T> answer) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f != null)
+                {
+                    timer.Stop();
+                    answer(f);
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
+        }
+
+        /// <summary>The file rows of the file window's list.</summary>
+        private static string[] Rows(Form window)
+        {
+            return ((ListView)Field(window, "listView")).Items.Cast<ListViewItem>()
+                .Where(i => i.SubItems.Count > 6 && i.SubItems[2].Text != "Folder" && i.SubItems[2].Text != "Binder" && i.SubItems[2].Text != "Cabinet")
+                .Select(i => i.SubItems[1].Text).ToArray();
         }
 
         // ---- jobs ----
@@ -316,6 +342,35 @@ namespace DF_FileSearch.Tests
 
             Assert.Equal("added", dlg.sExplanationText);
             Assert.Equal("old", Explanation(binder, "a.txt"));
+        }
+
+        [Fact]
+        public void Shiori_RegisteredAfterASimpleSearch_ListsTheSameFilesLater()
+        {
+            NewFile(binder, "report.txt", "r");
+            NewFile(binder, "memo.txt", "m");
+            Register(binder, "report.txt", "");
+            Register(binder, "memo.txt", "");
+            Directory.CreateDirectory(Path.Combine(binder, ".dfconf"));
+            WriteCabinet("binder1", binder);
+            using (var window = new V4_FormDF_FileSearch3("File", "", "FILE", ""))
+            {
+                window.Show();
+                var tree = (TreeView)Field(window, "treeViewCabinetBinder");
+                Call(window, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[0].Nodes[0], MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+                var box = (TextBox)Field(window, "textBoxSearchText");
+                box.Text = "report";
+                Call(window, "DF_SimpleFilter_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "report.txt" }, Rows(window));
+
+                // 「しおり」の登録, then the whole binder again, then 「しおり」で検索
+                Answer<FormDF_NewNameInput>(() => Click(window, "buttonSetupRegister"), d => { SetText(d, "textBoxName", "報告書"); Click(d, "buttonOK"); });
+                box.Text = "";
+                Call(window, "DF_SimpleFilter_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Equal(2, Rows(window).Length);
+                Answer<FormDF_SearchTable_Display>(() => Click(window, "buttonSearchName"), d => d.DF_ListView_ShioriSelected());
+                Assert.Equal(new[] { "report.txt" }, Rows(window));
+            }
         }
 
         [Fact]

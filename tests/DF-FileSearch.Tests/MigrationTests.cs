@@ -23,7 +23,7 @@ namespace DF_FileSearch.Tests
     {
         // FileInfo slots of sSQLiteDataList
         private const int iFileName = 2, iKeyInput = 19, iOriginalFileName = 20, iTag = 38, iExplanation = 39,
-            iKWSSetName = 55, iKWSTitle1 = 56, iKWS1 = 57;
+            iCreationDateTime = 41, iKWSSetName = 55, iKWSTitle1 = 56, iKWS1 = 57;
 
         private readonly string root;
         private readonly string binder;
@@ -594,6 +594,21 @@ namespace DF_FileSearch.Tests
 
             Assert.True(File.Exists(Path.Combine(folder2024, "見積-scan.txt")));
             Assert.False(File.Exists(source));
+        }
+
+        [Fact]
+        public void StoredFile_GetsTheTimeOfStoring()
+        {
+            string source = NewFile("report.txt");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+
+            var f = new V4_FormDF_MigrationDirect2("FILESTORE", source);
+            PickBinderAndFolder(f, "2024");
+            FillKeywords(f, "見積");
+            FinishAndSave(f);
+
+            string stored = Record(Path.Combine(folder2024, "見積-report.txt")).sSQLiteDataList[iCreationDateTime];
+            Assert.InRange(DateTime.Parse(stored), before, DateTime.Now);
         }
 
         [Fact]

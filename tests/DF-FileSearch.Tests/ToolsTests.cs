@@ -197,6 +197,14 @@ namespace DF_FileSearch.Tests
                 return this;
             }
 
+            /// <summary>The next step answers a FolderBrowserDialog (Mono shows it as a form of its own).</summary>
+            public DialogScript ThenFolder(FolderBrowserDialog dialog, string folder)
+            {
+                Type form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+                steps.Enqueue(new KeyValuePair<Type, Action<Form>>(form, f => { dialog.SelectedPath = folder; Call(dialog, "OnClickOKButton", null, EventArgs.Empty); }));
+                return this;
+            }
+
             public int Remaining { get { return steps.Count; } }
 
             private void OnTick(object sender, EventArgs e)
@@ -455,6 +463,40 @@ namespace DF_FileSearch.Tests
             Assert.False(Directory.Exists(Path.Combine(folder, "sub", ".DFCSVFolder")));
             Assert.True(File.Exists(Path.Combine(folder, "sub", "b.txt")));
             Assert.Equal("", Cabinet("Cabinet1", "BinderName1"));
+            Assert.Equal("", new V2_ReadWriteIni100().V2_ReadWriteIni100_Table("Full", "Read", 100, ""));
+        }
+
+        [Fact]
+        public void BinderDelete_FromToolsWindow_TakesTheNewBinderOffTheBinderList()
+        {
+            WriteCabinet("Cabinet1", "書類");
+            string location = NewFolder("place");
+            var tools = new V4_FormDF_Start_Tools_Combined();
+            using (var script = new DialogScript()
+                .Then<V4_FormDF_Migration_DF>(d =>
+                {
+                    SetText(d, "textBoxFolder", location);
+                    SetText(d, "textBoxName", "契約書");
+                    Click(d, "buttonCabinet");
+                    Click(d, "buttonDo");
+                    Click(d, "buttonBack");
+                })
+                .Then<V5_FormDF_CabinetBinder_Manage>(m => { ClickNode(m, CabinetNode(m, 0)); Click(m, "buttonDoEdit"); }))
+            {
+                Click(tools, "buttonBinderNew", "button_BinderCommands_Clicked");
+                Assert.Empty(script.Errors);
+            }
+            Assert.Equal(location + @"\契約書", new V2_ReadWriteIni100().V2_ReadWriteIni100_Table("Full", "Read", 100, ""));
+
+            // the folder dialog answers the binder folder with "/"
+            using (var script = new DialogScript()
+                .ThenFolder(Get<FolderBrowserDialog>(tools, "DF_FolderBrowserDialog"), location + "/契約書")
+                .Then<V4_FormDF_Migration_DF>(d => Click(d, "buttonDo")))
+            {
+                Click(tools, "buttonRuleDelete", "button_BinderCommands_Clicked");
+                Assert.Empty(script.Errors);
+            }
+            Assert.False(Directory.Exists(Path.Combine(location, "契約書", ".dfconf")));
             Assert.Equal("", new V2_ReadWriteIni100().V2_ReadWriteIni100_Table("Full", "Read", 100, ""));
         }
 
