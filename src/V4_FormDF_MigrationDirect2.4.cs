@@ -20,8 +20,6 @@ namespace DF_FileSearch
 		{
 			// 変数定義
 			bool bExecuteCheck = false;
-			// ファイルデータベースに設定する操作時間
-			DateTime lTimeNowOp = DateTime.Now;
 			// プログレスバーの初期設定
 			progressBar.Minimum = 0 ;
       		progressBar.Maximum = iInputFileNum ;
@@ -51,6 +49,8 @@ namespace DF_FileSearch
 				{
 					// ルールベースのファイル名等を扱う場合の変数
 					bool bFileSwitch = false;
+               		// ファイルデータベースに設定する操作時間
+                    DateTime lTimeNowOp = DateTime.Now;
 				    // 操作の種類を判断して、操作するファイル名と名称を決定する
 					if( sOperation == "MS-OUTLOOK" )
 					{
