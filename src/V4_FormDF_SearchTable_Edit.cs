@@ -556,6 +556,7 @@ namespace DF_FileSearch {
 						this.lDateOneWeek = dataFile.DF_Date_CalculateOneWeek(numDay);
 					}
 					//画面上のデータを入力する
+					this.bSearchStart = true;
 					this.DF_Get_InputData_FromForm();
 
 					//フォームを閉じる

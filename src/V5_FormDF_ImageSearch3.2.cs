@@ -306,9 +306,9 @@ namespace DF_FileSearch
                 }
                 else if (btn == buttonBinderSelect)
                 {
-                    // The binder picked in the cabinet dialog is shown as the 3-argument
-                    // constructor shows its folder.
-                    V5_FormDF_CabinetBinder_Manage frm = new V5_FormDF_CabinetBinder_Manage("Binder-Select");
+                    // The binder picked in the cabinet dialog's binder-choice mode (as the backup
+                    // window picks one) is shown as the 3-argument constructor shows its folder.
+                    V5_FormDF_CabinetBinder_Manage frm = new V5_FormDF_CabinetBinder_Manage("Backup-BinderSelect");
                     frm.ShowDialog();
                     if (frm.bStatus == true && frm.sTopFolderFull.Length > 0)
                     {

@@ -29,7 +29,7 @@ namespace DF_FileSearch
 
             // This must run before ShowDialog, because the dialog reads these values only while it
             // is open.
-            formSearchTable.DF_SearchTable_ReceveBack(sSearchTableName, sSearchTableType, sSearchTableWord,
+            formSearchTable.DF_SearchTable_ReceveBack(sSearchFileNameInputRaw, sSearchTableType, sSearchTableWord,
             sSearchTableDateSearch, sSearchTableDateType, sSearchTableDatePeriod, sSearchTableDate1,
             sSearchTableDate2, sSearchTableRuleFolder, sSearchTableData, "", bFileType,
             iSearchTableNumberDays, sSearchTarget, sSearchTableColor);
@@ -113,6 +113,7 @@ namespace DF_FileSearch
                 // The raw and "Original" copies start equal, so later code can compare against
                 // what the user typed.
                 sSearchOption = sSearchTableType;
+                sSearchFileNameInputRaw = formSearchTable.sSearchTableFileName;	// Custom Search File Name
                 sSearchWordInputRaw = sSearchTableWord;						// Custom Search Word
                 sSearchWordInputRawOriginal = sSearchTableWord;
                 sSearchColorInputRaw = sSearchTableColor;						// Custom Search Color

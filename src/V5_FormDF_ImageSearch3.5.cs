@@ -721,7 +721,10 @@ namespace DF_FileSearch
                                                             {
                                                                 // The search words and colours are re-parsed for
                                                                 // every row; the counts fix how many entries of
-                                                                // sSearchWordInput and sSearchColorInput are valid.
+                                                                // sSearchFileNameInput, sSearchWordInput and
+                                                                // sSearchColorInput are valid.
+                                                                int iSearchFileNameNum = DFReadSearchWordColorLine("FileName", sSearchFileNameInputRaw);
+
                                                                 int iSearchWordNum = DFReadSearchWordColorLine("KW", sSearchWordInputRaw);
 
                                                                 int iSearchColorNum = DFReadSearchWordColorLine("COLOR", sSearchColorInputRaw);
@@ -757,8 +760,10 @@ namespace DF_FileSearch
                                                                 // A matching extension only raises the flag; a
                                                                 // non-matching one leaves the start value, so under
                                                                 // AND and NAND an extension outside the list does
-                                                                // not exclude the file.
-                                                                if ((DFCheckFileExtension(sExtension) == true))
+                                                                // not exclude the file. With every type allowed the
+                                                                // flag is left alone, as the file window does, so OR
+                                                                // does not select every photo.
+                                                                if ((bFileTypeAll != true) && (DFCheckFileExtension(sExtension) == true))
                                                                 {
                                                                     bExtensionSearching = true;
                                                                 }
@@ -767,15 +772,15 @@ namespace DF_FileSearch
                                                                 {
                                                                     bool bMatch = false;
 
-                                                                    if ((sSearchWordInputRaw.Length > 0))
+                                                                    if ((sSearchFileNameInputRaw.Length > 0))
                                                                     {
                                                                         // Under AND and NAND the loop stops at the first
                                                                         // word that is missing, so bMatch ends true only
                                                                         // when every word is found; under OR and NOT it
                                                                         // stops at the first word found.
-                                                                        for (int iIndex = 0; iIndex < iSearchWordNum; iIndex++)
+                                                                        for (int iIndex = 0; iIndex < iSearchFileNameNum; iIndex++)
                                                                         {
-                                                                            if ((sFileName1.Contains(sSearchWordInput[iIndex]) == true))
+                                                                            if ((sFileName1.Contains(sSearchFileNameInput[iIndex]) == true))
                                                                             {
                                                                                 bMatch = true;
 

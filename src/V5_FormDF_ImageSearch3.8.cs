@@ -465,7 +465,7 @@ namespace DF_FileSearch
                             {
                                 if (bSearchStart == true)
                                 {
-                                    bOut = dataFile.DF_FileSearch_Process(sFName, iPictureFileNum, bDateSearch, iDateSearchType, iDateSearchTimeType, lDate1, lDate2, sSearchTableType, sSearchOption, sSearchWordInputRaw, sSearchTarget, sSearchColorInputRaw, "IMAGE");
+                                    bOut = dataFile.DF_FileSearch_Process(sFName, iPictureFileNum, bDateSearch, iDateSearchType, iDateSearchTimeType, lDate1, lDate2, sSearchTableType, sSearchOption, sSearchFileNameInputRaw, sSearchTarget, sSearchColorInputRaw, "IMAGE");
                                 }
                                 else
                                 {
@@ -547,7 +547,7 @@ namespace DF_FileSearch
         /// </summary>
         public int DFReadSearchWordColorLine(string operation, string searchWordInputRaw)
         {
-            // KW fills sSearchWordInput and COLOR fills sSearchColorInput.
+            // KW fills sSearchWordInput, FileName fills sSearchFileNameInput and COLOR fills sSearchColorInput.
             searchWordInputRaw = searchWordInputRaw.TrimStart();
             searchWordInputRaw = searchWordInputRaw.TrimEnd();
             int iSSearchWordInputNum = 0;
@@ -561,6 +561,15 @@ namespace DF_FileSearch
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
                         sSearchWordInput[index] = sSearchWordInput[index].Trim();
+                    }
+                }
+                else if (operation == "FileName")
+                {
+                    sSearchFileNameInput = searchWordInputRaw.Split(delimiterChars);
+                    iSSearchWordInputNum = sSearchFileNameInput.Length;
+                    for (int index = 0; index < iSSearchWordInputNum; index++)
+                    {
+                        sSearchFileNameInput[index] = sSearchFileNameInput[index].Trim();
                     }
                 }
                 else if (operation == "COLOR")

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -28,7 +29,8 @@ namespace DF_FileSearch.Tests
             Directory.CreateDirectory(Path.Combine(root, "appdata"));
             Environment.SetEnvironmentVariable("DF_APPDATA", Path.Combine(root, "appdata"));
             binder = Path.Combine(root, "BinderA");
-            Directory.CreateDirectory(binder);
+            // a binder folder has its settings folder
+            Directory.CreateDirectory(Path.Combine(binder, ".dfconf"));
         }
 
         public void Dispose()
@@ -122,7 +124,8 @@ namespace DF_FileSearch.Tests
             Set(form, "sSearchTableType", type);
             Set(form, "sSearchOption", type);
             form.sSearchTarget = target;
-            Set(form, "sSearchWordInputRaw", words);
+            // the dialog's file-name box serves the file-name target, its keyword box the others
+            Set(form, target == "FileName" ? "sSearchFileNameInputRaw" : "sSearchWordInputRaw", words);
             Set(form, "sSearchColorInputRaw", "");
             Set(form, "bDateSearch", dateSearch);
             Set(form, "iDateSearchType", dateType);
@@ -158,28 +161,66 @@ namespace DF_FileSearch.Tests
         }
 
         /// <summary>
-        /// 「バインダー」の選択 of the window: the cabinet dialog opens; the binder node is clicked
-        /// (or not) and the dialog is closed.
+        /// 「バインダー」の選択 of the window: in the dialog that opens, the binder node is clicked and
+        /// chosen, or 戻る is pressed. Any other window that comes up meanwhile is closed and named
+        /// in the answer.
         /// </summary>
-        private static void PickBinder(V5_FormDF_ImageSearch3 form, bool clickBinder)
+        private static string[] PickBinder(V5_FormDF_ImageSearch3 form, bool clickBinder)
         {
+            var others = new List<string>();
+            bool answered = false;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var pick = Application.OpenForms.OfType<V5_FormDF_CabinetBinder_Manage>().FirstOrDefault(f => f.Visible);
-                if (pick == null) return;
-                timer.Stop();
-                var tree = Get<TreeView>(pick, "treeViewCabinetBinder");
-                TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
-                if (clickBinder)
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !(f is V5_FormDF_CabinetBinder_Manage)).ToArray())
                 {
-                    Call(pick, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+                    others.Add(f.GetType().Name);
+                    f.Close();
                 }
-                pick.Close();
+                var pick = Application.OpenForms.OfType<V5_FormDF_CabinetBinder_Manage>().FirstOrDefault(f => f.Visible);
+                if (pick == null || answered) return;
+                answered = true;
+                // Posted, so that a window opened by the answer is met by the next tick.
+                pick.BeginInvoke(new Action(() =>
+                {
+                    var tree = Get<TreeView>(pick, "treeViewCabinetBinder");
+                    TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                    if (clickBinder)
+                    {
+                        Call(pick, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+                    }
+                    Call(pick, "DF_Button_Clicked", Get<Button>(pick, clickBinder ? "buttonDoEdit" : "buttonBack"), EventArgs.Empty);
+                    pick.Close();
+                }));
             };
             timer.Start();
             Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonBinderSelect"), EventArgs.Empty);
             timer.Dispose();
+            return others.ToArray();
+        }
+
+        /// <summary>
+        /// 検索詳細設定 of the window: answer fills the search dialog that opens and presses its
+        /// buttons.
+        /// </summary>
+        private static void SearchDialog(V5_FormDF_ImageSearch3 form, Action<V4_FormDF_SearchTable_Edit> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<V4_FormDF_SearchTable_Edit>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            Call(form, "DF_Button_Clicked", Get<Button>(form, "buttonSetupFile"), EventArgs.Empty);
+            timer.Dispose();
+        }
+
+        private static void Press(Form dialog, string button)
+        {
+            Call(dialog, "DF_Button_Clicked", Get<Button>(dialog, button), EventArgs.Empty);
         }
 
         [Fact]
@@ -194,7 +235,8 @@ namespace DF_FileSearch.Tests
             form.Show();
             Assert.Empty(Shown(form));
 
-            PickBinder(form, true);
+            // only the binder dialog comes up
+            Assert.Empty(PickBinder(form, true));
 
             Assert.Equal(Norm(binder), Norm(form.sBinderURL));
             Assert.Equal(new[] { "beach.jpg", "mountain.jpg" }, ShownNames(form));
@@ -211,6 +253,42 @@ namespace DF_FileSearch.Tests
             Search(form, "AND", "FileName", "beach");
 
             Assert.Equal(new[] { "beach_2023.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void SearchDialog_FileName()
+        {
+            AddPhoto("red.jpg");
+            AddPhoto("blue.jpg");
+            var form = OpenBinder();
+
+            SearchDialog(form, dialog =>
+            {
+                SetText(dialog, "textBoxFileName", "red");
+                Press(dialog, "buttonUpdateDB");
+            });
+
+            Assert.Equal(new[] { "red.jpg" }, ShownNames(form));
+        }
+
+        [Fact]
+        public void SearchDialog_ResetThenKeyword()
+        {
+            AddPhoto("red.jpg");
+            AddPhoto("blue.jpg");
+            var form = OpenBinder();
+            Click(form, BoxOf(form, "blue.jpg"));
+            form.DF_Tag_AddNewTag_ToMutipleImages("旅行");
+
+            SearchDialog(form, dialog =>
+            {
+                Press(dialog, "buttonReset");
+                Get<RadioButton>(dialog, "radioButtonSearchKWOnly").Checked = true;
+                SetText(dialog, "textBoxKW", "旅行");
+                Press(dialog, "buttonUpdateDB");
+            });
+
+            Assert.Equal(new[] { "blue.jpg" }, ShownNames(form));
         }
 
         [Fact]
