@@ -52,12 +52,15 @@ namespace DF_FileSearch
         /// <summary>
         /// Receives the record read by DFDataFile.Send_FileInformationToIndexEditor.
         /// kw1..kw4 with kwt1..kwt4 are the keyword-set keywords and titles, kw5..kw10 the six
-        /// keywords of the multiple-keyword table.
+        /// keywords of the multiple-keyword table. The sender passes the photo's PictureDate as
+        /// pictureDate and the storing date and time (MigrationDate, MigrationTime) as
+        /// migrationDate and migrationTime; ruleName is the binder's name in its .dfconf, empty
+        /// when that has none.
         /// </summary>
         public void Receive_FileData_FromOutsideClass(string fileName, string folderName, string ruleName,
             string kw1, string kw2, string kw3, string kw4, string colorNo, string keyInput, string loginUserName,
-            string pcName, string migrationDate, string pictureTime, string cameraMaker, string cameraModel,
-            string tag, string migrationDateTimeFiles, string pictureDateFiles, string explanation,
+            string pcName, string pictureDate, string pictureTime, string cameraMaker, string cameraModel,
+            string tag, string migrationDate, string migrationTime, string explanation,
             string creationDateTime, string migrationDateTime, string fileSize, string kwSetName,
             string thumbnailNameFull, string binderURL,
             string kwt1, string kwt2, string kwt3, string kwt4,
@@ -74,12 +77,12 @@ namespace DF_FileSearch
 
             string text = "[ ファイル名 ]  " + fileName + "\r\n"
                 + "[ 保存場所 ]  " + folderName + "\r\n"
-                + "[ バインダー ]  " + ruleName + "\r\n"
+                + "[ バインダー ]  " + (ruleName.Length > 0 ? ruleName : Path.GetFileName(binderURL)) + "\r\n"
                 + "[ サイズ ]  " + fileSize + "\r\n"
                 + "[ 作成日時 ]  " + creationDateTime + "\r\n"
                 + "[ 更新日時 ]  " + migrationDateTime + "\r\n"
-                + "[ 整理日 ]  " + migrationDate + "  (" + migrationDateTimeFiles + ")\r\n"
-                + "[ 撮影日時 ]  " + pictureDateFiles + "  " + pictureTime + "\r\n"
+                + "[ 整理日 ]  " + migrationDate + "  " + this.dataFile.DF_Reformat_MigrationTime(migrationTime) + "\r\n"
+                + "[ 撮影日時 ]  " + pictureDate + "  " + pictureTime + "\r\n"
                 + "[ カメラ ]  " + cameraMaker + "  " + cameraModel + "\r\n"
                 + "[ ユーザー / PC ]  " + loginUserName + " / " + pcName + "\r\n"
                 + "[ 入力 ]  " + keyInput + "\r\n"
@@ -182,6 +185,8 @@ namespace DF_FileSearch
         private void DF_Set_Updated()
         {
             this.sReturn = "UPDATED";
+            // The record is read again, so the text shows what was stored.
+            this.dataFile.Send_FileInformationToIndexEditor(this, this.sFileNameFull, "", this.sBinderURL);
             this.labelMessage.Text = "・　付加情報が更新されました。";
         }
         protected override void Dispose(bool disposing)

@@ -1,7 +1,8 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- Used by DF-FileSearch.csproj: copies the machine's Mono config (/etc/mono/config) and puts before
      each gdiplus dllmap a second one of the same dll with <dllentry> lines that send the GDI+ calls taking a file name to the DfGdip*
-     wrappers in libdfwin32.so (stubs/win32/dfwin32.c), which mend '\' in the path. Parameter lib:
+     wrappers in libdfwin32.so (stubs/win32/dfwin32.c), which mend '\' in the path (and
+     GdipCreateBitmapFromHBITMAP, which gives a 32-bit copy as Windows does). Parameter lib:
      absolute path of libdfwin32.so.
      Mono 6.8 puts each entry at the head of its map list and takes the target of the first entry of
      the dll as the library for all its functions, so the <dllentry> lines must stand before the
@@ -21,6 +22,7 @@
       <dllentry dll="{$lib}" name="GdipCreateBitmapFromFile" target="DfGdipCreateBitmapFromFile" />
       <dllentry dll="{$lib}" name="GdipCreateBitmapFromFileICM" target="DfGdipCreateBitmapFromFileICM" />
       <dllentry dll="{$lib}" name="GdipSaveImageToFile" target="DfGdipSaveImageToFile" />
+      <dllentry dll="{$lib}" name="GdipCreateBitmapFromHBITMAP" target="DfGdipCreateBitmapFromHBITMAP" />
     </dllmap>
     <xsl:copy><xsl:apply-templates select="@*|node()" /></xsl:copy>
   </xsl:template>

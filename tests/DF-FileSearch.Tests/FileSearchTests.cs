@@ -74,7 +74,7 @@ namespace DF_FileSearch.Tests
             return path;
         }
 
-        private string AddPhoto(string folder, string name)
+        private string AddPhoto(string folder, string name, byte[] jpeg = null)
         {
             string path = Path.Combine(folder, name);
             using (var bmp = new Bitmap(120, 90))
@@ -84,6 +84,10 @@ namespace DF_FileSearch.Tests
                     g.Clear(Color.SteelBlue);
                 }
                 bmp.Save(path, ImageFormat.Jpeg);
+            }
+            if (jpeg != null)
+            {
+                File.WriteAllBytes(path, jpeg);
             }
             var dataFile = new DFDataFile();
             dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, folder, path);
@@ -610,6 +614,60 @@ namespace DF_FileSearch.Tests
             Call(form, "DF_ListView_OpenContextMenu", menu, new CancelEventArgs());
 
             Assert.Empty(menu.Items);
+        }
+
+        [Fact]
+        public void RotatePhotoRightThenLeft_FromTheThumbnailMenu()
+        {
+            string photo = AddPhoto(binderA, "beach.jpg");
+            var form = OpenBinderA("Image");
+            PictureBox box = Get<FlowLayoutPanel>(form, "flowLayoutPanel").Controls.OfType<PictureBox>().First(p => p.Tag != null);
+            Application.DoEvents();     // the thumbnail is drawn, as before a user right-clicks it
+            Call(form, "DF_PictureBox_MouseEnter", box, EventArgs.Empty);
+            var menu = Get<ContextMenuStrip>(form, "DFContextMenuStripImage");
+
+            Call(form, "DF_ContextMenuImage_ItemClicked", menu, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("右９０度回転")));
+            using (var img = Image.FromFile(photo))
+            {
+                Assert.Equal(new Size(90, 120), img.Size);
+            }
+            Assert.True(box.Image.Width < box.Image.Height);
+
+            Call(form, "DF_ContextMenuImage_ItemClicked", menu, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("左９０度回転")));
+            using (var img = Image.FromFile(photo))
+            {
+                Assert.Equal(new Size(120, 90), img.Size);
+            }
+            Assert.True(box.Image.Width > box.Image.Height);
+        }
+
+        [Fact]
+        public void PhotoIndexInfo_ShowsEachDateUnderItsLabel_TheBinder_AndTheStoredDescription()
+        {
+            byte[] exif = (byte[])typeof(DataLayerTests).GetMethod("JpegWithExif", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { "Canon", "EOS 5D", "2021:03:01 08:00:00" });
+            string photo = AddPhoto(binderA, "beach.jpg", exif);
+            var stored = new DFDataFile();
+            Assert.True(stored.DF_SQLDataFile_ReadRecord(photo));
+            var form = OpenBinderA("Image");
+            Call(form, "DF_PictureBox_MouseEnter", Get<FlowLayoutPanel>(form, "flowLayoutPanel").Controls.OfType<PictureBox>().First(p => p.Tag != null), EventArgs.Empty);
+            string text = null, description = null;
+
+            Answer<V5_FormDF_IndexEdit>(
+                () => Call(form, "DF_ContextMenuImage_ItemClicked", Get<ContextMenuStrip>(form, "DFContextMenuStripImage"), new ToolStripItemClickedEventArgs(new ToolStripMenuItem("付加情報の表示"))),
+                dialog =>
+                {
+                    text = Get<TextBox>(dialog, "textBoxIndex").Text;
+                    Get<TextBox>(dialog, "textBoxExplanation").Text = "Tom's beach";
+                    Press(dialog, "buttonExplanationEdit");
+                    description = Get<TextBox>(dialog, "textBoxExplanation").Text;
+                    dialog.Close();
+                });
+
+            Assert.Contains("[ 整理日 ]  " + stored.lSQLiteDataList[0].ToString("0000/00/00") + "  " + stored.lSQLiteDataList[1].ToString("00:00:00") + "\r\n", text);
+            Assert.Contains("[ 撮影日時 ]  2021/03/01  08:00:00\r\n", text);
+            Assert.Contains("[ バインダー ]  BinderA\r\n", text);
+            Assert.Equal("Toms beach", description);
         }
 
         [Fact]
