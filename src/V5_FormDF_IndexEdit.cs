@@ -55,7 +55,8 @@ namespace DF_FileSearch
         /// keywords of the multiple-keyword table. The sender passes the photo's PictureDate as
         /// pictureDate and the storing date and time (MigrationDate, MigrationTime) as
         /// migrationDate and migrationTime; ruleName is the binder's name in its .dfconf, empty
-        /// when that has none.
+        /// when that has none or binderURL is not the binder's own folder: the binder folder
+        /// holding the file then names it.
         /// </summary>
         public void Receive_FileData_FromOutsideClass(string fileName, string folderName, string ruleName,
             string kw1, string kw2, string kw3, string kw4, string colorNo, string keyInput, string loginUserName,
@@ -77,7 +78,7 @@ namespace DF_FileSearch
 
             string text = "[ ファイル名 ]  " + fileName + "\r\n"
                 + "[ 保存場所 ]  " + folderName + "\r\n"
-                + "[ バインダー ]  " + (ruleName.Length > 0 ? ruleName : Path.GetFileName(binderURL)) + "\r\n"
+                + "[ バインダー ]  " + (ruleName.Length > 0 ? ruleName : Path.GetFileName(this.dataFile.DF_RuleData_CheckBelongToRule(folderName))) + "\r\n"
                 + "[ サイズ ]  " + fileSize + "\r\n"
                 + "[ 作成日時 ]  " + creationDateTime + "\r\n"
                 + "[ 更新日時 ]  " + migrationDateTime + "\r\n"
