@@ -17,39 +17,30 @@ namespace DF_FileSearch
 
         public FormDF_Message(string operation, string originalFileName)
         {
-            InitializeComponent();
-            this.progressBar.Visible = false;
-            this.labelTitle.Text = "・\u3000ファイルのデータの削除";
-            this.labelMessage.Text = "ファイルのデータを削除しています。";
-            this.labelFileName.Text = originalFileName;
-            this.buttonOK.Visible = false;
-            this.buttonBack.Visible = false;
-            this.Shown += new System.EventHandler(this.DF_Outlook_Shown);
-
+            DF_Outlook_Open("・\u3000ファイルのデータの削除", "ファイルのデータを削除しています。", originalFileName);
             dataFile.DF_Outlook_SQLiteDelete(operation, originalFileName);
         }
 
         public FormDF_Message(string operation, string originalFileName, string finalFileName, string explanation, int count)
         {
-            InitializeComponent();
-            this.progressBar.Visible = false;
-            this.labelTitle.Text = "・\u3000ファイルのデータのコピー";
-            this.labelMessage.Text = "ファイルのデータをコピーしています。";
-            this.labelFileName.Text = finalFileName;
-            this.buttonOK.Visible = false;
-            this.buttonBack.Visible = false;
-            this.Shown += new System.EventHandler(this.DF_Outlook_Shown);
-
+            DF_Outlook_Open("・\u3000ファイルのデータのコピー", "ファイルのデータをコピーしています。", finalFileName);
             dataFile.DF_Outlook_SQLiteCopy(operation, originalFileName, finalFileName, explanation);
         }
 
         /// <summary>
-        /// The two Outlook modes have no buttons: the work is done in the constructor and the
-        /// window closes itself as soon as it is shown, so Application.Run returns.
+        /// The window of the two Outlook modes: it names the file, has no buttons, and closes
+        /// itself as soon as it is shown (the work is done in the constructor), so Application.Run returns.
         /// </summary>
-        private void DF_Outlook_Shown(object sender, System.EventArgs e)
+        private void DF_Outlook_Open(string title, string message, string fileName)
         {
-            DF_Close_MessageDialog();
+            InitializeComponent();
+            this.progressBar.Visible = false;
+            this.labelTitle.Text = title;
+            this.labelMessage.Text = message;
+            this.labelFileName.Text = fileName;
+            this.buttonOK.Visible = false;
+            this.buttonBack.Visible = false;
+            this.Shown += (sender, e) => DF_Close_MessageDialog();
         }
 
 		public FormDF_Message(string title, string message, string operation) {

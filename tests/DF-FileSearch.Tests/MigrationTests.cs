@@ -275,6 +275,7 @@ namespace DF_FileSearch.Tests
         public void FileStore_StoresFileInChosenFolder_NamedByRule_WithKeywords()
         {
             string source = NewFile("report.txt", "見積の内容");
+            DateTime before = DateTime.Now.AddSeconds(-1);
 
             var f = new V4_FormDF_MigrationDirect2("FILESTORE", source);
             PickBinderAndFolder(f, "2024");
@@ -298,6 +299,7 @@ namespace DF_FileSearch.Tests
             Assert.Equal("至急", row.sSQLiteDataList[iTag]);
             Assert.Equal("第1四半期", row.sSQLiteDataList[iExplanation]);
             Assert.Equal(Norm(source), Norm(row.sSQLiteDataList[iOriginalFileName]));
+            Assert.InRange(DateTime.Parse(row.sSQLiteDataList[iCreationDateTime]), before, DateTime.Now);   // the time of storing
 
             // the file window lists it when searched by its keyword, and not by another one
             Assert.Contains("見積-report.txt", FileWindowList("A社"));
@@ -596,19 +598,38 @@ namespace DF_FileSearch.Tests
             Assert.False(File.Exists(source));
         }
 
-        [Fact]
-        public void StoredFile_GetsTheTimeOfStoring()
+        /// <summary>report.txt stored into folder 2024 in FILESTORE mode, key input 見積 and keyword A社.</summary>
+        private string StoreReport()
         {
-            string source = NewFile("report.txt");
-            DateTime before = DateTime.Now.AddSeconds(-1);
-
-            var f = new V4_FormDF_MigrationDirect2("FILESTORE", source);
+            var f = new V4_FormDF_MigrationDirect2("FILESTORE", NewFile("report.txt"));
             PickBinderAndFolder(f, "2024");
             FillKeywords(f, "見積");
             FinishAndSave(f);
+            return Path.Combine(folder2024, "見積-report.txt");
+        }
 
-            string stored = Record(Path.Combine(folder2024, "見積-report.txt")).sSQLiteDataList[iCreationDateTime];
-            Assert.InRange(DateTime.Parse(stored), before, DateTime.Now);
+        [Fact]
+        public void OutlookSQLiteCopy_AddsARowForTheNewName_WithTheKeywordAndExplanation()
+        {
+            string stored = StoreReport();
+            string copy = Path.Combine(folder2024, "転送-report.txt");
+            File.Copy(stored, copy);   // the file that Outlook saved under the new name
+
+            new FormDF_Message("MS-OUTLOOK-SQLiteCopy", stored, copy, "Outlookから転送", 0).Dispose();   // as Program.cs runs it
+
+            DFDataFile row = Record(copy);
+            Assert.Equal("A社", row.sSQLiteDataList[iKWS1]);
+            Assert.Equal("Outlookから転送", row.sSQLiteDataList[iExplanation]);
+        }
+
+        [Fact]
+        public void OutlookSQLiteDelete_RemovesTheFilesRow()
+        {
+            string stored = StoreReport();
+
+            new FormDF_Message("MS-OUTLOOK-SQLiteDelete", stored).Dispose();   // as Program.cs runs it
+
+            Assert.Equal("", Record(stored).sSQLiteDataList[iFileName]);   // no row left
         }
 
         [Fact]
