@@ -734,7 +734,7 @@ namespace DF_FileSearch
 
                     else if (e.ClickedItem.ToString() == "関連写真の追加")
                         {
-                            V5_FormDF_ImageSearch3_ImageConnect formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sRuleName, sCabinetNameCurrent, sBinderColor, sSectionNameCurrent);
+                            V5_FormDF_ImageSearch3_ImageConnect formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sBinderNameCurrent, sCabinetNameCurrent, sBinderColor, sSectionNameCurrent);
                             formDFImageConnect.ShowDialog();
                             // Saves whatever the connect dialog returns, even when it is closed
                             // without a choice; the count and list then decide what is written.
@@ -781,7 +781,7 @@ namespace DF_FileSearch
 
                             if (iPictureConnectNum > 0)
                                 {
-                                    V5_FormDF_ImageSearch3_ImageConnect_List formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect_List("DISPLAY-DELETE", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sRuleName, sPictureList, iPictureConnectNum);
+                                    V5_FormDF_ImageSearch3_ImageConnect_List formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect_List("DISPLAY-DELETE", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sBinderNameCurrent, sPictureList, iPictureConnectNum);
                                     formDFImageConnect.ShowDialog();
                                     if (formDFImageConnect.sBackCheck == "UPDATE")
                                         {
@@ -834,7 +834,7 @@ namespace DF_FileSearch
                             // add-connection dialog rather than the list viewer.
                             if (iPictureConnectNum > 0)
                                 {
-                                    V5_FormDF_ImageSearch3_ImageConnect formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sRuleName, sCabinetNameCurrent, sBinderColor, sSectionNameCurrent);
+                                    V5_FormDF_ImageSearch3_ImageConnect formDFImageConnect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", sSelectedImageNameFull, sRuleTopFolderNameFull, sBinderNameCurrent, sCabinetNameCurrent, sBinderColor, sSectionNameCurrent);
                                     formDFImageConnect.ShowDialog();
                                 }                    
                         }

@@ -2,7 +2,8 @@
 <!-- Used by DF-FileSearch.csproj: copies the machine's Mono config (/etc/mono/config) and puts before
      each gdiplus dllmap a second one of the same dll with <dllentry> lines that send the GDI+ calls taking a file name to the DfGdip*
      wrappers in libdfwin32.so (stubs/win32/dfwin32.c), which mend '\' in the path (and
-     GdipCreateBitmapFromHBITMAP, which gives a 32-bit copy as Windows does). Parameter lib:
+     GdipCreateBitmapFromHBITMAP, which gives a 32-bit copy as Windows does, and GdipDrawImageRectI,
+     which draws a 24-bit image at its own size through such a copy). Parameter lib:
      absolute path of libdfwin32.so.
      Mono 6.8 puts each entry at the head of its map list and takes the target of the first entry of
      the dll as the library for all its functions, so the <dllentry> lines must stand before the
@@ -23,6 +24,7 @@
       <dllentry dll="{$lib}" name="GdipCreateBitmapFromFileICM" target="DfGdipCreateBitmapFromFileICM" />
       <dllentry dll="{$lib}" name="GdipSaveImageToFile" target="DfGdipSaveImageToFile" />
       <dllentry dll="{$lib}" name="GdipCreateBitmapFromHBITMAP" target="DfGdipCreateBitmapFromHBITMAP" />
+      <dllentry dll="{$lib}" name="GdipDrawImageRectI" target="DfGdipDrawImageRectI" />
     </dllmap>
     <xsl:copy><xsl:apply-templates select="@*|node()" /></xsl:copy>
   </xsl:template>

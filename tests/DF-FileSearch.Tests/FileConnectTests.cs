@@ -136,6 +136,7 @@ namespace DF_FileSearch.Tests
             Call(form, "DF_PictureBox_OpenContextMenu", menu, new CancelEventArgs());
             ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);
             Form shown = null;
+            Exception failed = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -143,12 +144,13 @@ namespace DF_FileSearch.Tests
                 if (shown == null) return;
                 timer.Stop();
                 Form d = shown;
-                d.BeginInvoke(new Action(() => { try { answer(d); } finally { d.Close(); } }));
+                d.BeginInvoke(new Action(() => { try { answer(d); } catch (Exception ex) { failed = ex; } finally { d.Close(); } }));
             };
             timer.Start();
             Call(form, "DF_ContextMenuImage_ItemClicked", menu, new ToolStripItemClickedEventArgs(item));
             timer.Dispose();
             Assert.NotNull(shown);
+            if (failed != null) throw new Exception("in the window of " + text, failed);
         }
 
         /// <summary>Runs act; a FormDF_Message it opens is closed, and its texts returned.</summary>
@@ -316,6 +318,18 @@ namespace DF_FileSearch.Tests
                 var list = (V5_FormDF_ImageSearch3_ImageConnect_List)d;
                 listed = list.iFileSelectedNum;
                 PictureBox p = Get<PictureBox[]>(list, "pb").First(b => b != null && b.ImageLocation.Contains("sunset"));
+                Assert.Equal("[バインダー名] : BinderA", Get<Label>(list, "labelRuleName").Text);
+                // the thumbnail is on the screen as the list opens, not blank
+                p.Refresh();
+                using (var shot = new Bitmap(1, 1))
+                {
+                    using (Graphics g = Graphics.FromImage(shot))
+                    {
+                        g.CopyFromScreen(p.PointToScreen(new Point(p.Width / 2, p.Height / 2)), Point.Empty, shot.Size);
+                    }
+                    Color c = shot.GetPixel(0, 0);
+                    Assert.True(c.B > c.R + 60, c.ToString());
+                }
                 Call(list, "DF_PictureBox_MouseClick", p, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 var menu = Get<ContextMenuStrip>(list, "DFContextMenuStrip");
                 Call(list, "DF_PictureBox_OpenContextMenu", menu, new CancelEventArgs());
