@@ -51,23 +51,6 @@ namespace DF_FileSearch.Tests
             return path;
         }
 
-        private string AddPhoto(string name)
-        {
-            string path = Path.Combine(binder, name);
-            using (var bmp = new Bitmap(120, 90))
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.SteelBlue);
-                }
-                bmp.Save(path, ImageFormat.Jpeg);
-            }
-            var dataFile = new DFDataFile();
-            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
-            dataFile.DF_RuleFolder_CreateThumbnail(binder, path);
-            return path;
-        }
-
         private void AddCabinetWithBinder()
         {
             var rw = new V2_ReadWriteCabinet();
@@ -281,9 +264,9 @@ namespace DF_FileSearch.Tests
         public void PhotoMenuOfTheFileWindow_ConnectTwoPhotos_ShowThem_RemoveOne()
         {
             Directory.CreateDirectory(Path.Combine(binder, ".dfconf"));
-            string beach = AddPhoto("beach.jpg");
-            string mountain = AddPhoto("mountain.jpg");
-            string sunset = AddPhoto("sunset.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
+            string mountain = AddPhoto(binder, "mountain.jpg");
+            string sunset = AddPhoto(binder, "sunset.jpg");
             AddCabinetWithBinder();
             // the file window as `DF-FileSearch.exe IMAGE` opens it; BinderA is clicked
             var form = new V4_FormDF_FileSearch3("Image", "", "IMAGE", "");

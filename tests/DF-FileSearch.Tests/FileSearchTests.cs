@@ -74,27 +74,6 @@ namespace DF_FileSearch.Tests
             return path;
         }
 
-        private string AddPhoto(string folder, string name, byte[] jpeg = null)
-        {
-            string path = Path.Combine(folder, name);
-            using (var bmp = new Bitmap(120, 90))
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.SteelBlue);
-                }
-                bmp.Save(path, ImageFormat.Jpeg);
-            }
-            if (jpeg != null)
-            {
-                File.WriteAllBytes(path, jpeg);
-            }
-            var dataFile = new DFDataFile();
-            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, folder, path);
-            dataFile.DF_RuleFolder_CreateThumbnail(folder, path);
-            return path;
-        }
-
         private static string Field(string file, int position)
         {
             var dataFile = new DFDataFile();

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -48,5 +51,31 @@ namespace DF_FileSearch.Tests
         }
 
         internal static void SetText(Form f, string control, string text) { ((Control)Field(f, control)).Text = text; }
+
+        /// <summary>A 120x90 JPEG (or the given bytes) named name in the binder folder, indexed in
+        /// its DFData.db and given a thumbnail, as storing leaves a photo.</summary>
+        internal static string AddPhoto(string folder, string name, byte[] jpeg = null)
+        {
+            string path = Path.Combine(folder, name);
+            if (jpeg != null)
+            {
+                File.WriteAllBytes(path, jpeg);
+            }
+            else
+            {
+                using (var bmp = new Bitmap(120, 90))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.SteelBlue);
+                    }
+                    bmp.Save(path, ImageFormat.Jpeg);
+                }
+            }
+            var dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, folder, path);
+            dataFile.DF_RuleFolder_CreateThumbnail(folder, path);
+            return path;
+        }
     }
 }

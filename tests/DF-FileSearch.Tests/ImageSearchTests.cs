@@ -44,24 +44,6 @@ namespace DF_FileSearch.Tests
 
         // ---------------------------------------------------------------- helpers
 
-        /// <summary>A 400x300 photo stored in the binder the way the binder stores it: record and thumbnail.</summary>
-        private string AddPhoto(string name)
-        {
-            string path = Path.Combine(binder, name);
-            using (var bmp = new Bitmap(400, 300))
-            {
-                using (Graphics g = Graphics.FromImage(bmp))
-                {
-                    g.Clear(Color.SteelBlue);
-                }
-                bmp.Save(path, ImageFormat.Jpeg);
-            }
-            var dataFile = new DFDataFile();
-            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, path);
-            dataFile.DF_RuleFolder_CreateThumbnail(binder, path);
-            return path;
-        }
-
         private void AddCabinetWithBinder()
         {
             var rw = new V2_ReadWriteCabinet();
@@ -147,8 +129,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void BrowseABindersPhotos_AsThumbnails()
         {
-            AddPhoto("beach.jpg");
-            AddPhoto("mountain.jpg");
+            AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "mountain.jpg");
 
             var form = OpenBinder();
 
@@ -226,8 +208,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void BrowseABindersPhotos_FromTheStartWindowsSearchButton()
         {
-            AddPhoto("beach.jpg");
-            AddPhoto("mountain.jpg");
+            AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "mountain.jpg");
             AddCabinetWithBinder();
 
             // 写真の表示・検索 opens the window bare, as the start window does
@@ -246,8 +228,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SearchPhotosByName()
         {
-            AddPhoto("beach_2023.jpg");
-            AddPhoto("mountain_2023.jpg");
+            AddPhoto(binder, "beach_2023.jpg");
+            AddPhoto(binder, "mountain_2023.jpg");
             var form = OpenBinder();
 
             Search(form, "AND", "FileName", "beach");
@@ -258,8 +240,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SearchDialog_FileName()
         {
-            AddPhoto("red.jpg");
-            AddPhoto("blue.jpg");
+            AddPhoto(binder, "red.jpg");
+            AddPhoto(binder, "blue.jpg");
             var form = OpenBinder();
 
             SearchDialog(form, dialog =>
@@ -274,8 +256,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SearchDialog_ResetThenKeyword()
         {
-            AddPhoto("red.jpg");
-            AddPhoto("blue.jpg");
+            AddPhoto(binder, "red.jpg");
+            AddPhoto(binder, "blue.jpg");
             var form = OpenBinder();
             Click(form, BoxOf(form, "blue.jpg"));
             form.DF_Tag_AddNewTag_ToMutipleImages("旅行");
@@ -294,8 +276,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void TagSelectedPhotos_ThenSearchByKeyword()
         {
-            string beach = AddPhoto("beach.jpg");
-            AddPhoto("mountain.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "mountain.jpg");
             var form = OpenBinder();
 
             Click(form, BoxOf(form, "beach.jpg"));
@@ -311,8 +293,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SetColourOfSelectedPhoto_ThenSearchByColour()
         {
-            string beach = AddPhoto("beach.jpg");
-            AddPhoto("mountain.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "mountain.jpg");
             var form = OpenBinder();
 
             Click(form, BoxOf(form, "beach.jpg"));
@@ -331,8 +313,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SearchPhotosByDate()
         {
-            AddPhoto("new.jpg");
-            string old = AddPhoto("old.jpg");
+            AddPhoto(binder, "new.jpg");
+            string old = AddPhoto(binder, "old.jpg");
             File.SetLastWriteTime(old, new DateTime(2019, 5, 1));
             var form = OpenBinder();
 
@@ -345,7 +327,7 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void RotateSelectedPhoto_IsStoredAndShownAgain()
         {
-            string beach = AddPhoto("beach.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
             var form = OpenBinder();
 
             Click(form, BoxOf(form, "beach.jpg"));
@@ -356,17 +338,17 @@ namespace DF_FileSearch.Tests
             using (var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1"))
             {
                 Image shown = Get<PictureBox>(connect, "pictureBoxTarget").Image;
-                Assert.Equal(300, shown.Width);
-                Assert.Equal(400, shown.Height);
+                Assert.Equal(90, shown.Width);
+                Assert.Equal(120, shown.Height);
             }
         }
 
         [Fact]
         public void ConnectRelatedPhotos_AndListThem()
         {
-            string beach = AddPhoto("beach.jpg");
-            string sunset = AddPhoto("sunset.jpg");
-            AddPhoto("mountain.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
+            string sunset = AddPhoto(binder, "sunset.jpg");
+            AddPhoto(binder, "mountain.jpg");
             AddCabinetWithBinder();
 
             // "関連写真の追加" of the photo menu: pick sunset in the binder
@@ -404,9 +386,9 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void NameSearchWithAnd_NeedsEveryWord()
         {
-            AddPhoto("beach_2023.jpg");
-            AddPhoto("beach_2024.jpg");
-            AddPhoto("city_2023.jpg");
+            AddPhoto(binder, "beach_2023.jpg");
+            AddPhoto(binder, "beach_2024.jpg");
+            AddPhoto(binder, "city_2023.jpg");
             var form = OpenBinder();
 
             Search(form, "AND", "FileName", "beach 2023");
@@ -420,7 +402,7 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void RotationBackToNone_ClearsTheStoredRotation()
         {
-            string beach = AddPhoto("beach.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
             var form = OpenBinder();
             PictureBox box = BoxOf(form, "beach.jpg");
             Click(form, box);
@@ -437,8 +419,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void PhotoWithoutThumbnail_IsLeftOut()
         {
-            AddPhoto("kept.jpg");
-            string noThumb = AddPhoto("nothumb.jpg");
+            AddPhoto(binder, "kept.jpg");
+            string noThumb = AddPhoto(binder, "nothumb.jpg");
             File.Delete(new DFDataFile().DF_Convert_FileName(noThumb, "THUMBNAIL"));
 
             var form = OpenBinder();
@@ -449,8 +431,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void SearchLeavesOutPhotosWhoseFileIsGone()
         {
-            AddPhoto("kept.jpg");
-            string gone = AddPhoto("gone.jpg");
+            AddPhoto(binder, "kept.jpg");
+            string gone = AddPhoto(binder, "gone.jpg");
             File.Delete(gone);
             var form = OpenBinder();
 
@@ -462,7 +444,7 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void BinderDialogClosedWithoutABinder_ShowsNothing()
         {
-            AddPhoto("beach.jpg");
+            AddPhoto(binder, "beach.jpg");
             AddCabinetWithBinder();
             var form = new V5_FormDF_ImageSearch3("SEARCH", "", "SEARCH", "");
             form.Show();
@@ -476,8 +458,8 @@ namespace DF_FileSearch.Tests
         [Fact]
         public void ConnectWithNothingSelected_ConnectsNothing()
         {
-            string beach = AddPhoto("beach.jpg");
-            AddPhoto("sunset.jpg");
+            string beach = AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "sunset.jpg");
             AddCabinetWithBinder();
 
             var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1");
