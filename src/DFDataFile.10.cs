@@ -513,6 +513,7 @@ namespace DF_FileSearch
             // The array is sized by the cabinet count just read, with 100 binders per cabinet and
             // 5 fields.
             sBinderDataFull = new string[iCabinetNumRead, 100, 5];
+            iBinderNumAll = 0;
             for (i = 0; i < iCabinetNumRead; i++)
             {
                 for (j = 0; j < 100; j++)
@@ -530,14 +531,19 @@ namespace DF_FileSearch
                         break;
                     }
 
-                    for (k = 0; k <= iBinderNumAll; k++)
+                    bool bFound = false;
+                    for (k = 0; k < iBinderNumAll; k++)
                     {
-                        if(sBinderAllList[k] != binderUrlRead)
+                        if(sBinderAllList[k] == binderUrlRead)
                         {
-                            sBinderAllList[iBinderNumAll] = binderUrlRead;
-                            iBinderNumAll++;
+                            bFound = true;
                             break;
                         }
+                    }
+                    if (!bFound)
+                    {
+                        sBinderAllList[iBinderNumAll] = binderUrlRead;
+                        iBinderNumAll++;
                     }
                 }
             }
