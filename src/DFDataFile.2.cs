@@ -85,7 +85,7 @@ namespace DF_FileSearch
                         CSVLine1 = CSV_sr1.ReadLine();
                         // The first line is the header row of keys and the second the matching
                         // values; everything after that is kept as free explanation text.
-                        CSVLine2 = CSV_sr1.ReadLine();
+                        CSVLine2 = CSV_sr1.ReadLine() ?? "";
 
                         wkText = "";
                         while ((text = CSV_sr1.ReadLine()) != null)
@@ -104,14 +104,17 @@ namespace DF_FileSearch
                 }
                 catch
                 {
+                    sTAG = "";
+                    return;
                 }
 
-                // If the read failed, CSVLine1 and CSVLine2 may still be empty strings; Split then
+                // An empty file leaves CSVLine1 and CSVLine2 as empty strings; Split then
                 // yields one empty element, so the header scan finds no $TAG$ and sTAG stays
-                // empty. A file with only one line leaves CSVLine2 null, and this Split throws
-                // outside any try.
+                // empty. A file with only one line reads CSVLine2 as "", and the value row is
+                // padded to the header's length.
                 CSVHeaderData = CSVLine1.Split(CharsPart);
                 CSVContentData = CSVLine2.Split(CharsPart);
+                if (CSVContentData.Length < CSVHeaderData.Length) System.Array.Resize(ref CSVContentData, CSVHeaderData.Length);
                 // Header行における$TAG$の位置
                 currentCount = 0;
                 for (i = 0; i < CSVHeaderData.Length; i++)
@@ -132,9 +135,9 @@ namespace DF_FileSearch
                 sTAG = "";
                 if (CSVFileExist == "EXISTS")
                 {
-                    // If the value row has fewer fields than the header, this index can be past
-                    // the end of CSVContentData and throws.
-                    sTAG = CSVContentData[currentCount];
+                    // The value row is padded to the header's length, so this index is in range;
+                    // padded fields are null and read as "".
+                    sTAG = CSVContentData[currentCount] ?? "";
                 }
                 else
                 {
@@ -191,7 +194,7 @@ namespace DF_FileSearch
                         {
                             CSVWriteLine1 = CSVWriteLine1 + ", " + CSVHeaderData[i];
 
-                            CSVWriteLine2 = CSVWriteLine2 + ", " + CSVContentData[i];
+                            CSVWriteLine2 = CSVWriteLine2 + ", " + (CSVContentData[i] ?? "").TrimStart();
                         }
                     }
                     // $TAG$が無い場合 ---
