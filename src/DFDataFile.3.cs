@@ -971,8 +971,8 @@ namespace DF_FileSearch
 				return "";
 			}
 
-			// In $KWSTITLEn$, DISPLAY and DATA both show the kwSet entry, while the actual value
-			// is the kwEntry title. The same n reaches the same data as $KWSn$ and $OPTn$.
+			// In $KWSTITLEn$, DISPLAY, DATA and the actual value all use the kwSet entry. The same
+			// n reaches the same data as $KWSn$ and $OPTn$.
 			if (sComponentIn == "$KWSTITLE1$") {
 				if (sOperation == "DISPLAY") return     "[キーワードタイトル単１] - " + sOPT1;
 				if (sOperation == "SYMBOL") return      "[キーワードタイトル単１]";
@@ -980,8 +980,8 @@ namespace DF_FileSearch
 					if (sOPT1.Length > 0) return sOPT1 = "[" + sOPT1 + "]";
 					else return "[キーワードタイトル単１]";
 					}
-				// An empty title gives "", even when the kwSet entry is not empty.
-				if (sKWTitle1.Length > 0) return sKWTitle1;
+				// An empty kwSet entry gives "".
+				if (sOPT1.Length > 0) return sOPT1;
 				return "";
 			}
 			if (sComponentIn == "$KWSTITLE2$") {
@@ -991,7 +991,7 @@ namespace DF_FileSearch
 					if (sOPT2.Length > 0) return sOPT2 = "[" + sOPT2 + "]";
 					else return "[キーワードタイトル単２]";
 				}
-				if (sKWTitle2.Length > 0) return sKWTitle2;
+				if (sOPT2.Length > 0) return sOPT2;
 				return "";
 			}
 			if (sComponentIn == "$KWSTITLE3$") {
@@ -1001,7 +1001,7 @@ namespace DF_FileSearch
 					if (sOPT3.Length > 0) return sOPT3 = "[" + sOPT3 + "]";
 					else return "[キーワードタイトル単３]";
 				}
-				if (sKWTitle3.Length > 0) return sKWTitle3;
+				if (sOPT3.Length > 0) return sOPT3;
 				return "";			
 			}
 			if (sComponentIn == "$KWSTITLE4$") {
@@ -1011,7 +1011,7 @@ namespace DF_FileSearch
 					if (sOPT4.Length > 0) return sOPT4 = "[" + sOPT4 + "]";
 					else return "[キーワードタイトル単４]";
 				}
-				if (sKWTitle4.Length > 0) return sKWTitle4;
+				if (sOPT4.Length > 0) return sOPT4;
 				return "";
 			}
 			if (sComponentIn == "$KWSTITLE5$") {
@@ -1021,7 +1021,7 @@ namespace DF_FileSearch
 					if (sOPT5.Length > 0) return sOPT5 = "[" + sOPT5 + "]";
 					else return "[キーワードタイトル単５]";
 				}
-				if (sKWTitle5.Length > 0) return sKWTitle5;
+				if (sOPT5.Length > 0) return sOPT5;
 				return "";
 			
 			}
@@ -1033,7 +1033,7 @@ namespace DF_FileSearch
 					if (sOPT6.Length > 0) return sOPT6 = "[" + sOPT6 + "]";
 					else return "[キーワードタイトル単６]";
 				}
-				if (sKWTitle6.Length > 0) return sKWTitle6;
+				if (sOPT6.Length > 0) return sOPT6;
 				return "";
 			}
 
