@@ -204,8 +204,8 @@ namespace DF_FileSearch
 
         /// <summary>
         /// Splits the trimmed input on full-width and half-width spaces into sSearchWordInput
-        /// ("KW") or sSearchColorInput ("COLOR") and returns the number of entries. Consecutive
-        /// spaces produce empty entries that are still counted: "a  b" gives 3. Input that is
+        /// ("KW") or sSearchColorInput ("COLOR") and returns the number of entries. For "KW",
+        /// consecutive spaces produce no empty entries: "a  b" gives 2. Input that is
         /// blank, or any other operation value, gives 0 and leaves both arrays untouched.
         /// </summary>
         public int DFReadSearchWordColorLine(string operation, string searchWordInputRaw)
@@ -220,7 +220,7 @@ namespace DF_FileSearch
                 char[] sSearchDelim2 = { '　', ' ' }; //2byte space. 1byte space
                 if (operation == "KW")
                 {
-                    sSearchWordInput = searchWordInputRaw.Split(sSearchDelim2);
+                    sSearchWordInput = searchWordInputRaw.Split(sSearchDelim2, StringSplitOptions.RemoveEmptyEntries);
                     iEntryNum2 = sSearchWordInput.Length;
                     for (int i = 0; i < iEntryNum2; i++)
                     {
@@ -550,10 +550,12 @@ namespace DF_FileSearch
 
             if (sFileNameWITH != "POSTCARD")
             {
+                Image imageDF = null;
+                Image imagePL = null;
                 try
                 {
-                    Image imageDF = Image.FromFile(dfLogo);
-                    Image imagePL = Image.FromFile(plazaLogo);
+                    imageDF = Image.FromFile(dfLogo);
+                    imagePL = Image.FromFile(plazaLogo);
                     // In landscape, the width is scaled by the height factor and the height by the
                     // width factor, because the page axes are swapped.
                     if (!bPrintOrientation)
@@ -584,11 +586,14 @@ namespace DF_FileSearch
                     {
                         if (sFileNameWITH == "WITH")
                         {
-                            e.Graphics.DrawString(
-                                "インテリジェント・バインダー",
-                                new Font("MS Pゴシック", 10),
-                                Brushes.Green,
-                                70, 20);
+                            using (Font fontTitle = new Font("MS Pゴシック", 10))
+                            {
+                                e.Graphics.DrawString(
+                                    "インテリジェント・バインダー",
+                                    fontTitle,
+                                    Brushes.Green,
+                                    70, 20);
+                            }
 
                             int dfLogoW = imageDF.Width;
                             int dfLogoH = imageDF.Height;
@@ -633,11 +638,15 @@ namespace DF_FileSearch
                                 e.Graphics.DrawImage(imageData, new Rectangle(iSQLitePositionFileConnect3, iSQLitePositionCreationDate, printWidth, printHeight), 0, 0,
                                     imageData.Width, imageData.Height, GraphicsUnit.Pixel);
 
-                                e.Graphics.DrawString(
-                                     System.IO.Path.GetFileName(sPrintFileName1),
-                                     new Font("MS Pゴシック", 8),
-                                     Brushes.Green,
-                                     (RectangleF)printBoundary2);
+                                using (Font fontName = new Font("MS Pゴシック", 8))
+                                {
+                                    e.Graphics.DrawString(
+                                         System.IO.Path.GetFileName(sPrintFileName1),
+                                         fontName,
+                                         Brushes.Green,
+                                         (RectangleF)printBoundary2);
+                                }
+                                imageData.Dispose();
                             }
 
                         }
@@ -681,6 +690,7 @@ namespace DF_FileSearch
 
                             e.Graphics.DrawImage(imageData, new Rectangle(0, 0, printWidth, printHeight), 0, 0,
                                 imageData.Width, imageData.Height, GraphicsUnit.Pixel);
+                            imageData.Dispose();
                         }
 
                     }
@@ -695,6 +705,11 @@ namespace DF_FileSearch
                 }
 
 
+                finally
+                {
+                    if (imageDF != null) imageDF.Dispose();
+                    if (imagePL != null) imagePL.Dispose();
+                }
             }
             else if (sFileNameWITH == "POSTCARD")
             {
@@ -728,6 +743,7 @@ namespace DF_FileSearch
                     }
                     e.Graphics.DrawImage(imageData, new Rectangle(0, 0, printWidth, printHeight), 0, 0,
                         imageData.Width, imageData.Height, GraphicsUnit.Pixel);
+                    imageData.Dispose();
 
                 }
                 // Only one page is printed even when the image file is missing.
