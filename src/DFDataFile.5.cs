@@ -423,7 +423,7 @@ namespace DF_FileSearch
                     if (!objReader.EndOfStream)
                     {
                         sPath4 = objReader.ReadLine();
-                        sPath5 = objReader.ReadLine();
+                        sPath5 = objReader.ReadLine() ?? "";
                         string sExplanation = "";
                         string sLine = "";
                         while ((sLine = objReader.ReadLine()) != null)
@@ -448,6 +448,8 @@ namespace DF_FileSearch
                 // which can match an empty component.
                 sReadData = sPath4.Split(cSplitter);
                 sReadData1 = sPath5.Split(cSplitter);
+                // A value row shorter than the name row is padded with empty values.
+                if (sReadData1.Length < sReadData.Length) sReadData1 = (sPath5 + new string(',', sReadData.Length - sReadData1.Length)).Split(cSplitter);
                 iComponentNumber = 0;
                 for (int i = 0; i < sReadData.Length; i++)
                 {
@@ -464,8 +466,6 @@ namespace DF_FileSearch
                 }
                 if (strCheckComponent == "EXISTS")
                 {
-                    // If the value row has fewer columns than the name row, this index throws.
-                    // Nothing catches it here.
                     sReturn = sReadData1[iComponentNumber];
                 }
                 else
@@ -515,8 +515,6 @@ namespace DF_FileSearch
                         // the loop, with "," before the name and ", " before the value.
                         sReadData1[iComponentNumber] = componentData;
                     }
-                    // sReadData1 must have at least as many columns as sReadData, or sReadData1[i]
-                    // throws while the rows are rebuilt.
                     for (int i = 0; i < sReadData.Length; i++)
                     {
                         if (i == 0)
@@ -527,7 +525,7 @@ namespace DF_FileSearch
                         else
                         {
                             strItem = strItem + ", " + sReadData[i];
-                            strItemData = strItemData + ", " + sReadData1[i];
+                            strItemData = strItemData + ", " + sReadData1[i].TrimStart();
                         }
                     }
                     if (strCheckComponent != "EXISTS")
@@ -1080,7 +1078,7 @@ namespace DF_FileSearch
                         try
                         {
                             // Each direct child is tested for rule status here, and the recursion
-                            // then starts at the grandchildren. Because the recursive call again
+                            // then continues from that child. Because the recursive call again
                             // tests its own children, every level below the start folder is
                             // checked once.
                             if (DF_Check_FolderIsRule(objChildFolder))
@@ -1090,11 +1088,7 @@ namespace DF_FileSearch
                                 // kept.
                                 this.sRuleFolderFound = objChildFolder;
                             }
-                            string[] childFolders = Directory.GetDirectories(objChildFolder, "*");
-                            foreach (string childFolder in childFolders)
-                            {
-                                DF_CountRuleNumber(childFolder);
-                            }
+                            DF_CountRuleNumber(objChildFolder);
                         }
                         catch
                         {
@@ -1388,10 +1382,10 @@ namespace DF_FileSearch
             string searchColorInputRaw,
             string operation)
         {
-            // The result size is fixed at 10000 regardless of fileNum. A fileNum above 10000 makes
-            // blnFileFound[i] throw, and a fileNum above fName.Length makes fName[i] throw.
-            bool[] blnFileFound = new bool[10000];
-            for (int i = 0; i < 10000; i++)   
+            // The result holds at least 10000 entries, and more when fileNum is larger. A fileNum
+            // above fName.Length makes fName[i] throw.
+            bool[] blnFileFound = new bool[Math.Max(10000, fileNum)];
+            for (int i = 0; i < blnFileFound.Length; i++)   
             {
                 blnFileFound[i] = false;
             }
