@@ -1148,10 +1148,9 @@ namespace DF_FileSearch
                                 {
 
                                     CSVLine1 = sr.ReadLine();
-                                    // ReadLine returns null on a one-line file, and the Split of
-                                    // CSVLine2 below would then throw and stop the conversion of
-                                    // the remaining files in this folder.
-                                    CSVLine2 = sr.ReadLine();
+                                    // ReadLine returns null on a one-line file, and an empty data
+                                    // line is used in that case.
+                                    CSVLine2 = sr.ReadLine() ?? "";
 
 
                                     string InLine = "";
@@ -1230,14 +1229,14 @@ namespace DF_FileSearch
 
                             //-------------------------------
 
-                            iTextLength = titleCharArray.Length;
+                            iTextLength = Math.Min(titleCharArray.Length, titleData.Length);
 
                             for (int j = 0; j < iTextLength; j++)
                             {
 
                                 titleCharArray[j] = titleCharArray[j].Trim();
-                                // titleData is indexed with the header's length, so a data line
-                                // with fewer fields than the header throws here.
+                                // Only header fields that have a matching data field are used,
+                                // so a shorter data line leaves the missing columns out.
                                 titleData[j] = titleData[j].Trim();
                                 // Single quotes become spaces, so the stored text matches what
                                 // older quoted SQL would have held.
@@ -1770,7 +1769,7 @@ namespace DF_FileSearch
                                         }
                                     }
 
-
+                                    bReturn = true;
 
                                 }
                                 catch (Exception exeption)
@@ -1782,10 +1781,7 @@ namespace DF_FileSearch
                             }//using
                         }//using
 
-                        // Set once the using blocks finish, even when the query failed and the
-                        // inner catch set false, so true here means only that the database file
-                        // existed and no outer exception occurred.
-                        bReturn = true;
+                        // bReturn is true only when the query above completed.
 
                     }
 
