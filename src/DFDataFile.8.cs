@@ -79,12 +79,13 @@ namespace DF_FileSearch
                 {
                     // Any failure while reading, scaling or saving skips just this picture. No
                     // thumbnail file is left, so the next run tries it again.
+                    FileStream fs = null;
                     try
                     {
                         //--------------------
                         //　ファイルをオープン
                         //--------------------
-                        FileStream fs = new FileStream(
+                        fs = new FileStream(
                             sJPEGFileList[top]
                             , FileMode.Open
                             , FileAccess.Read);
@@ -140,6 +141,7 @@ namespace DF_FileSearch
                         // The thumbnail is always written as JPEG, whatever the source format or
                         // the extension of thumbnailName.
                         canvas.Save(thumbnailName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        canvas.Dispose();
 
                         // The image is released before the stream is closed, because an Image made
                         // by FromStream may still read from its stream until it is disposed.
@@ -150,6 +152,13 @@ namespace DF_FileSearch
                     }
                     catch (Exception)
                     {
+                    }
+                    finally
+                    {
+                        if (fs != null)
+                        {
+                            fs.Close();
+                        }
                     }
                 }
             }
