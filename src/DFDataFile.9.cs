@@ -35,8 +35,8 @@ namespace DF_FileSearch
                         if (i == 0)
                         {
                             // With three colours the text becomes "WHERE FileName==@fileName AND
-                            // Color==@color0 OR Color==@color1 OR Color==@color2".
-                            commandString = commandString + " AND Color==@color" + i;
+                            // (Color==@color0 OR Color==@color1 OR Color==@color2)".
+                            commandString = commandString + " AND (Color==@color" + i;
                         }
                         else
                         {
@@ -44,6 +44,10 @@ namespace DF_FileSearch
                         }
                         colorNum++;
                     }
+                }
+                if (colorNum > 0)
+                {
+                    commandString = commandString + ")";
                 }
                 if (File.Exists(sDFDataFile))
                 {
@@ -353,9 +357,10 @@ namespace DF_FileSearch
             string thumbNameFull = DF_Convert_FileName(fileNameFull, "THUMBNAIL");
             if (!File.Exists(thumbNameFull))
             {
+                FileStream fs = null;
                 try
                 {
-                    FileStream fs = new FileStream(fileNameFull, FileMode.Open, FileAccess.Read);
+                    fs = new FileStream(fileNameFull, FileMode.Open, FileAccess.Read);
                     Image img = Image.FromStream(fs, false, false);
                     int thumbHight;
                     int thumbWidth;
@@ -381,6 +386,7 @@ namespace DF_FileSearch
                     // The bitmap is saved before the source stream is closed, because an image
                     // read with Image.FromStream needs its stream to stay open while it is used.
                     bmp.Save(thumbNameFull, ImageFormat.Jpeg);
+                    bmp.Dispose();
                     img.Dispose();
                     img = null;
                     fs.Close();
@@ -388,6 +394,13 @@ namespace DF_FileSearch
                 }
                 catch (Exception e)
                 {
+                }
+                finally
+                {
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
                 }
             }
         }
