@@ -727,6 +727,17 @@ namespace DF_FileSearch
         {
             string docFile;
 
+            docFile = DF_Convert_FileName(fileName, "CSV");
+            if (System.IO.File.Exists(docFile) == true)
+            {
+                try
+                {
+                    DF_Delete_File(docFile);
+                }
+                catch
+                {
+                }
+            }
             docFile = DF_Convert_FileName(fileName, "THUMBNAIL");
             if (System.IO.File.Exists(docFile) == true)
             {
@@ -1152,8 +1163,8 @@ namespace DF_FileSearch
         }
 
         /// <summary>
-        /// Same as the overload above, but it uses the stored sTopFolderNameFull and handles only
-        /// SET and COMPONENT. RULE selects no rule file, so it reads or writes the component file.
+        /// Same as the overload above, but it uses the stored sTopFolderNameFull and handles SET,
+        /// COMPONENT and RULE. READ stores a table field only for SET and COMPONENT.
         /// This READ has no try block, so I/O and parse errors reach the caller.
         /// </summary>
         public int DF_KWTable_ReadWrite(string KW, string operation, int entryNum, string[,] componentTable)
@@ -1197,6 +1208,12 @@ namespace DF_FileSearch
                 width = iRuleComponentNumMax;
                 fName = sKWComponentTable_CSVFileName;
                 header = sKWComponentTable_CSVHeader;
+            }
+            else if (KW == "RULE")
+            {
+                width = iKWRuleTableEntryWidth;
+                fName = sKWRuleTable_CSVFileName;
+                header = sKWRuleTable_CSVHeader;
             }
 
 
@@ -1326,13 +1343,20 @@ namespace DF_FileSearch
             s1 = "";
             for (int i = 0; i < iKWSetTableNum; i++) //number, not index
             {
+                s1 = "";
                 for (int j = 0; j < iKWRuleTableEntryWidth; j++)
                 {
-                    // s1 is never reset, so each written line repeats everything written before
-                    // it.
-                    s1 = s1 + "," + sKWRuleTable[i, j];
-                    objData.WriteLine(s1);
+                    // One line is built per entry, with its fields joined by commas.
+                    if (j == 0)
+                    {
+                        s1 = sKWRuleTable[i, j];
+                    }
+                    else
+                    {
+                        s1 = s1 + "," + sKWRuleTable[i, j];
+                    }
                 }
+                objData.WriteLine(s1);
             }
             objData.Close();
         }
