@@ -349,7 +349,10 @@ namespace DF_FileSearch
                 // Read-only access, so a file another program has open for reading can still be
                 // previewed.
                 fileStream = new FileStream(sFileNameFull, FileMode.Open, FileAccess.Read);
-                pictureBox.Image = Image.FromStream(fileStream);
+                using (Image imageFromFile = Image.FromStream(fileStream))
+                {
+                    pictureBox.Image = new Bitmap(imageFromFile);
+                }
                 pictureBox.SizeMode = PictureBoxSizeMode.Zoom;              //2012.10.10
                 fileStream.Close();
                 fileStream.Dispose();
