@@ -314,7 +314,10 @@ namespace DF_FileSearch
                 // Any error while opening or decoding leaves the previous image in place and is
                 // not reported.
                 fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                pictureBox.Image = Image.FromStream(fileStream);
+                using (Image image = Image.FromStream(fileStream))
+                {
+                    pictureBox.Image = new Bitmap(image);
+                }
                 pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
                 fileStream.Close();
                 fileStream.Dispose();
@@ -553,11 +556,11 @@ namespace DF_FileSearch
 							iCount += 1;
 						}
 					}
-					// iKWCompNum for this slot is updated only when "[新規追加]" is appended again.
+					// "[新規追加]" is appended again only while there is room for another item.
+					sKWCompID[comboBoxID] = compID;
+					iKWCompNum[comboBoxID] = iCount;
 					if (iCount < iKWComponentItemNum)
 					{
-						sKWCompID[comboBoxID] = compID;
-						iKWCompNum[comboBoxID] = iCount;
 						comboBox.Items.Add("[新規追加]");
 					}
 					// Resetting to index 0 raises DF_ComboBoxKW_SelectedIndexChanged for this box
@@ -630,7 +633,12 @@ namespace DF_FileSearch
 						this.lbNameNew[i].Text = "";
 						this.lbMust[i].Text = "";
 						this.sKWSet[i] = "";
+						this.sKWEntry[i + 1] = "";
 					}
+					this.labelNewKW1.Text = "";
+					this.labelNewKW2.Text = "";
+					this.labelNewKW3.Text = "";
+					this.labelNewKW4.Text = "";
 					this.sKWSetIDSelectedCurrent = kwsCurrentID;
 					this.sKWEntry[0] = this.sKWRuleTable[comboBoxItem.SelectedIndex - 1, 2];
 					for (int i = 0; i < this.iKWSetTableNum; i++)
@@ -672,10 +680,10 @@ namespace DF_FileSearch
 										// entry is only added while iCount < 20, which means at
 										// most 18 items. With 19 items iCount reaches 20 and the
 										// entry is left off.
+										sKWCompID[j] = compID;
+										iKWCompNum[j] = iCount;
 										if (iCount < iKWComponentItemNum)
 										{
-											sKWCompID[j] = compID;
-											iKWCompNum[j] = iCount;
 											cbDisplay[j].Items.Add("[新規追加]");
 										}
 										cbDisplay[j].SelectedIndex = 0;
