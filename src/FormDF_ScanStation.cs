@@ -189,12 +189,12 @@ namespace DF_FileSearch
 
         private const int iPictureBoxNumMax = 500;
         /// <summary>
-        /// The box, label, bitmap and checkbox arrays hold 500 entries, half the page limit.
+        /// The box, label, bitmap and checkbox arrays hold one entry per page, up to the page limit.
         /// </summary>
-        private System.Windows.Forms.PictureBox[] pb = new System.Windows.Forms.PictureBox[500];
-        private System.Windows.Forms.Label[] lb = new System.Windows.Forms.Label[500];
-        private Bitmap[] bmp = new Bitmap[500];
-        private System.Windows.Forms.CheckBox[] cb = new System.Windows.Forms.CheckBox[500];
+        private System.Windows.Forms.PictureBox[] pb = new System.Windows.Forms.PictureBox[iImageNumMax];
+        private System.Windows.Forms.Label[] lb = new System.Windows.Forms.Label[iImageNumMax];
+        private Bitmap[] bmp = new Bitmap[iImageNumMax];
+        private System.Windows.Forms.CheckBox[] cb = new System.Windows.Forms.CheckBox[iImageNumMax];
         private Image[] im = new Image[500];
 
         public string sSingleRule = "MULTIPLE";
@@ -214,8 +214,8 @@ namespace DF_FileSearch
 
         private string sSavePath = @"C:\JALNERO-TEMP\";
         private string sDFScanFolder = @"C:\JALNERO-TEMP";
-        private PictureBox[] pbCurrent = new PictureBox[500];
-        private Label[] lbCurrent = new Label[500];
+        private PictureBox[] pbCurrent = new PictureBox[iImageNumMax];
+        private Label[] lbCurrent = new Label[iImageNumMax];
         public int iOCRTextNum;
         public string[] sOCRText = new string[iOCRTextNumMax];
         /// <summary>
@@ -1061,6 +1061,7 @@ namespace DF_FileSearch
                 }
                 catch
                 {
+                    PictureOk = false;
                 }
 
                 // A failed acquire restores the form at once. Otherwise the button caption
@@ -1523,10 +1524,11 @@ namespace DF_FileSearch
                     //Image バリデーション
                     if (dataFile.DF_Check_PictureFile(sImageListAll[i]) && !sImageListAll[i].Contains("-DFThumbnail")
                         && !File.Exists(tbFileName)) {
+                        System.IO.FileStream fs = null;
                         try
                             {
                                 //pictureBox.ImageLocation = imageFileNameFull じゃメモリ食いすぎる
-                                System.IO.FileStream fs = new System.IO.FileStream(sImageListAll[i], System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                fs = new System.IO.FileStream(sImageListAll[i], System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
                                 // Embedded colour management and image data validation are both
                                 // turned off for this load.
@@ -1561,6 +1563,11 @@ namespace DF_FileSearch
                             }
                         catch (Exception)
                             {
+                            }
+                        finally
+                            {
+                                if (fs != null)
+                                    fs.Close();
                             }
                     }	//end of "thumbnailFile
                     progressBar.Value += 1;
@@ -2357,8 +2364,8 @@ namespace DF_FileSearch
 
         public void DF_ScrollBar_Reset(int valueV, int valueH)
         {
-            splitContainer.Panel2.VerticalScroll.Value = valueV;	//DF_ScrollBar_Moved
-            splitContainer.Panel2.HorizontalScroll.Value = valueH;	//DF_ScrollBar_Moved
+            splitContainer.Panel2.VerticalScroll.Value = Math.Max(splitContainer.Panel2.VerticalScroll.Minimum, Math.Min(valueV, splitContainer.Panel2.VerticalScroll.Maximum));	//DF_ScrollBar_Moved
+            splitContainer.Panel2.HorizontalScroll.Value = Math.Max(splitContainer.Panel2.HorizontalScroll.Minimum, Math.Min(valueH, splitContainer.Panel2.HorizontalScroll.Maximum));	//DF_ScrollBar_Moved
         }
 
         #region  DF_Print_ImageFull
