@@ -141,7 +141,7 @@ namespace DF_FileSearch
                     // A non-numeric value, or one beyond the Int16 range, throws here and is
                     // swallowed. The count then keeps its prior value. A zero or negative count
                     // reads no rows.
-                    iSearchNameNumTotal = System.Convert.ToInt16(sResult);
+                    iSearchNameNumTotal = Math.Min((int)System.Convert.ToInt16(sResult), iSearchNameNumMax);
 
                     if (iSearchNameNumTotal > 0)
                     {
