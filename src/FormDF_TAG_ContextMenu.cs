@@ -358,8 +358,8 @@ namespace DF_FileSearch
             checkedListBox.Items.Clear();
             DF_TagTable_ReadWrite("READ");
             //重みデータでソートする
-            int[] Weight = new int[iTagTableEntryMax];
-            string[] Keyword = new string[iTagTableEntryMax];
+            int[] Weight = new int[Math.Max(iTagTableEntryMax, iTagTableEntry)];
+            string[] Keyword = new string[Math.Max(iTagTableEntryMax, iTagTableEntry)];
             for (int iii = 0; iii < iTagTableEntry; iii++)
             {
                 try
@@ -426,8 +426,7 @@ namespace DF_FileSearch
             string s = "NOT-SAME";
             foreach (string entry in words)
             {
-                // Holds at most iTagTableEntryMax words, and the table plus the new tags must also
-                // fit in that many rows.
+                // Holds at most iTagTableEntryMax words.
                 tags[wordCount] = entry;
                 wordCount++;
             }
@@ -435,7 +434,7 @@ namespace DF_FileSearch
             {
                 s = "NONE";
                 tags[iii] = tags[iii].Trim();
-                for (int jjj = 0; jjj < iTagTableEntryMax; jjj++)
+                for (int jjj = 0; jjj < sTagTableItem.GetLength(0); jjj++)
                 {
                     //既存のタグに対して同じタグがあるか
                     if (tags[iii] == sTagTableItem[jjj, 0])
@@ -453,7 +452,7 @@ namespace DF_FileSearch
                 }
             }
             //新規分を加える
-            string[,] tempTagTableItem = new string[iTagTableEntryMax, iTagTableItemMax];
+            string[,] tempTagTableItem = new string[Math.Max(iTagTableEntryMax, iTagTableEntry + newCounter), iTagTableItemMax];
             // Existing rows go in reversed, new tags are appended, and the final loop reverses the
             // whole table, so the new tags end up first. Example: table [A,B] with new [x,y] gives
             // temp [B,A,x,y] and final [y,x,A,B].
@@ -469,6 +468,10 @@ namespace DF_FileSearch
                 tempTagTableItem[iTagTableEntry + iii, 1] = newTagTableItem[iii, 1];
             }
             iTagTableEntry = iTagTableEntry + newCounter;
+            if (sTagTableItem.GetLength(0) < iTagTableEntry)
+            {
+                sTagTableItem = new string[iTagTableEntry, iTagTableItemMax];
+            }
 
             //並び順を常に最新に持ってくるため逆順に並び替える
             for (int iii = 0; iii < iTagTableEntry; iii++)
@@ -514,6 +517,11 @@ namespace DF_FileSearch
                 // READ splits on the same delimiters that AddNew uses, so a tag that contains a
                 // space, comma, semicolon or 、 comes back from the file as several tags.
                 string[] words = sHeadLine.Split(delimiterChars);
+                int rowsNeeded = Math.Max(words.Length, sWeightLine.Split(delimiterChars).Length);
+                if (sTagTableItem.GetLength(0) < rowsNeeded)
+                {
+                    sTagTableItem = new string[rowsNeeded, iTagTableItemMax];
+                }
                 foreach (string entry in words)
                 {
                     sTagTableItem[iTagTableEntry, 0] = entry;
@@ -600,7 +608,10 @@ namespace DF_FileSearch
                         pictureBoxThumb.Enabled = true;
                         string fileNameFull = fileName;//対象ファイル名称
                         FileStream fs = new FileStream(fileNameFull, FileMode.Open, FileAccess.Read);
-                        pictureBoxThumb.Image = Image.FromStream(fs);
+                        using (Image image = Image.FromStream(fs))
+                        {
+                            pictureBoxThumb.Image = new Bitmap(image);
+                        }
                         fs.Close();
                         fs.Dispose();
                         dataFile.DF_FileAccessCheck(fileName, "IMAGE");
