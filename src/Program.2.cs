@@ -136,11 +136,10 @@ namespace DF_FileSearch
                         }
                     else if(e.ClickedItem.ToString() == "　名前の変更")
                         {
-                            // Exactly one selected item opens the single-file rename dialog for
-                            // the file under the mouse. Zero selections fall into the
-                            // multiple-rename path below, which then reads sCopyOriginalName[0]
-                            // while it is still null.
-                            if (iCopyNum == 1)
+                            // One or no selected item opens the single-file rename dialog for
+                            // the file under the mouse; two or more use the multiple-rename path
+                            // below.
+                            if (iCopyNum <= 1)
                                 {
                                     FormDF_FileCopyChange fileCopyChange = new FormDF_FileCopyChange(sFileNameMouseEnter, "CHANGE", sCSVOrSQL, sTopFolderRuleFull);
                                     fileCopyChange.ShowDialog();
@@ -922,6 +921,12 @@ namespace DF_FileSearch
                                         }
                                 }
 
+                            if (iCopyNum == 0)
+                                {
+                                    sCopyOriginalName[0] = sFileNameMouseEnter;
+                                    iCopyNum = 1;
+                                }
+
                             // A file drop list puts real file paths on the clipboard, so pasting
                             // into Explorer copies the original files, not the thumbnails.
                             var files = new System.Collections.Specialized.StringCollection();
@@ -929,8 +934,8 @@ namespace DF_FileSearch
                                 {
                                     files.Add(sCopyOriginalName[i]);
                                 }
-                            // With an empty selection the drop list is empty; SetFileDropList
-                            // rejects an empty list, and the outer catch swallows that exception.
+                            // With an empty selection the hovered file is used, so the drop list
+                            // is never empty.
                             Clipboard.SetFileDropList(files);
                         }
                     else if (e.ClickedItem.ToString() == "　移動（他の「バインダー・フォルダ」へ）")
