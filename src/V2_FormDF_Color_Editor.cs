@@ -121,8 +121,8 @@ namespace DF_FileSearch
         private bool[] bColorTable = new bool[iCheckBoxColorNumMax];
 
         /// <summary>
-        /// The single-selection result. It starts as "no colour" and only changes when a colour
-        /// button or check box is clicked.
+        /// The single-selection result. It starts as "no colour" and follows the ticked box,
+        /// whether ticked at setup or by a click on a colour button or check box.
         /// </summary>
         public string sColorCurrent = DFConstants.FolderColor_0;
         /// <summary>
@@ -483,7 +483,7 @@ namespace DF_FileSearch
                 textBoxColor5.ReadOnly = true;
 
                 // Ticks the box matching the colour stored in the file's database record. This
-                // does not assign sColorCurrent.
+                // also assigns sColorCurrent.
                 DF_Color_DisplaySelection(sFileName, sRuleName);
             }
             // ファイル以外のオブジェクトの色定義の選択
@@ -741,8 +741,8 @@ namespace DF_FileSearch
                             // 個別ファイルの色定義の反映
                             DF_Color_UpdateSelection(sFileName, sColorCurrent);
 
-                            // The FILE branch saves sColorCurrent, the colour last picked by a
-                            // button or check box in this dialog.
+                            // The FILE branch saves sColorCurrent, the colour ticked in this
+                            // dialog, loaded from the record or picked by a button or check box.
                             sReturn = DFConstants.sDFInitReturn_UPDATED;
                             bCloseCheck = true;
                             Close();                            
@@ -1162,6 +1162,7 @@ namespace DF_FileSearch
 
             // An empty string, "0" and FolderColor_0 all mean no colour. Any value not listed
             // below also falls back to index 0.
+            sColorCurrent = DFConstants.FolderColor_0;
             if (color == "" || color == "0" || color == DFConstants.FolderColor_0)
             {
                 iCheckBoxNumber = 0;
@@ -1169,22 +1170,27 @@ namespace DF_FileSearch
             else if (color == DFConstants.FolderColor_1)
             {
                 iCheckBoxNumber = 1;
+                sColorCurrent = DFConstants.FolderColor_1;
             }
             else if (color == DFConstants.FolderColor_2)
             {
                 iCheckBoxNumber = 2;
+                sColorCurrent = DFConstants.FolderColor_2;
             }
             else if (color == DFConstants.FolderColor_3)
             {
                 iCheckBoxNumber = 3;
+                sColorCurrent = DFConstants.FolderColor_3;
             }
             else if (color == DFConstants.FolderColor_4)
             {
                 iCheckBoxNumber = 4;
+                sColorCurrent = DFConstants.FolderColor_4;
             }
             else if (color == DFConstants.FolderColor_5)
             {
                 iCheckBoxNumber = 5;
+                sColorCurrent = DFConstants.FolderColor_5;
             }
 
             // The index is always 0 to 5, so this stays inside cCheckBoxColor.
@@ -1275,7 +1281,10 @@ namespace DF_FileSearch
                         // has the file open for reading.
                         FileStream fsWork = new FileStream(sWork, FileMode.Open, FileAccess.Read);
 
-                        pictureBoxThumb.Image = System.Drawing.Image.FromStream(fsWork);
+                        using (Image streamImage = System.Drawing.Image.FromStream(fsWork))
+                        {
+                            pictureBoxThumb.Image = new Bitmap(streamImage);
+                        }
 
                         fsWork.Close();
                         fsWork.Dispose();
