@@ -516,6 +516,7 @@ namespace DF_FileSearch
             if (formDF_KeywordGroupRename.check)
             {
                 // 指定した位置に複製する。
+                DF_KWComponent_CaptureCurrentTextBoxes();
                 lvCurrent = listViewKWComponent;
                 DF_ListView_AddNewName(sContextMenuType, formDF_KeywordGroupRename.sNewName, "COPY");
             }
@@ -758,6 +759,7 @@ namespace DF_FileSearch
                 // After a move the list is rebuilt and the moved set is reselected. Previous is
                 // set to it so later captures follow the set to its new row.
                 listViewKWComponent.Items[iListView_KWComponentIndexSelected].Selected = true;
+                DF_TextBox_Reset();
                 DF_KWComponent_DisplayToTextBoxes(iListView_KWComponentIndexSelected);
                 iListView_KWComponentIndexSelectedPrevious = iListView_KWComponentIndexSelected;
             }
@@ -906,6 +908,7 @@ namespace DF_FileSearch
                 sKWComponentTable = sListViewList;
                 //
                 iListView_KWComponentIndexSelectedPrevious = iListView_KWComponentIndexSelected;
+                DF_TextBox_Reset();
                 DF_KWComponent_DisplayToTextBoxes(iListView_KWComponentIndexSelectedPrevious);
                 DF_ListView_LoadFromList("ListViewKWComponent", sKWComponentTable);
                 // When the last set was deleted, the index equals the new count and no item is
@@ -1093,7 +1096,7 @@ namespace DF_FileSearch
             {
                 // DOWN stops at the last keyword counted by the last display. Blank trailing boxes
                 // can't be swapped into.
-                if (iCompButtonSelected < iKWKeywordEntryNum)
+                if (iCompButtonSelected > 0 && iCompButtonSelected < iKWKeywordEntryNum)
                 {
                     sDummy = sKWComponentTable[iListView_KWComponentIndexSelected,
                         (iKWNamePosition + iCompButtonSelected)];
@@ -1108,8 +1111,12 @@ namespace DF_FileSearch
                 }
             }
             //
+            DF_TextBox_Reset();
             DF_KWComponent_DisplayToTextBoxes(iListView_KWComponentIndexSelected);
-            DF_Highlight_CurrentEntry(iCompButtonSelected);
+            if (iCompButtonSelected > 0)
+            {
+                DF_Highlight_CurrentEntry(iCompButtonSelected);
+            }
         }
         //
 
@@ -1263,6 +1270,7 @@ namespace DF_FileSearch
         /// <param name="index"></param>
         public void DF_ListView_SelectKWGroup(int index)
         {
+            DF_TextBox_Reset();
             DF_KWComponent_DisplayToTextBoxes(index);
             iListView_KWComponentIndexSelectedPrevious = index;
             iCompButtonSelected = 1;
