@@ -1030,6 +1030,7 @@ namespace DF_FileSearch
 
                     listViewKWRule.Focus();
                     listViewKWRule.Items[iKWSetRuleEntryNum - 1].Selected = true;
+                    iListViewKWRule_SelectedIndex = iKWSetRuleEntryNum - 1;
                 }
             }
         }
