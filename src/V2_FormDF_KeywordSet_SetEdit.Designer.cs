@@ -702,18 +702,25 @@ namespace DF_FileSearch {
 					this.iKWSetEntryTableNum--;
 					this.CPIDList = saveTable;
 				    this.iListView_KWSetEntryIndexSelectedPrevious = this.iListView_KWSetEntryIndexSelected;
-				    this.iListView_KWSetEntryIndexSelected++;
+				    if (this.iListView_KWSetEntryIndexSelected >= this.iKWSetEntryTableNum && this.iListView_KWSetEntryIndexSelected > 0) {
+				        this.iListView_KWSetEntryIndexSelected--;
+				    }
 					DF_KWSet_DisplayComponent();
+					if (this.iListView_KWSetEntryIndexSelected < listViewKWSetEntry.Items.Count) {
+				        listViewKWSetEntry.Items[this.iListView_KWSetEntryIndexSelected].Selected = true;
+				    }
 				    DF_CheckBox_Reset();
 				    DF_SetEntry_CheckBox();
 				} else {
 					this.iKWComponentTableNum--;
 					this.sKWComponentTable = saveTable;
 				    this.iListView_KWComponentIndexSelectedPrevious = this.iListView_KWComponentIndexSelected;
-				    this.iListView_KWComponentIndexSelected++;
+				    if (this.iListView_KWComponentIndexSelected >= this.iKWComponentTableNum && this.iListView_KWComponentIndexSelected > 0) {
+				        this.iListView_KWComponentIndexSelected--;
+				    }
 					DF_ListView_LoadFromList("ListViewKWComponent", this.sKWComponentTable);
-					if (this.iListView_KWComponentIndexSelectedPrevious < this.iKWComponentTableNum) {
-				        listViewKWComponent.Items[this.iListView_KWComponentIndexSelectedPrevious].Selected = true;
+					if (this.iListView_KWComponentIndexSelected < this.iKWComponentTableNum) {
+				        listViewKWComponent.Items[this.iListView_KWComponentIndexSelected].Selected = true;
 				    }
 				}
 			} else {
@@ -874,7 +881,7 @@ namespace DF_FileSearch {
 			} else {
 				selectedIndex = this.iListView_KWSetIndexSelectedPrevious;
 			}
-			if (this.iKWSetEntryTableNum > 0) {
+			if (this.iKWSetTableNum > 0) {
 				for (int i = 0; i < iKWSetEntryTableEntryNum; i++) {
 					if (this.CPIDList[i, 1].Length > 0) {
 						sKWSetTable[selectedIndex, i + 3] = this.CPIDList[i, 0];
