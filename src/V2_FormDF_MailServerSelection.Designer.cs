@@ -35,6 +35,8 @@ namespace DF_FileSearch
 
 		public bool bAddressSelection = true;
 
+		private bool bNextClicked = false;
+
 		public V2_FormDF_MailServerSelection()
 		{
 			this.InitializeComponent();
@@ -45,6 +47,7 @@ namespace DF_FileSearch
 			this.checkBoxSMTP.Enabled = false;
 			this.bAddressSelection = true;
 			this.checkBoxProtection.Checked = true;
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(DF_Form_Closing);
 		}
 
 		private void DF_CheckBox_Clicked(object sender, System.EventArgs e)
@@ -80,6 +83,7 @@ namespace DF_FileSearch
 			System.Windows.Forms.Button button = (System.Windows.Forms.Button)sender;
 			if (button == this.buttonNext)
 			{
+				this.bNextClicked = true;
 				base.Close();
 			}
 			else if (button == this.buttonBack)
@@ -87,6 +91,15 @@ namespace DF_FileSearch
 				this.sSelection = "BACK";
 				base.Close();
 			}
+		}
+
+		private void DF_Form_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			if (!this.bNextClicked)
+			{
+				this.sSelection = "BACK";
+			}
+			this.bNextClicked = false;
 		}
 
 		protected override void Dispose(bool disposing)
