@@ -808,12 +808,18 @@ namespace DF_FileSearch
         {
             DFContextMenuStripTreeView.Close();
 
-            // The menu acts on iMailingListAllowedSelected, which only a left-click on a list node
-            // sets; a right-click just moves the tree selection.
-            string sName = sMailingListAllowedData[iMailingListAllowedSelected, 1];
-            string sDescription = sMailingListAllowedData[iMailingListAllowedSelected, 3];
+            // The menu acts on the list node selected in the tree, which a right-click also
+            // selects; otherwise it falls back to iMailingListAllowedSelected.
+            int iTargetList = iMailingListAllowedSelected;
+            TreeNode menuNode = treeViewListName.SelectedNode;
+            if (menuNode != null && menuNode.Name == "ListName")
+            {
+                iTargetList = System.Convert.ToInt32(menuNode.Tag.ToString());
+            }
+            string sName = sMailingListAllowedData[iTargetList, 1];
+            string sDescription = sMailingListAllowedData[iTargetList, 3];
 
-            string sActive = sMailingListAllowedData[iMailingListAllowedSelected, 2];
+            string sActive = sMailingListAllowedData[iTargetList, 2];
 
             if (e.ClickedItem.ToString() == "名前の変更")
             {
@@ -825,8 +831,8 @@ namespace DF_FileSearch
                     string newName = dialog.sNewName;
                     string newDescription = dialog.sNewMailAddress;
 
-                    sMailingListAllowedData[iMailingListAllowedSelected, 1] = newName;
-                    sMailingListAllowedData[iMailingListAllowedSelected, 3] = newDescription;
+                    sMailingListAllowedData[iTargetList, 1] = newName;
+                    sMailingListAllowedData[iTargetList, 3] = newDescription;
 
                     // The tree is rebuilt so the node text, status tooltip and icon follow the
                     // array.
@@ -846,7 +852,7 @@ namespace DF_FileSearch
 
                     if (dialog.bStatus == true)
                     {
-                        sMailingListAllowedData[iMailingListAllowedSelected, 2] = "Active";
+                        sMailingListAllowedData[iTargetList, 2] = "Active";
                         DF_TreeViewListName_Display(iMailingListAllowedCurrent);
                         bMailingEdited = true;
                     }
@@ -865,7 +871,7 @@ namespace DF_FileSearch
 
                     if (dialog.bStatus == true)
                     {
-                        sMailingListAllowedData[iMailingListAllowedSelected, 2] = "NotActive";
+                        sMailingListAllowedData[iTargetList, 2] = "NotActive";
                         DF_TreeViewListName_Display(iMailingListAllowedCurrent);
                         bMailingEdited = true;
                     }
@@ -884,9 +890,9 @@ namespace DF_FileSearch
                     // tree node, and Update skips it together with its addresses.
                     // iMailingListAllowedCurrent is not lowered, so a new list does not reuse this
                     // slot.
-                    sMailingListAllowedData[iMailingListAllowedSelected, 1] = "";
-                    sMailingListAllowedData[iMailingListAllowedSelected, 2] = "";
-                    sMailingListAllowedData[iMailingListAllowedSelected, 3] = "";
+                    sMailingListAllowedData[iTargetList, 1] = "";
+                    sMailingListAllowedData[iTargetList, 2] = "";
+                    sMailingListAllowedData[iTargetList, 3] = "";
 
                     DF_TreeViewListName_Display(iMailingListAllowedCurrent);
                     bMailingEdited = true;
@@ -1280,6 +1286,7 @@ namespace DF_FileSearch
             {
                 // Nodes[0] is the root; its children are the lists in displayed order.
                 int count = treeViewListName.Nodes[0].Nodes.Count;
+                int iSelectedAfter = iMailingListAllowedSelected;
                 string[,] sList = new string[iMailingListAllowedNumMax, 4];
                 // Fresh arrays, so every slot not refilled from a node ends up null after the
                 // write-back.
@@ -1293,7 +1300,7 @@ namespace DF_FileSearch
                     string sEntryID = "MailingListAllowed" + (i + 1).ToString().Trim();
 
                     int count_i = 0;
-                    for (int j = 0; j < count; j++)
+                    for (int j = 0; j < iMailingListAllowedNumMax; j++)
                     {
                         // Nodes are matched to data by name, so list names are expected to be
                         // unique; with two lists of the same name, both nodes pick up the first
@@ -1306,6 +1313,10 @@ namespace DF_FileSearch
                             sList[i, 3] = sMailingListAllowedData[j, 3];
 
                             count_i = j;  //Read original dataFile-Array index 
+                            if (j == iMailingListAllowedSelected)
+                            {
+                                iSelectedAfter = i;
+                            }
                             break;
                         }
                     }
@@ -1338,6 +1349,8 @@ namespace DF_FileSearch
                 catch (System.Exception)
                 {
                 }
+
+                iMailingListAllowedSelected = iSelectedAfter;
 
                 // Redrawn from the packed arrays, so node Tags now match the new slot order.
                 DF_TreeViewListName_Display(iMailingListAllowedCurrent);
