@@ -190,6 +190,11 @@ namespace DF_FileSearch {
         /// string rather than null after initialization.
         /// </summary>
         private string[,] sKWTable = new string[100,6];
+        /// <summary>
+        /// First-column value of each row as last read from or written to the database; null when
+        /// the row is not stored.
+        /// </summary>
+        private string[] sKWTableKey = new string[100];
         private string sTableName = "";
         private string sTableNameNew = "";
         private DFDataFile dataFile = new DFDataFile();
@@ -619,6 +624,7 @@ namespace DF_FileSearch {
                         // place the next time Create_ComboBoxTable rebuilds the list.
                         comboBoxKWTable.Items.Add(sTableName);
                         comboBoxKWTable.SelectedItem = sTableName;
+                        Reset_KWTable();
 						for(int i=0;i<6;i++){
 							aTextBoxC[i].Text = "";
 				        }
@@ -717,6 +723,11 @@ namespace DF_FileSearch {
             } 
             dataFile.DF_SQLDataFile_AddKWMultipleDB(sTableName,aFieldName[0],aFieldName[1],aFieldName[2],aFieldName[3],aFieldName[4],aFieldName[5]);
             for(int i=0;i<100;i++){
+                if(sKWTableKey[i] != null){
+                    dataFile.DF_SQLDataFile_DeleteKWTableData(sTableName,aFieldName[0],sKWTableKey[i]);
+                }
+            }
+            for(int i=0;i<100;i++){
                 bool tbHit = false;
                 for(int j=0;j<6;j++){
                     // A row is saved only when at least one of its six cells has text after
@@ -739,6 +750,9 @@ namespace DF_FileSearch {
                     // therefore comes before this row's insert.
                     dataFile.DF_SQLDataFile_DeleteKWTableData(sTableName,aFieldName[0],sKWTable[i,0]);
                     dataFile.DF_SQLDataFile_InsertKWTableData(sTableName,aFieldName,6,sItem);
+                    sKWTableKey[i] = sKWTable[i,0];
+                } else {
+                    sKWTableKey[i] = null;
                 }
 		    }
             // The list is rebuilt so a table created in this session shows in sorted order.
@@ -747,6 +761,7 @@ namespace DF_FileSearch {
 		}
         public void Reset_KWTable() {
             for(int i=0;i<100;i++){
+                sKWTableKey[i] = null;
                 for(int j=0;j<6;j++){
                     sKWTable[i,j] = "";
 				}
@@ -805,6 +820,7 @@ namespace DF_FileSearch {
                                         for(int j=0;j<6;j++){
                                             sKWTable[i,j] = sTable[i,j];
                                         }
+                                        sKWTableKey[i] = sTable[i,0];
                                     }
                                     Display_KWTableData();
 				                } catch (Exception) {
