@@ -305,7 +305,9 @@ namespace DF_FileSearch
 				// Any failure while opening or decoding the file is swallowed and leaves the
 				// current preview as it was.
 				fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-				pictureBox.Image = Image.FromStream(fileStream);
+				using (Image streamImage = Image.FromStream(fileStream)) {
+					pictureBox.Image = new Bitmap(streamImage);
+				}
 				pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
 				fileStream.Close();
 				fileStream.Dispose();
