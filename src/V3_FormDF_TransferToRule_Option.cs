@@ -205,18 +205,15 @@ namespace DF_FileSearch
 						#region [オプション情報を用意しておく。]
 						if (this.textBoxTag.Text != null)
 						{
-							// Both kinds of space are removed and the full-width semicolon is
+							// Both kinds of space separate tags and the full-width semicolon is
 							// mapped to ";". For example, " 旅行 ； 家族 " becomes "旅行;家族".
 							this.sTag = this.textBoxTag.Text.Trim();
 
-							// 全部、半角スペースを取る　（分割するためなので。）
-							this.sTag = this.sTag.Replace(" ", "");
-
-							// 全部、全角スペースを取る
-							this.sTag = this.sTag.Replace("　", "");
-
 							// 全角 => 半角にしとく。
 							this.sTag = this.sTag.Replace("；", ";");
+
+							// 半角・全角スペースと ";" で分割して、";" でつなぐ。
+							this.sTag = string.Join(";", this.sTag.Split(new char[] { ' ', '　', ';' }, StringSplitOptions.RemoveEmptyEntries));
 						}
 						// ファイル・写真につける説明文
 						if (this.textBoxExplanation.Text != null)
