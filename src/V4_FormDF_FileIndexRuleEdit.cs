@@ -433,6 +433,13 @@ namespace DF_FileSearch
             // and 101. The fixed-text list loaded below then comes from that folder, while
             // labelRuleFolder still shows the argument.
             DF_Read_RuleFromInstructionFile(instructionFileName);
+            if (!File.Exists(instructionFileName))
+            {
+                DF_RuleEntry_Prepare();
+                DF_Clear_RuleEntry();
+                DF_Display_CurrentTable();
+                DF_Set_PullDownMenus();
+            }
 
             radioButtonDate.Checked = true;
 
@@ -574,6 +581,10 @@ namespace DF_FileSearch
                     {
                         sRuleEntryCurrent[iRuleEntryNum + 1] = sComponentSelectedText;
                         sRuleEntryKeyCurrent[iRuleEntryNum + 1] = sComponentSelectedKey;
+                        if (sRadioButtonMode == "STRING")
+                        {
+                            DF_FixText_UpdateDB(sTopFolderFull);
+                        }
                         // The combo choice is cleared only after a successful add. When the list
                         // is full the selection stays, so a later Add can reuse it.
                         DF_Clean_ComboBoxEntry();
@@ -1195,7 +1206,7 @@ namespace DF_FileSearch
             else
             {
                 // Slot 20 cannot move down, since slot 21 does not exist.
-                if (iSelected > 0 && iSelected < iTextBoxNum)
+                if (iSelected > 0 && iSelected < iTextBoxNum && sRuleEntryCurrent[iSelected + 1].Length > 0)
                 {
                     tempText = sRuleEntryCurrent[iSelected];
                     tempKey = sRuleEntryKeyCurrent[iSelected];
@@ -2154,8 +2165,13 @@ namespace DF_FileSearch
 				// A fixed string is stored as its own key, not as a $...$ token. Because saved
 				// parts are joined with commas, a comma in the string would be read back as two
 				// parts.
-				sComponentSelectedText = "[固定文字列] " + comboBoxFixText.Text;
-				sComponentSelectedKey = comboBoxFixText.Text;
+				sComponentSelectedText = "";
+				sComponentSelectedKey = "";
+				if (comboBoxFixText.Text.Length > 0 && DF_Check_InvalidFileName(comboBoxFixText.Text))
+				{
+					sComponentSelectedText = "[固定文字列] " + comboBoxFixText.Text;
+					sComponentSelectedKey = comboBoxFixText.Text;
+				}
 			}
             else if (sRadioButtonMode == "FOLDERALL")
             {
