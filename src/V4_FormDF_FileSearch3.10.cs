@@ -244,7 +244,7 @@ namespace DF_FileSearch
 							continue;
 						}
 						pb[num] = new PictureBox();
-						using (Bitmap bitmap = new Bitmap(sThumbnailNames[i]))
+						using (Bitmap bitmap = new Bitmap(text2))
 						{
 							IntPtr hbitmap = bitmap.GetHbitmap();
 							pb[num]!.Image = Image.FromHbitmap(hbitmap);
@@ -338,7 +338,12 @@ namespace DF_FileSearch
 						sQLiteCommand.Parameters.Clear();
 						sQLiteCommand.Parameters.AddWithValue("@FileName", fileName);
 						using SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-						sQLiteDataReader.Read();
+						if (!sQLiteDataReader.Read())
+						{
+							sQLiteDataReader.Close();
+							sQLiteConnection.Close();
+							continue;
+						}
 						// Columns are read by position from "Select *", so ordinals 2, 8 and 40
 						// depend on the FileInfo table keeping its column order.
 						sDBFileNameAlone[num] = sQLiteDataReader.GetValue(2).ToString();
@@ -546,6 +551,7 @@ namespace DF_FileSearch
 					// name and long date arrays use num2.
 					while (sQLiteDataReader.Read())
 					{
+						int num4 = num3;
 						try
 						{
 							sDBFileNameFull[num2] = sTopFolderFull + "\\" + sQLiteDataReader.GetValue(2).ToString();
@@ -576,17 +582,23 @@ namespace DF_FileSearch
 							text2 = sQLiteDataReader.GetValue(68).ToString();
 							if (text2.Length > 0)
 							{
-								lDBMigrationDate[num2] = Convert.ToInt32(text2);
+								lDBMigrationDate[num2] = Convert.ToInt64(text2);
 							}
 							text2 = sQLiteDataReader.GetValue(70).ToString();
 							if (text2.Length > 0)
 							{
-								lDBFileCreated[num2] = Convert.ToInt32(text2);
+								lDBFileCreated[num2] = Convert.ToInt64(text2);
 							}
 							num2++;
 						}
-						catch
+						catch (Exception ex4)
 						{
+							ProjectData.SetProjectError(ex4);
+							if (num3 > num4)
+							{
+								num2++;
+							}
+							ProjectData.ClearProjectError();
 						}
 					}
 					iFileNumAll = num2;
@@ -693,9 +705,10 @@ namespace DF_FileSearch
 					ProjectData.ClearProjectError();
 				}
 			}
+			FileStream fileStream = null;
 			try
 			{
-				FileStream fileStream = new FileStream(fileNameFull, FileMode.Open, FileAccess.Read);
+				fileStream = new FileStream(fileNameFull, FileMode.Open, FileAccess.Read);
 				// Embedded colour management and image-data validation are both turned off for
 				// this load.
 				Image image = Image.FromStream(fileStream, false, false);
@@ -721,6 +734,7 @@ namespace DF_FileSearch
 					graphics.DrawImage(image, 0, 0, size.Width, size.Height);
 				}
 				bitmap.Save(text);
+				bitmap.Dispose();
 				image.Dispose();
 				image = null;
 				fileStream.Close();
@@ -730,6 +744,13 @@ namespace DF_FileSearch
 			{
 				ProjectData.SetProjectError(ex2);
 				ProjectData.ClearProjectError();
+			}
+			finally
+			{
+				if (fileStream != null)
+				{
+					fileStream.Close();
+				}
 			}
 		}
 
