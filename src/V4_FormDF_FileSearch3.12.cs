@@ -37,7 +37,7 @@ namespace DF_FileSearch
                     // dataFile.sBinderData and returns its binder count. It must run before any
                     // sBinderData access below.
                     int iBinderNumTemp = dataFile.Read_CabinetIniFile_BinderData(sCabData[iCab, 0]);//重要　：　カレントキャビネットのINIファイル読み込み・バインダの数までカウント
-                    sBinderURL = dataFile.sBinderData[iCab, 2]; //サムネイル検索後のソート時に、バインダーURLを参照する必要があるので。
+                    sBinderURL = dataFile.sBinderData[0, 2]; //サムネイル検索後のソート時に、バインダーURLを参照する必要があるので。
 
                     string[,] sBinderData = new string[iBinderNumTemp, 5];
                     string[] sBinderNameIndex = new string[iBinderNumTemp];
@@ -199,11 +199,10 @@ namespace DF_FileSearch
 
                             sDataFilePath = dataFile.DF_SQLDataFile_GetName("", sSubFolder);
 
-                            // sBinderURLList was rebuilt for each binder inside the counting loop,
-                            // so here it holds only the last binder's list, while
-                            // iBinderURLNextCount runs across every subfolder of the cabinet. Once
-                            // the index reaches the length of that list, this line throws outside
-                            // any try, and the exception leaves the method.
+                            // dataFile.iBinderURLNum, like sSubFolderList, is reset only once
+                            // before the counting loop, so sBinderURLList, copied after the last
+                            // binder, holds the binder URL of every subfolder of the cabinet at
+                            // the same index as sSubFolderList.
                             string sBinderURLName = sBinderURLList[iBinderURLNextCount];
                             iBinderURLNextCount += 1;
 
@@ -274,6 +273,8 @@ namespace DF_FileSearch
                                                                         drData.GetValue(iSQLitePositionKWS2).ToString() +
                                                                         drData.GetValue(iSQLitePositionKWS3).ToString() +
                                                                         drData.GetValue(iSQLitePositionKWS4).ToString() +
+                                                                        drData.GetValue(iSQLitePositionKWS5).ToString() +
+                                                                        drData.GetValue(iSQLitePositionKWS6).ToString() +
                                                                         drData.GetValue(iSQLitePositionKeyInput).ToString() +
                                                                         drData.GetValue(iSQLitePositionTag).ToString() +
                                                                         drData.GetValue(iSQLitePositionExplanation).ToString() +
@@ -305,16 +306,15 @@ namespace DF_FileSearch
                                                 if (sTemp.Length > 0)
                                                 {
                                                     // Column 68 is read by fixed position rather than
-                                                    // through a named index. Convert.ToInt32 throws on
-                                                    // values above 2147483647, so a longer date number
-                                                    // drops the row.
-                                                    lDBMigrationDate[iFileCount] = Convert.ToInt32(sTemp);
+                                                    // through a named index. The date number is parsed
+                                                    // as a 64-bit value.
+                                                    lDBMigrationDate[iFileCount] = Convert.ToInt64(sTemp);
                                                 }
 
                                                 sTemp = drData.GetValue(iSQLitePositionCreationDate).ToString();
                                                 if (sTemp.Length > 0)
                                                 {
-                                                    lDBFileCreated[iFileCount] = Convert.ToInt32(sTemp);
+                                                    lDBFileCreated[iFileCount] = Convert.ToInt64(sTemp);
                                                 }
 
                                                 //Create file list for list view
@@ -726,13 +726,13 @@ namespace DF_FileSearch
                                                     sTemp = drData.GetValue(68).ToString();
                                                     if (sTemp.Length > 0)
                                                     {
-                                                        lDBMigrationDate[iThumbnailCount] = Convert.ToInt32(sTemp);
+                                                        lDBMigrationDate[iThumbnailCount] = Convert.ToInt64(sTemp);
                                                     }
 
                                                     sTemp = drData.GetValue(iSQLitePositionCreationDate).ToString();
                                                     if (sTemp.Length > 0)
                                                     {
-                                                        lDBFileCreated[iThumbnailCount] = Convert.ToInt32(sTemp);
+                                                        lDBFileCreated[iThumbnailCount] = Convert.ToInt64(sTemp);
                                                     }
 
 
