@@ -568,7 +568,10 @@ namespace DF_FileSearch
                 }
 
 
-                listView.EnsureVisible(iItemCurrentIndex);
+                if (iItemCurrentIndex < listView.Items.Count)
+                {
+                    listView.EnsureVisible(iItemCurrentIndex);
+                }
 
 
             }
