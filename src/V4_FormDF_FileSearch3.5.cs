@@ -133,9 +133,8 @@ namespace DF_FileSearch
 			ListView.SelectedListViewItemCollection items = listView.SelectedItems;
 
 			StringCollection  strFileCopy = new StringCollection();
-			// iCopyAndPasteLen is set to the full selection count, including skipped cabinet,
-			// binder and folder rows, while index counts only files, so later loops over
-			// iCopyAndPasteLen can reach unfilled slots.
+			// iCopyAndPasteLen starts at the full selection count and is set to the number of
+			// file rows after the loop, since cabinet, binder and folder rows are skipped.
 			iCopyAndPasteLen = items.Count;
 
 			int index = 0;
@@ -155,6 +154,7 @@ namespace DF_FileSearch
 
 				} //if(!item.SubItems[2].Text.Contains("Cabinet") && !item.SubItems[2].Text.Contains("Binder") && !item.SubItems[2].Text.Contains("Folder"))
 			} //foreach (ListViewItem item in items)
+			iCopyAndPasteLen = index;
 
 			//	And call static method SetFileDropList of class Clipboard and pass StringCollection variable strFileCopy
 			Clipboard.SetFileDropList(strFileCopy);
@@ -1151,6 +1151,10 @@ namespace DF_FileSearch
 								}
 
 							}//if ( File.Exists(sTempFolderCopyFullSubParent)) //データベースファイルがあれば実行して、なければ無視
+							else
+							{
+								bTemp_Flag = true;
+							}
 						
 						}	//if(bTemp_Folder_Parent)
 					} //if(sCSVOrSQL == "SQL")
@@ -1221,12 +1225,13 @@ namespace DF_FileSearch
 			if(searchInputRaw.Length > 0)
 			{
 				// Words are split on full-width space, space, comma and the Japanese comma;
-				// adjacent delimiters give empty entries that are kept in the count.
+				// empty entries from adjacent delimiters are dropped, since an empty word is
+				// contained in any string and would match every file.
 				char[] delimit = new char[] {'　',' ',',','、'};
 				//
 				if(operation == "KW")
 				{
-					sSearchWordInput = searchInputRaw.Split(delimit);	
+					sSearchWordInput = searchInputRaw.Split(delimit, StringSplitOptions.RemoveEmptyEntries);	
 					iTemp = sSearchWordInput.Length;
 					for(int i = 0; i < iTemp; i++)
 					{
@@ -1244,7 +1249,7 @@ namespace DF_FileSearch
 				}
 				else if(operation == "FileName")
 				{
-					sSearchFileNameInput = searchInputRaw.Split(delimit);	
+					sSearchFileNameInput = searchInputRaw.Split(delimit, StringSplitOptions.RemoveEmptyEntries);	
 					iTemp = sSearchFileNameInput.Length;
 					for(int i = 0; i < iTemp; i++)
 					{
@@ -1253,8 +1258,8 @@ namespace DF_FileSearch
 				}
 
 				
-				// The return is the number of words, empty ones included; an unknown operation
-				// returns 0.
+				// The return is the number of words, empty ones included for COLOR; an unknown
+				// operation returns 0.
 				return iTemp;
 			}
 			return 0;
