@@ -430,16 +430,15 @@ namespace DF_FileSearch
                                     sTime = reader.GetValue(iSQLitePositionMigrationDateTime + 28).ToString();
                                     if (sTime.Length > 0)
                                     {
-                                        // These dates are parsed with ToInt32 and then widened
-                                        // into long arrays, so a value above Int32.MaxValue throws
-                                        // and the row is skipped. A blank value leaves the
+                                        // These dates are parsed as 64-bit numbers, as the long
+                                        // arrays hold them. A blank value leaves the
                                         // previous entry in place, which is 0 for a new array.
-                                        lDBMigrationDate[iNumber] = System.Convert.ToInt32(sTime);
+                                        lDBMigrationDate[iNumber] = System.Convert.ToInt64(sTime);
                                     }
                                     sTime = reader.GetValue(iSQLitePositionCreationDate).ToString();
                                     if (sTime.Length > 0)
                                     {
-                                        lDBFileCreated[iNumber] = System.Convert.ToInt32(sTime);
+                                        lDBFileCreated[iNumber] = System.Convert.ToInt64(sTime);
                                     }
 
 
@@ -559,10 +558,9 @@ namespace DF_FileSearch
                         for (int i = 0; i < iFileNumAll; i++)
                         {
                             int iIconIndex = sysIcons.GetIconIndex(sFolderFileNameFull[i]);
-                            // The update time is taken from sDBUpdateDateTime using the folder
-                            // index, so it only lines up when the database arrays were filled for
-                            // the same files in the same order.
-                            DF_ListView_DisplayFileList(sFolderFileNameFull[i], "", sFolderFileSize[i], sFolderCreatedDateTime[i], sDBUpdateDateTime[i], "", iIconIndex);
+                            // The update time is read from the file on disk, so it always belongs
+                            // to the file shown in the same row.
+                            DF_ListView_DisplayFileList(sFolderFileNameFull[i], "", sFolderFileSize[i], sFolderCreatedDateTime[i], File.GetLastWriteTime(sFolderFileNameFull[i]).ToString(), "", iIconIndex);
 
                             progressBar.Value = progressBar.Value + 1;
                         }
