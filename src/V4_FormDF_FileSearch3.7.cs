@@ -805,10 +805,16 @@ namespace DF_FileSearch
             sFolderCreatedDateTime = new string[iFileNumMax];
             sFolderUpdateDateTime = new string[iFileNumMax];
             // GetFiles replaces the 5000-slot array with one sized to the folder. The other
-            // sFolder* arrays keep 5000 slots, so a folder with more files than that overflows
-            // them.
+            // sFolder* arrays keep 5000 slots, or are enlarged when the folder holds more files.
             sFolderFileNameFull = Directory.GetFiles(folderName);
             int iFileNumTotal = sFolderFileNameFull.Length;
+            if (iFileNumTotal > iFileNumMax)
+            {
+                sFolderFileNameAlone = new string[iFileNumTotal];
+                sFolderFileSize = new string[iFileNumTotal];
+                sFolderCreatedDateTime = new string[iFileNumTotal];
+                sFolderUpdateDateTime = new string[iFileNumTotal];
+            }
             this.iFileNumAll = iFileNumTotal;
             for (int i = 0; i < iFileNumTotal; i++)
             {
@@ -1008,8 +1014,9 @@ namespace DF_FileSearch
                         {
                         }
 
-                        // KeyDown is subscribed each time the box opens, so after several renames
-                        // one key press runs the handler several times.
+                        // KeyDown is subscribed each time the box opens, after any earlier
+                        // subscription is removed, so one key press runs the handler once.
+                        tbList.KeyDown -= new KeyEventHandler(DF_ListViewTextBox_KeyDown);
                         tbList.KeyDown += new KeyEventHandler(DF_ListViewTextBox_KeyDown);
                         tbList.Location = new System.Drawing.Point(iListTextLeft + 3, iListTextTop);
                         tbList.Width = iListTextLen;
