@@ -188,7 +188,7 @@ namespace DF_FileSearch
 								if(sCabinetBinderSelection == "Binder"){
 									pb[j].AccessibleName = sBinderURLCurrent;
 								}else if(sCabinetBinderSelection == "Cabinet"){
-									pb[j].AccessibleName = sDBBinderURL[j];
+									pb[j].AccessibleName = sDBBinderURL[i];
 								}else{
 									pb[j].AccessibleName = sBinderURLCurrent;
 								}
@@ -1032,7 +1032,7 @@ namespace DF_FileSearch
 
 				// Index 16 is the colour code edit item. Inserting or removing any earlier item
 				// shifts it.
-				DFContextMenuStripImage.Items[iCabinetNumMax].ImageIndex = 18;
+				DFContextMenuStripImage.Items[14].ImageIndex = 18;
 				DFContextMenuStripImage.Items[16].ImageIndex = 13;
 
 			}else if(sMainMode == "File"){
