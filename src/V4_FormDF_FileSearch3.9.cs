@@ -278,14 +278,15 @@ namespace DF_FileSearch
 
                 string thumbnailFileName = dataFile.DF_Convert_FileName(dataFile.sFileNameListColor[i], "THUMBNAIL");
                 pbColor[i] = new PictureBox();
-                // This Bitmap is created outside the try block, so a missing thumbnail throws
-                // before finally and ends the whole loop.
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(thumbnailFileName);
+                // This Bitmap is created inside the try block, so a missing thumbnail skips only
+                // that entry.
+                System.Drawing.Bitmap bmp = null;
                 IntPtr hbmp;
                 string imageType, fileExtension;
 
                 try
                 {
+                    bmp = new System.Drawing.Bitmap(thumbnailFileName);
                     // The image is copied through a GDI bitmap, so the PictureBox does not keep
                     // the thumbnail file locked after bmp is disposed.
                     hbmp = bmp.GetHbitmap();    // Handle for BMP structure
@@ -333,6 +334,7 @@ namespace DF_FileSearch
 
                     progressBar.Value = progressBar.Value + 1;
                 }
+                catch { }
                 finally { if (bmp != null) { bmp.Dispose(); } }
             }
             progressBar.Value = 0;
@@ -503,8 +505,7 @@ namespace DF_FileSearch
             int iSearchWordNum = DFReadSearchWordColorLine("KW", sSearchWordInputRaw);
             int iSearchColorNum = DFReadSearchWordColorLine("COLOR", sSearchColorInputRaw);
 
-            // These flags are set once per call and not reset per file, so a flag set by one file
-            // carries into the next file unless that file's checks overwrite it.
+            // These flags are declared once per call and reset at the start of each file.
             bool bFileNameCheck = false, bFileNameUpdateCheake = false, bKWCheck = false, bColorCheck = false, bDateSearchCheck = false;
 
             // For OR and NOT every flag starts false and a match has to set it; for AND and NAND
@@ -528,6 +529,7 @@ namespace DF_FileSearch
                 string checkTargetFileName = sThumbnailNames[i];  // A file name in a binder for thumbnail
                 string fn = Path.GetFileName(checkTargetFileName);
                 bSearchAllCheck = false;
+                bFileNameCheck = bFileNameUpdateCheake = bKWCheck = bColorCheck = bDateSearchCheck = !(sSearchOption == "OR" || sSearchOption == "NOT");
 
                 string checkWordfile = ""; string checkColor = sDBColor[i];
                 if (sSearchTarget == "FileName")
@@ -646,6 +648,8 @@ namespace DF_FileSearch
                             + dataFile.sSQLiteDataList[iSQLitePositionKWS2] + " "
                             + dataFile.sSQLiteDataList[iSQLitePositionKWS3] + " "
                             + dataFile.sSQLiteDataList[iSQLitePositionKWS4] + " "
+                            + dataFile.sSQLiteDataList[iSQLitePositionKWS5] + " "
+                            + dataFile.sSQLiteDataList[iSQLitePositionKWS6] + " "
                             + dataFile.sSQLiteDataList[iSQLitePositionKWM1] + " "
                             + dataFile.sSQLiteDataList[iSQLitePositionKWM2] + " "
                             + dataFile.sSQLiteDataList[iSQLitePositionKWM3] + " "
@@ -774,9 +778,8 @@ namespace DF_FileSearch
                             switch (iDateSearchType)
                             {
                                 case 0: lDateCheck = lCreationDate; break;
-                                // In this branch, type 1 compares the picture date, while in the
-                                // FileName branch above, type 1 compares the last write date.
-                                case 1: lDateCheck = lPictureDate; break;
+                                // Type 1 compares the last write date, as in the FileName branch above.
+                                case 1: lDateCheck = lUpdateYear * 10000 + lUpdateMonth * 100 + lUpdateDay; break;
                                 case 2: lDateCheck = lMigrationDateList_11; break;
                                 case 3: lDateCheck = lPictureDate; break;
                                 default: lDateCheck = lCreationDate; break;
