@@ -79,6 +79,8 @@ namespace DF_FileSearch
 										// row scrolled into view is picked by that count, not by
 										// this folder row's index.
 										listView.Items[iListViewListedNumTotal].EnsureVisible();
+										listView.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
+										listView.MouseLeave -= new System.EventHandler(this.DF_ListView2_MouseLeave);
 										listView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
 										listView.MouseLeave += new System.EventHandler(this.DF_ListView2_MouseLeave);
 										
@@ -90,12 +92,13 @@ namespace DF_FileSearch
 										attributesIn0 = dirIn0.Attributes;
 										if ((attributesIn0 & FileAttributes.ReparsePoint) == 0) {
 											int iEntryNum = 0;
-											// Both arrays are sized by iFileSelectedNumMax, so at
-											// most that many files of one folder can be held.
-											string[] sEntryName = new string[iFileSelectedNumMax];
-											bool[] bEntryCheck = new bool[iFileSelectedNumMax];
+											// Both arrays hold every file of the folder, and are
+											// never smaller than iFileSelectedNumMax.
+											string[] sDirFiles = Directory.GetFiles(dirName);
+											string[] sEntryName = new string[Math.Max(iFileSelectedNumMax, sDirFiles.Length)];
+											bool[] bEntryCheck = new bool[Math.Max(iFileSelectedNumMax, sDirFiles.Length)];
 											
-											foreach(var entry in Directory.GetFiles(dirName)){
+											foreach(var entry in sDirFiles){
 												sEntryName[iEntryNum++] = entry;
 											}
 											
@@ -324,7 +327,7 @@ namespace DF_FileSearch
 				foreach (ListViewItem file in fileColl)
 				{
 					sCaputionTitle = file.SubItems[1].Text;
-					sTopFolderPath = file.SubItems[6].Text;
+					sTopFolderPath = file.SubItems.Count > 6 ? file.SubItems[6].Text : "";
 				}
 				
 				// Sub-item 6 holds the folder, and a trailing '$' is removed from it before the
@@ -672,7 +675,7 @@ namespace DF_FileSearch
 				foreach (ListViewItem file in fileColl)
 				{
 					sCaputionTitle = file.SubItems[1].Text;
-					sTopFolderPath = file.SubItems[6].Text;
+					sTopFolderPath = file.SubItems.Count > 6 ? file.SubItems[6].Text : "";
 					
 					sTopFolderPath = dataFile.DF_Remove_LastDollorSign(sTopFolderPath);
 
