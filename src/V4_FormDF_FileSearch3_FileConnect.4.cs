@@ -248,6 +248,7 @@ namespace DF_FileSearch
                         // target returned by the dialog.
                         sSearchTarget = "FileName";
                         sSearchTableDateSearch = "NONE";
+                        bDateSearch = false;
                     }
 
                     //------------------
