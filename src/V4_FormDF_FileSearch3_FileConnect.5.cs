@@ -479,7 +479,7 @@ namespace DF_FileSearch
 				{
 					if (sType.Contains("Binder") != true)
 					{
-						if (sType.Contains("Folder") != true)
+						if (sType.Contains("Folder") != true && lsvItem.SubItems.Count > 6)
 						{
 							sDirName = lsvItem.SubItems[6].Text;
 							// The directory shown may end in a trailing marker that
@@ -594,6 +594,7 @@ namespace DF_FileSearch
 				sTopFolderSelected = folderName;
 				listView.Columns.Clear();
 				listView.Items.Clear();
+				DF_FileListDisplayed_Reset();
 
 				ColumnHeader column0 = new ColumnHeader();
 				column0.TextAlign = HorizontalAlignment.Left;
@@ -686,9 +687,8 @@ namespace DF_FileSearch
 							listView.Items.Add(itemSubFolder);
 						}
 
-						// The displayed-file list is reset for each folder, so after a subfolder
-						// search it holds only that folder's matches.
-						DF_FileListDisplayed_Reset();
+						// The displayed-file list is reset only on the first call, so after a
+						// subfolder search it holds the matches of every folder shown.
 
 						string sConnectionString = string.Format("Data Source={0}", sDBFileName);
 
@@ -741,7 +741,7 @@ namespace DF_FileSearch
 												// All keyword-like fields are joined with no
 												// separator, so a search word can also match across
 												// the boundary of two fields.
-												string keywordSet = reader.GetValue(iSQLitePositionKWS1).ToString() + reader.GetValue(iSQLitePositionKWS2).ToString() + reader.GetValue(iSQLitePositionKWS3).ToString() + reader.GetValue(iSQLitePositionKWS4).ToString() + reader.GetValue(iSQLitePositionKeyInput).ToString() + reader.GetValue(iSQLitePositionTag).ToString() + reader.GetValue(iSQLitePositionExplanation).ToString() + reader.GetValue(iSQLitePositionCameraMaker).ToString() + reader.GetValue(iSQLitePositionCameraType).ToString() + reader.GetValue(iSQLitePositionKWMTableName).ToString() + reader.GetValue(iSQLitePositionKWM1).ToString() + reader.GetValue(iSQLitePositionKWM2).ToString() + reader.GetValue(iSQLitePositionKWM3).ToString() + reader.GetValue(iSQLitePositionKWM4).ToString() + reader.GetValue(iSQLitePositionKWM5).ToString() + reader.GetValue(iSQLitePositionKWM6).ToString();
+												string keywordSet = reader.GetValue(iSQLitePositionKWS1).ToString() + reader.GetValue(iSQLitePositionKWS2).ToString() + reader.GetValue(iSQLitePositionKWS3).ToString() + reader.GetValue(iSQLitePositionKWS4).ToString() + reader.GetValue(iSQLitePositionKWS5).ToString() + reader.GetValue(iSQLitePositionKWS6).ToString() + reader.GetValue(iSQLitePositionKeyInput).ToString() + reader.GetValue(iSQLitePositionTag).ToString() + reader.GetValue(iSQLitePositionExplanation).ToString() + reader.GetValue(iSQLitePositionCameraMaker).ToString() + reader.GetValue(iSQLitePositionCameraType).ToString() + reader.GetValue(iSQLitePositionKWMTableName).ToString() + reader.GetValue(iSQLitePositionKWM1).ToString() + reader.GetValue(iSQLitePositionKWM2).ToString() + reader.GetValue(iSQLitePositionKWM3).ToString() + reader.GetValue(iSQLitePositionKWM4).ToString() + reader.GetValue(iSQLitePositionKWM5).ToString() + reader.GetValue(iSQLitePositionKWM6).ToString();
 												string fileExtensionOnly = Path.GetExtension(newFileNameFull);
 												fileExtensionOnly = DFGetFileExtension(fileExtensionOnly, 1);
 
@@ -1288,9 +1288,9 @@ namespace DF_FileSearch
 				char[] cToRemove = { '　', ' ' };
 				if (operation == "KW")
 				{
-					// Consecutive spaces yield empty words; an empty word is contained in any
-					// string, so it matches every file.
-					sSearchWordInput = searchInputRaw.Split(cToRemove);
+					// Empty words from consecutive spaces are dropped, since an empty word is
+					// contained in any string and would match every file.
+					sSearchWordInput = searchInputRaw.Split(cToRemove, StringSplitOptions.RemoveEmptyEntries);
 					iSplitNum = sSearchWordInput.Length;
 					for (int i = 0; i < iSplitNum; i++)
 					{
@@ -1308,7 +1308,7 @@ namespace DF_FileSearch
 				}
 				else if (operation == "FileName")
 				{
-					sSearchFileNameInput = searchInputRaw.Split(cToRemove);
+					sSearchFileNameInput = searchInputRaw.Split(cToRemove, StringSplitOptions.RemoveEmptyEntries);
 					iSplitNum = sSearchFileNameInput.Length;
 					for (int i = 0; i < iSplitNum; i++)
 					{
