@@ -244,6 +244,9 @@ namespace DF_FileSearch
       alBaseEntry.Clear();
       iTotalBaseEntry = 0;
 
+      listView.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
+      listView.MouseLeave -= new System.EventHandler(this.DF_ListView2_MouseLeave);
+      listView.MouseEnter -= new System.EventHandler(this.DF_ListView2_MouseEnter);
       listView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
       listView.MouseLeave += new System.EventHandler(this.DF_ListView2_MouseLeave);
       listView.MouseEnter += new System.EventHandler(this.DF_ListView2_MouseEnter);
@@ -422,6 +425,8 @@ namespace DF_FileSearch
                                           rdr.GetValue(iSQLitePositionKWS2).ToString() +
                                           rdr.GetValue(iSQLitePositionKWS3).ToString() +
                                           rdr.GetValue(iSQLitePositionKWS4).ToString() +
+                                          rdr.GetValue(iSQLitePositionKWS5).ToString() +
+                                          rdr.GetValue(iSQLitePositionKWS6).ToString() +
                                           rdr.GetValue(iSQLitePositionKeyInput).ToString() +
                                           rdr.GetValue(iSQLitePositionTag).ToString() +
                                           rdr.GetValue(iSQLitePositionExplanation).ToString() +
@@ -580,6 +585,9 @@ namespace DF_FileSearch
        bListViewCreateInitial = false;
        
 	   //===================================================================
+       listView.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
+       listView.MouseLeave -= new System.EventHandler(this.DF_ListView2_MouseLeave);
+       listView.MouseEnter -= new System.EventHandler(this.DF_ListView2_MouseEnter);
        listView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.DF_ListView2_MouseMove);
        listView.MouseLeave += new System.EventHandler(this.DF_ListView2_MouseLeave);
        listView.MouseEnter += new System.EventHandler(this.DF_ListView2_MouseEnter);
