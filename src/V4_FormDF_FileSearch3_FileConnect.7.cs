@@ -706,8 +706,11 @@ namespace DF_FileSearch
                 bListViewCreateInitial = false;
                 alBaseEntry.Clear();
                 iTotalBaseEntry = 0;
-                // Handlers are added on each call without being removed first. Every refill adds
-                // another subscription, so each handler runs once per earlier call.
+                // Handlers are removed before being added on each call, so every refill keeps a
+                // single subscription and each handler runs once per event.
+                listView.MouseMove -= new MouseEventHandler(DF_ListView2_MouseMove);
+                listView.MouseLeave -= new EventHandler(DF_ListView2_MouseLeave);
+                listView.MouseEnter -= new EventHandler(DF_ListView2_MouseEnter);
                 listView.MouseMove += new MouseEventHandler(DF_ListView2_MouseMove);
                 listView.MouseLeave += new EventHandler(DF_ListView2_MouseLeave);
                 listView.MouseEnter += new EventHandler(DF_ListView2_MouseEnter);
