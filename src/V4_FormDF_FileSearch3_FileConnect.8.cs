@@ -228,10 +228,13 @@ namespace DF_FileSearch
             iTotalBaseEntry = 0;
 
             //イベント・・マウスカーソルが乗ったらツールチップを表示する
+            this.listView.MouseMove -= new System.Windows.Forms.MouseEventHandler( DF_ListView2_MouseMove );
             this.listView.MouseMove += new System.Windows.Forms.MouseEventHandler( DF_ListView2_MouseMove );
-            // These handlers are added on every call and never removed. Running several searches
-            // attaches them several times, and each mouse event then fires once per attachment.
+            // These handlers are detached before being added on every call, so each stays
+            // attached once however many searches are run.
+            this.listView.MouseLeave -= new System.EventHandler( DF_ListView2_MouseLeave );
             this.listView.MouseLeave += new System.EventHandler( DF_ListView2_MouseLeave );
+            this.listView.MouseEnter -= new System.EventHandler( DF_ListView2_MouseEnter );
             this.listView.MouseEnter += new System.EventHandler( DF_ListView2_MouseEnter );
             //ツールチップの色設定
             lvTp.BackColor = System.Drawing.Color.White;
@@ -1515,7 +1518,7 @@ namespace DF_FileSearch
                                                 // fields. A search term can therefore match across
                                                 // the boundary of two adjacent fields.
                                                 sDBKWText[i1] = reader.GetValue(iSQLitePositionKWS1).ToString() + reader.GetValue(iSQLitePositionKWS2).ToString() +
-                                                    reader.GetValue(iSQLitePositionKWS3).ToString() + reader.GetValue(iSQLitePositionKWS4).ToString() + reader.GetValue(iSQLitePositionKeyInput).ToString() +
+                                                    reader.GetValue(iSQLitePositionKWS3).ToString() + reader.GetValue(iSQLitePositionKWS4).ToString() + reader.GetValue(iSQLitePositionKWS5).ToString() + reader.GetValue(iSQLitePositionKWS6).ToString() + reader.GetValue(iSQLitePositionKeyInput).ToString() +
                                                     reader.GetValue(iSQLitePositionTag).ToString() + reader.GetValue(iSQLitePositionExplanation).ToString() + reader.GetValue(iSQLitePositionCameraMaker).ToString() +
                                                     reader.GetValue(iSQLitePositionCameraType).ToString() +
                                                     reader.GetValue(iSQLitePositionKWMTableName).ToString() + reader.GetValue(iSQLitePositionKWM1).ToString() + reader.GetValue(iSQLitePositionKWM2).ToString() + reader.GetValue(iSQLitePositionKWM3).ToString() +
@@ -1536,20 +1539,19 @@ namespace DF_FileSearch
 
                                                 string Pic2 = "";
                                                 // Column 68 holds the filing date. If it is empty,
-                                                // the value stays at the array default of 0. ToInt32
-                                                // throws for values above int range, and the row is
-                                                // then dropped.
+                                                // the value stays at the array default of 0. It is
+                                                // parsed as a 64-bit value, as the array holds longs.
                                                 Pic2 = reader.GetValue(68).ToString();
                                                 if (Pic2.Length > 0)
                                                 {
-                                                    lDBMigrationDate[i1] = System.Convert.ToInt32(Pic2);
+                                                    lDBMigrationDate[i1] = System.Convert.ToInt64(Pic2);
                                                 }
 
                                                 Pic2 = "";
                                                 Pic2 = reader.GetValue(iSQLitePositionCreationDate).ToString();
                                                 if (Pic2.Length > 0)
                                                 {
-                                                    lDBFileCreated[i1] = System.Convert.ToInt32(Pic2);
+                                                    lDBFileCreated[i1] = System.Convert.ToInt64(Pic2);
                                                 }
 
                                                 string sFileNameFull = sBinderList + "\\" + sDBFileNameAlone[i1];
