@@ -43,7 +43,7 @@ namespace DF_FileSearch
                     // Returns the binder count and leaves the binder rows in dataFile.sBinderData,
                     // where column 1 is the binder name and column 2 is its folder path.
                     int iIntNum = dataFile.Read_CabinetIniFile_BinderData(sCabinetData[i, 0]);
-                    sBinderURL = dataFile.sBinderData[i, 2];
+                    sBinderURL = dataFile.sBinderData[0, 2];
                     string[,] sBinderData = new string[iIntNum, 5];
                     string[] sBinderNameList = new string[iIntNum];
                     string[] sBinderURLList = new string[iIntNum];
@@ -292,6 +292,8 @@ namespace DF_FileSearch
                                                         selectFiles.GetValue(iSQLitePositionKWS2).ToString() +
                                                         selectFiles.GetValue(iSQLitePositionKWS3).ToString() +
                                                         selectFiles.GetValue(iSQLitePositionKWS4).ToString() +
+                                                        selectFiles.GetValue(iSQLitePositionKWS5).ToString() +
+                                                        selectFiles.GetValue(iSQLitePositionKWS6).ToString() +
                                                         selectFiles.GetValue(iSQLitePositionKeyInput).ToString() +
                                                         selectFiles.GetValue(iSQLitePositionTag).ToString() +
                                                         selectFiles.GetValue(iSQLitePositionExplanation).ToString() +
@@ -319,17 +321,16 @@ namespace DF_FileSearch
                                                     string sTmp = "";
                                                     sTmp = selectFiles.GetValue(68).ToString();
                                                     // An empty value leaves the slot at the array
-                                                    // default of 0. Convert.ToInt32 throws on text that
-                                                    // is not a number or exceeds the Int32 range, and
-                                                    // that drops the row.
+                                                    // default of 0. Convert.ToInt64 throws on text that
+                                                    // is not a number, and that drops the row.
                                                     if (sTmp.Length > 0)
                                                     {
-                                                        this.lDBMigrationDate[iCount] = Convert.ToInt32(sTmp);	// 2014.07.07 For modify ----> 2014.07.07 For modify
+                                                        this.lDBMigrationDate[iCount] = Convert.ToInt64(sTmp);	// 2014.07.07 For modify ----> 2014.07.07 For modify
                                                     }
                                                     sTmp = selectFiles.GetValue(iSQLitePositionCreationDate).ToString();	// 2014.03.01 For Add
                                                     if (sTmp.Length > 0)
                                                     {
-                                                        this.lDBFileCreated[iCount] = Convert.ToInt32(sTmp);	// 2014.07.07 For modify ----> 2014.07.07 For modify
+                                                        this.lDBFileCreated[iCount] = Convert.ToInt64(sTmp);	// 2014.07.07 For modify ----> 2014.07.07 For modify
                                                     }
                                                     #region of 2014.03.01 For Add
                                                     string sFileFullName = sFolderName + "\\" + this.sDBFileNameAlone[iCount];
