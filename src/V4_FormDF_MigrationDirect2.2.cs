@@ -286,6 +286,10 @@ namespace DF_FileSearch
                                     // targets.
                                     if (str != ".dfconf" && str != ".DFThumbnail" && str != ".DFCSVFolder")
                                     {
+                                        if (folderNum >= sFolderList.Length)
+                                        {
+                                            Array.Resize(ref sFolderList, sFolderList.Length * 2);
+                                        }
                                         sFolderList[folderNum++] = str;
                                     }
                                 }
@@ -306,7 +310,7 @@ namespace DF_FileSearch
         }
         public void DF_Folder_ResetFolderList()
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < sFolderList.Length; i++)
             {
                 sFolderList[i] = "";
             }
@@ -600,7 +604,7 @@ namespace DF_FileSearch
                     sColorSelection = sColorSelection.Trim();
                     sColorDescription = cForm.sColorDescription;
                     DF_Color_DisplaySelection(sColorSelection, sColorDescription);
-                    if (!(sColorSelection == "0" || sColorSelection == "NONE)"))
+                    if (!(sColorSelection == "0" || sColorSelection == "NONE"))
                     {
                         DF_Color_AppendColorSelection(sColorSelection);
                     }
