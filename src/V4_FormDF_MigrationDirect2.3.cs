@@ -446,7 +446,6 @@ namespace DF_FileSearch
 
         private void DF_ComboBox_ResetKWGroup()
         {
-            ComboBox[] cbDisplay = new System.Windows.Forms.ComboBox[4];
             System.Windows.Forms.Label[] lbName = new System.Windows.Forms.Label[4];
             System.Windows.Forms.Label[] lbMust = new System.Windows.Forms.Label[4];
 
@@ -462,9 +461,6 @@ namespace DF_FileSearch
 
             for (int n = 0; n < 4; n++)
             {
-                cbDisplay[n].Items.Clear();
-                cbDisplay[n].Text = "";
-                cbDisplay[n].Enabled = false;
                 lbName[n].Text = "";
                 lbMust[n].Text = "";
                 sKWSet[n] = "";
@@ -924,6 +920,8 @@ namespace DF_FileSearch
 
             objInitialConversion.Show();
 
+            Document document = null;
+            FileStream pdfStream = null;
             try
             {
                 // Read before the FileStream below creates or truncates the file. The value is
@@ -931,8 +929,9 @@ namespace DF_FileSearch
                 DateTime oldcdate = File.GetCreationTime(fileName);
 
                 // Creation of PDF Document
-                Document document = new Document();
-                PdfWriter.GetInstance(document, new FileStream(fileName, FileMode.Create));
+                document = new Document();
+                pdfStream = new FileStream(fileName, FileMode.Create);
+                PdfWriter.GetInstance(document, pdfStream);
                 iTextSharp.text.Rectangle rectSheet = new iTextSharp.text.Rectangle(Convert.ToSingle(paperSizeX * sPDFScaleFactor), Convert.ToSingle(paperSizeY * sPDFScaleFactor));
                 double dRectSheetX = 0;
                 double dRectSheetY = 0;
@@ -1120,6 +1119,8 @@ namespace DF_FileSearch
                 else
                 {
                     labelErrorMessage.Text = "・　選択されたページがありません。";
+                    pdfStream.Close();
+                    File.Delete(fileName);
                     FormDF_Message objNoFile = new FormDF_Message("（ＰＤＦファイル作成）", "・　選択されたページがありません。", "MESSAGE");
                     objNoFile.ShowDialog();
                 }
@@ -1132,6 +1133,20 @@ namespace DF_FileSearch
             catch (System.IO.IOException)
             {
                 System.Windows.Forms.MessageBox.Show("[DF]  PDFファイル作成に必要なモジュールがインストールされていません。");
+                try
+                {
+                    if (document != null && document.IsOpen())
+                    {
+                        document.Close();
+                    }
+                }
+                catch
+                {
+                }
+                if (pdfStream != null)
+                {
+                    pdfStream.Close();
+                }
                 try
                 {
                     objInitialConversion.Close();
