@@ -20,6 +20,7 @@ namespace DF_FileSearch
 		{
 			// 変数定義
 			bool bExecuteCheck = false;
+			bool[] bCopiedFile = new bool[iInputFileNum];
 			// プログレスバーの初期設定
 			progressBar.Minimum = 0 ;
       		progressBar.Maximum = iInputFileNum ;
@@ -275,13 +276,14 @@ namespace DF_FileSearch
             		              //サムネイルファイル名の決定
              			          string sThumbFileName = dataFile.DF_Convert_FileName(sFileNameNewFull, "THUMBNAIL");
             		              // サムネイルファイルが存在しない場合の処理
+            		  		      System.IO.FileStream fsFileStream = null;
             		  		      try
             		  		      {
             					    // An existing thumbnail is kept, and the new one is read from
             					    // the source file, not from the copy.
             					    if( System.IO.File.Exists(sThumbFileName) == false)
             					    {
-            					        System.IO.FileStream fsFileStream = new System.IO.FileStream(sFileNameFromAddIn, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            					        fsFileStream = new System.IO.FileStream(sFileNameFromAddIn, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             					        // The stream has to stay open while ImageSrc is in use,
             					        // because GDI+ reads an image built from a stream lazily;
             					        // it is closed only after ImageSrc is disposed below.
@@ -327,6 +329,7 @@ namespace DF_FileSearch
             					    	}
             						    // サムネイルの作成
             						    BmpNew.Save(sThumbFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            						    BmpNew.Dispose();
             						    // Release order is image first, then stream.
             						    ImageSrc.Dispose();
             						    ImageSrc = null;
@@ -336,6 +339,13 @@ namespace DF_FileSearch
             		  		      }
             		  		      catch
             		  		      {
+            		  		      }
+            		  		      finally
+            		  		      {
+            		  		      	if( fsFileStream != null )
+            		  		      	{
+            		  		      		fsFileStream.Close();
+            		  		      	}
             		  		      }
 					            }
 				            	// 保存成功により、保存先での操作を完了して「その他」のメッセージへの変更を行う
@@ -349,6 +359,7 @@ namespace DF_FileSearch
 	   				    	labelSaveMessage.Text = E.Message ;
 	   				    	bExecuteCheck = false;
 	   				    }
+	   				    bCopiedFile[iCountLoop] = bExecuteCheck;
 				   	}  // 保存のイベントの処理の制御
 				   	else
 				   	{
@@ -439,7 +450,10 @@ namespace DF_FileSearch
 							{
 								// Originals are deleted only after the copy loop has finished, and
 								// only outside the add-in path.
-								dataFile.DF_Delete_File(sInputFileList[iDeleteCount]);
+								if( bCopiedFile[iDeleteCount] == true )
+								{
+									dataFile.DF_Delete_File(sInputFileList[iDeleteCount]);
+								}
 							}
 						}
 						// キーワード入力の際に作成したファイルの再作成を行う
@@ -568,7 +582,9 @@ namespace DF_FileSearch
         	try
         	{
         		fsFileStream = new System.IO.FileStream(sFileNameFromAddIn, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            	pictureBox.Image = System.Drawing.Image.FromStream(fsFileStream);
+            	System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(fsFileStream);
+            	pictureBox.Image = new System.Drawing.Bitmap(imgTemp);
+            	imgTemp.Dispose();
             	fsFileStream.Close();
             	fsFileStream.Dispose();
         		pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -876,11 +892,11 @@ namespace DF_FileSearch
 			char[] delimiterChars = { ',' };
 			//キーワードを配列に置き換える
 			string[] sKeywordSurvey = sRuleKeywordRow.Split(delimiterChars);
-			// The two comma lists run in parallel: the position of "$COLOR$" in sRuleKeywordRow
-			// picks the value to replace in sKeywordDataFull, so both need the same number of
-			// entries.
+			// sKeywordDataFull has no field for "$TAG$" (a leading "$TAG$" leaves one empty
+			// field), so the value to replace is counted over the other entries.
 			string[] sKeywordWord = sKeywordDataFull.Split(delimiterChars);
 			iKeyCount = sKeywordSurvey.Length ;
+			int iKeyData = 0;
 			for( int iKeyLoop = 0; iKeyLoop < iKeyCount;iKeyLoop++ )
 			{
 				if( sKeywordSurvey[iKeyLoop] == "$COLOR$" )
@@ -888,7 +904,11 @@ namespace DF_FileSearch
 					bKeywordOverwrite =  true;
 					// If "$COLOR$" appears more than once, the last occurrence is the one
 					// replaced.
-					iKeySelector = iKeyLoop ;
+					iKeySelector = iKeyData ;
+				}
+				if( iKeyLoop == 0 || sKeywordSurvey[iKeyLoop].Trim() != "$TAG$" )
+				{
+					iKeyData++;
 				}
 			}
 
@@ -904,6 +924,9 @@ namespace DF_FileSearch
 				for( int iKeyLoop = 1; iKeyLoop < iKeyCount;iKeyLoop++ )
 				{
 					sRuleKeywordRow = sRuleKeywordRow + "," + sKeywordSurvey[iKeyLoop] ;
+				}
+				for( int iKeyLoop = 1; iKeyLoop < sKeywordWord.Length;iKeyLoop++ )
+				{
 					sKeywordDataFull = sKeywordDataFull  + "," + sKeywordWord[iKeyLoop] ;
 				}
 			}
