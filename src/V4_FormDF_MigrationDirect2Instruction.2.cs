@@ -511,7 +511,7 @@ namespace DF_FileSearch
                     sColorDescription = FormColor.sColorDescription;
                     DF_Color_DisplaySelection(sColorSelection, sColorDescription);
 
-                    if (sColorSelection != "0" || sColorSelection != "NONE)")
+                    if (sColorSelection != "0" && sColorSelection != "NONE")
                     {
                         DF_Color_AppendColorSelection(sColorSelection);
                     }
