@@ -930,10 +930,11 @@ namespace DF_FileSearch
 
         }
         /// <summary>
-        /// The value written into sKeywordDataFull must sit at the same comma position as $COLOR$
-        /// in sRuleKeywordRaw, so both lists stay aligned field for field. If $COLOR$ appears more
-        /// than once, the last position wins. sKeywordDataFull must have at least as many comma
-        /// fields as the rule has.
+        /// The value written into sKeywordDataFull must sit at the position of $COLOR$ among the
+        /// components of sRuleKeywordRaw other than $TAG$, which has no keyword field (a leading
+        /// $TAG$ leaves one empty field). If $COLOR$
+        /// appears more than once, the last position wins. sKeywordDataFull must have at least as
+        /// many comma fields as the rule has components other than $TAG$.
         /// </summary>
         public void DF_Color_AppendColorSelection(string colorSelection)
         {
@@ -945,12 +946,17 @@ namespace DF_FileSearch
             string[] sValuesFull = sKeywordDataFull.Split(delimiterChars);
 
             iNumber = sValues.Length;
+            int iDataIndex = 0;
             for (int i = 0; i < iNumber; i++)
             {
                 if (sValues[i] == "$COLOR$")
                 {
                     bDone = true;
-                    iColorPosition = i;
+                    iColorPosition = iDataIndex;
+                }
+                if (i == 0 || sValues[i].Trim() != "$TAG$")
+                {
+                    iDataIndex++;
                 }
             }
 
@@ -962,6 +968,9 @@ namespace DF_FileSearch
                 for (int i = 1; i < iNumber; i++)
                 {
                     sRuleKeywordRaw = sRuleKeywordRaw + "," + sValues[i];
+                }
+                for (int i = 1; i < sValuesFull.Length; i++)
+                {
                     sKeywordDataFull = sKeywordDataFull + "," + sValuesFull[i];
                 }
             }
