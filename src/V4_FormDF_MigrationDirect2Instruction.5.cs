@@ -768,8 +768,8 @@ namespace DF_FileSearch
                     }
 
                     // Runs whenever the new .ini is present, even after a failed companion move.
-                    // Files that were moved no longer exist under the old name, so these deletes
-                    // act only on files still left under the old name at this point.
+                    // Files that were moved no longer exist under the old name. Companions left
+                    // under the old name are deleted only when every move succeeded.
                     if (File.Exists(sInstructionFileName))
                     {
                         try
@@ -778,11 +778,11 @@ namespace DF_FileSearch
                             {
                                 File.Delete(sInstructionFileNameOriginal);
                             }
-                            if (File.Exists(sNameWoIndNewsOriginalPath))
+                            if (status && File.Exists(sNameWoIndNewsOriginalPath))
                             {
                                 File.Delete(sNameWoIndNewsOriginalPath);
                             }
-                            if (File.Exists(sNameWoIndOriginalPath))
+                            if (status && File.Exists(sNameWoIndOriginalPath))
                             {
                                 File.Delete(sNameWoIndOriginalPath);
                             }
