@@ -759,6 +759,10 @@ namespace DF_FileSearch
                                 // .DFCSVFolder) are never offered as subfolders.
                                 if (folderName != ".dfconf" && folderName != ".DFThumbnail" && folderName != ".DFCSVFolder")
                                 {
+                                    if (j >= sFolderList.Length)
+                                    {
+                                        Array.Resize(ref sFolderList, sFolderList.Length * 2);
+                                    }
                                     sFolderList[j++] = folderName;
                                 }
                             }
@@ -783,7 +787,7 @@ namespace DF_FileSearch
         //*******************************************************************************
         public void DF_Folder_ResetFolderList()
         {
-            for (int i = 0; i < iFolderEntryMaxNum; i++)
+            for (int i = 0; i < sFolderList.Length; i++)
             {
                 sFolderList[i] = "";
             }
