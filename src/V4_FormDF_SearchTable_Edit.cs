@@ -547,10 +547,14 @@ namespace DF_FileSearch {
 						int numDay = 0;
 						this.lDateOneWeek = 0;
 						if (this.textBoxDayInputNumber.Text.Length > 0) {
-							// The box takes digits only, but the text is parsed as a 16-bit
-							// integer. Convert.ToInt16 throws on values above 32767, and no catch
-							// surrounds this call. An empty box gives 0 days.
-							numDay = Convert.ToInt16(this.textBoxDayInputNumber.Text);
+							// The text is parsed as a 32-bit integer. Text that cannot be parsed
+							// gives 0 days, as does an empty box.
+							if (int.TryParse(this.textBoxDayInputNumber.Text, out numDay) == false) {
+								numDay = 0;
+							}
+							// A count reaching back past the first calendar day is cut to it, so
+							// the date computed below stays in range.
+							numDay = Math.Min(numDay, (DateTime.Today - DateTime.MinValue).Days);
 						}
 						this.iSearchTableNumberDays = numDay;
 						this.lDateOneWeek = dataFile.DF_Date_CalculateOneWeek(numDay);
@@ -1504,7 +1508,11 @@ namespace DF_FileSearch {
 				StreamReader sr = new StreamReader(this.sMyFolderOptionFull, System.Text.Encoding.Default);
 				if (sr.EndOfStream == false) {
 					for (int j = 0; j < iOptionGroupNumMax; j++) {
-						this.sCSVLineOption[j] = sr.ReadLine();
+						this.sCSVLineOption[j] = sr.ReadLine() ?? "";
+					}
+				} else {
+					for (int j = 0; j < iOptionGroupNumMax; j++) {
+						this.sCSVLineOption[j] = "";
 					}
 				}
 				sr.Close();
