@@ -33,6 +33,8 @@ namespace DF_FileSearch
 
         string sBackupOperation = "";
 
+        bool bCopyError = false; //コピーに失敗した項目があるか
+
 
         /// <summary>
         /// コンストラクタ
@@ -285,6 +287,7 @@ namespace DF_FileSearch
             bool bOwner = false;
 
             labelBinderAll.Text = ""; /// 「バインダー」ラベルを更新
+            sBackupOperation = "";
 
             // A cancelled selection also takes the else branch, showing the permission message for
             // this slot.
@@ -339,6 +342,7 @@ namespace DF_FileSearch
                 progressBar.Minimum = 0;
                 progressBar.Maximum = 100;
                 progressBar.Value = 0;
+                bCopyError = false;
 
                 // Slots are copied in index order. Null or empty slots are skipped, so gaps left
                 // by cleared selections are allowed.
@@ -368,7 +372,7 @@ namespace DF_FileSearch
                 }
 
                 progressBar.Value = 0;
-                labelMessage.Text = "・　バックアップが完了しました。";
+                labelMessage.Text = bCopyError ? "・　一部のファイルをバックアップできませんでした。" : "・　バックアップが完了しました。";
             }
             else
             {
@@ -408,7 +412,7 @@ namespace DF_FileSearch
                 compareFolderURLFull = "";
                 compareFolderURLFull = parentFolder + @"\" + sFolderToCopy;
 
-                // Failures here are swallowed. An uncreatable target or unreadable source leaves
+                // Failures here are noted for the result message. An uncreatable target or unreadable source leaves
                 // this level uncopied, but the subfolder pass below still runs.
                 try
                 {
@@ -429,19 +433,21 @@ namespace DF_FileSearch
                             sNewFullPath = compareFolderURLFull + @"\" + sFileName;
 
                             // Files are overwritten. A file that fails to copy is skipped
-                            // silently, and the rest continue.
+                            // and noted, and the rest continue.
                             try
                             {
                                 System.IO.File.Copy(sChildFullPath, sNewFullPath, true);
                             }
                             catch
                             {
+                                bCopyError = true;
                             }
                         }
                     }
                 }
                 catch
                 {
+                    bCopyError = true;
                 }
 
                 // Kept separate from the file copy above, so a failure listing or copying files
@@ -462,6 +468,7 @@ namespace DF_FileSearch
                 }
                 catch
                 {
+                    bCopyError = true;
                 }
             }
             catch
@@ -485,6 +492,7 @@ namespace DF_FileSearch
                 progressBar.Minimum = 0;
                 progressBar.Maximum = 100;
                 progressBar.Value = 0;
+                bCopyError = false;
 
                 // Only the first iBinderNumAll entries are read; entries beyond that count are
                 // ignored even if set.
@@ -511,7 +519,7 @@ namespace DF_FileSearch
                     }
 
                     progressBar.Value = 0;
-                    labelMessage.Text = "・　バックアップが完了しました。";
+                    labelMessage.Text = bCopyError ? "・　一部のファイルをバックアップできませんでした。" : "・　バックアップが完了しました。";
                 }
                 else
                 { 
