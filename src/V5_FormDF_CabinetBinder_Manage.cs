@@ -609,7 +609,7 @@ namespace DF_FileSearch
             buttonDoEdit.Visible = true;
 
             sFullPath = "";
-            sFullPath = e.Node.Tag.ToString().Trim();
+            sFullPath = Convert.ToString(e.Node.Tag).Trim();
 
             if (sOperation == "Cabinet-New")
             {
@@ -1087,6 +1087,11 @@ namespace DF_FileSearch
         {
             //Move機能を「バインダー」の変更のみに限定するためのコーディング
             Point targetPoint = treeViewCabinetBinder.PointToClient(new Point(e.X, e.Y));
+            if (treeViewCabinetBinder.GetNodeAt(targetPoint) == null)
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
             if (sOperation == "Binder-Move")
             {
                 //「バインダー」の移動機能
@@ -1152,6 +1157,11 @@ namespace DF_FileSearch
         {
             //Move機能を「バインダー」の変更のみに限定するためのコーディング
             Point targetPoint = treeViewCabinetBinder.PointToClient(new Point(e.X, e.Y));
+            if (treeViewCabinetBinder.GetNodeAt(targetPoint) == null)
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
             // Unlike DragEnter, this allows the drop over a cabinet and refuses it over a binder.
             // The drop handler in this mode acts only on cabinet targets.
             if (sOperation == "Binder-Move")
@@ -2096,7 +2106,7 @@ namespace DF_FileSearch
             buttonDoEdit.Visible = true;
 
             sFullPath = "";
-            sFullPath = e.Node.Tag.ToString().Trim();
+            sFullPath = Convert.ToString(e.Node.Tag).Trim();
 
             if (sOperation == "Cabinet-New")
             {
