@@ -154,7 +154,7 @@ namespace DF_FileSearch
 
                     for (int i = 0; i < iThumbnailNumSelected; i++)
                     {
-                        pb[i].BackColor = Color.FromArgb(255, 255, 200);
+                        pbList[i].BackColor = Color.FromArgb(255, 255, 200);
                         pbList[i].Text = "Selected";
                         if (i == 200) { flowLayoutPanel.Refresh(); }
 
@@ -171,7 +171,7 @@ namespace DF_FileSearch
 
                     for (int i = 0; i < iThumbnailNumColor; i++)
                     {
-                        pb[i].BackColor = Color.FromArgb(255, 255, 200);
+                        pbColor[i].BackColor = Color.FromArgb(255, 255, 200);
                         pbColor[i].Text = "Selected";
                         if (i == 200) { flowLayoutPanel.Refresh(); }
 
@@ -950,9 +950,8 @@ namespace DF_FileSearch
                     iSearchTableNumberDays = 0;
                     if (frm.sSearchTableNumberDays.Length > 0)
                     {
-                        // An empty day count leaves 0. Non-numeric text throws here, because this
-                        // conversion has no try block.
-                        iSearchTableNumberDays = Convert.ToInt16(frm.sSearchTableNumberDays);
+                        // An empty or unparsable day count leaves 0.
+                        int.TryParse(frm.sSearchTableNumberDays, out iSearchTableNumberDays);
                     }
                 }
 
