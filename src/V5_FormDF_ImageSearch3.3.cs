@@ -180,12 +180,12 @@ namespace DF_FileSearch
                     iDateSearchTimeType = 1;
                 }
 
-                // This runs after bDateSearch has been set, so only the stored string changes to
-                // "NONE". The date flag for this run stays as the dialog gave it.
+                // The date search is turned off for this run as well as in the stored string.
                 if (operation == "SETUP-CSV")
                 {
                     sSearchTarget = "FileName";
                     sSearchTableDateSearch = "NONE";
+                    bDateSearch = false;
                 }
 
                 // With no top folder chosen, the settings are kept but no search runs.
@@ -218,11 +218,11 @@ namespace DF_FileSearch
 
             iSearchNameSelectedIndex = combo.SelectedIndex;
 
-            // Index 0 never loads anything. Each row of sSearchNameList is read using the same
-            // index as the combo box, so row 0 cannot be picked here.
+            // Index 0 never loads anything, and a cleared selection (-1) is also skipped. Item n
+            // maps to row n - 1 of sSearchNameList.
             if (iSearchNameSelectedIndex > 0)
             {
-                DF_SearchTable_SetSelectedValues(iSearchNameSelectedIndex);
+                DF_SearchTable_SetSelectedValues(iSearchNameSelectedIndex - 1);
 
             }
         }
