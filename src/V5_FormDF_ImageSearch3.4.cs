@@ -578,11 +578,12 @@ namespace DF_FileSearch
             bSel = true;
             bHit = false;
             sSelectedFileNameFull = "";
+            int iFileNumAll = iFileSelectedNum;
             // Both counters restart at zero, so hits are written from index 0 upward.
             iFileSelectedNum = 0;
             iFileSelectedNumTM = 0;
 
-            for (int i1 = 0; i1 < iFileSelectedNum; i1++)
+            for (int i1 = 0; i1 < iFileNumAll; i1++)
             {
                 sSelectedFileNameFull = sImageListAll[i1];
                 string soutg = DFGetFileExtension(sSelectedFileNameFull, 1);
