@@ -45,12 +45,13 @@ namespace DF_FileSearch
                             if ((attr & System.IO.FileAttributes.ReparsePoint) == 0)
                             {
                                 int iPictureFileNum = 0;
-                                string[] sFName = new string[5000];
-                                bool[] bOut = new bool[5000];
+                                string[] sAllFiles = System.IO.Directory.GetFiles(dirName);
+                                string[] sFName = new string[Math.Max(5000, sAllFiles.Length)];
+                                bool[] bOut = new bool[sFName.Length];
 
                                 // GetFiles lists only this folder's own files; subfolders are
                                 // handled by the recursion further down.
-                                foreach (string strFileName in System.IO.Directory.GetFiles(dirName))
+                                foreach (string strFileName in sAllFiles)
                                 {
                                     bool bPictureFile = dataFile.DF_Check_PictureFile(strFileName);
                                     if (true == bPictureFile)
@@ -290,7 +291,7 @@ namespace DF_FileSearch
             {
                 bOut = true;
             }
-            else if ((extension == sExtensionImage1) || (extension == sExtensionImage2) || (extension == sExtensionImage3) || (extension == sExtensionImage6))
+            else if ((extension == sExtensionImage1) || (extension == sExtensionImage2) || (extension == sExtensionImage3) || (extension == sExtensionImage4) || (extension == sExtensionImage5) || (extension == sExtensionImage6) || (extension == sExtensionImage7))
             {
                 bOut = true;
             }
