@@ -317,12 +317,12 @@ namespace DF_FileSearch
                     if (iHeight >= iWidth)
                     {
                         pictureBox.Height = iPictureSize;
-                        pictureBox.Width = pictureBox.Height * iHeight / iWidth;
+                        pictureBox.Width = pictureBox.Height * iWidth / iHeight;
                     }
                     else
                     {
                         pictureBox.Width = iPictureSize;
-                        pictureBox.Height = pictureBox.Width * iWidth / iHeight;
+                        pictureBox.Height = pictureBox.Width * iHeight / iWidth;
                     }
                     pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -854,11 +854,11 @@ namespace DF_FileSearch
         {
             ComboBox cBox1 = (ComboBox)sender;
             iSearchNameSelectedIndex = cBox1.SelectedIndex;
-            // Index 0 never loads settings, and a cleared selection (-1) is also skipped. The
-            // index is used directly as a row of sSearchNameList.
+            // Index 0 never loads settings, and a cleared selection (-1) is also skipped. Item n
+            // maps to row n - 1 of sSearchNameList.
             if (iSearchNameSelectedIndex > 0)
             {
-                DF_SearchTable_SetSelectedValues(iSearchNameSelectedIndex);
+                DF_SearchTable_SetSelectedValues(iSearchNameSelectedIndex - 1);
             }
         }
 
