@@ -20,6 +20,9 @@ namespace DF_FileSearch
             // number of PictureBoxes actually created.
             iPBListNum = iThumbnailNumSelected;
 
+            // The boxes of the previous list are released before the array is replaced.
+            DF_Release_PictureBoxArray(pbList);
+
             // The array is allocated twice: this first one uses the uncapped count, and the one
             // below replaces it after the 10000 cap is applied.
             pbList = new PictureBox[iThumbnailNumSelected];
@@ -115,6 +118,31 @@ namespace DF_FileSearch
 
             //サムネイルファイルを読み込むにあたってのメッセージを閉じる
             formMessage.Close();
+        }
+
+        /// <summary>
+        /// Disposes the boxes of an earlier list or colour result and their images. The boxes of
+        /// pb are kept for the later redisplay of the whole folder and released by
+        /// DF_Release_PictureBox.
+        /// </summary>
+        private void DF_Release_PictureBoxArray(PictureBox[] boxes)
+        {
+            if (boxes == null)
+            {
+                return;
+            }
+            for (int c = 0; c < boxes.Length; c++)
+            {
+                if (boxes[c] != null)
+                {
+                    if (boxes[c].Image != null)
+                    {
+                        boxes[c].Image.Dispose();
+                    }
+                    boxes[c].Dispose();
+                    boxes[c] = null;
+                }
+            }
         }
 
         /// <summary>
@@ -647,13 +675,13 @@ namespace DF_FileSearch
                                                     // A non-empty date that is not a number throws here.
                                                     // The whole row is then dropped by the inner catch,
                                                     // and DBcounter2 is not advanced.
-                                                    lDBMigrationDate[DBcounter2] = System.Convert.ToInt32(MigrationDate);
+                                                    lDBMigrationDate[DBcounter2] = System.Convert.ToInt64(MigrationDate);
                                                 }
 
                                                 string FileCreated = ldr.GetValue(iSQLitePositionCreationDate).ToString(); //=CreationDate
                                                 if (FileCreated.Length > 0)
                                                 {
-                                                    lDBFileCreated[DBcounter2] = System.Convert.ToInt32(FileCreated);
+                                                    lDBFileCreated[DBcounter2] = System.Convert.ToInt64(FileCreated);
                                                 }
 
                                                 // Only rows that have an existing thumbnail move the
@@ -690,9 +718,8 @@ namespace DF_FileSearch
         }
         /// <summary>
         /// Filters the arrays filled by Read_DBEntriesThumbnailBinder. The result flags start out
-        /// false for OR and NOT, and true for AND and NAND, so a criterion that is not used does
-        /// not decide the result. The flags are not reset for each item, so a value left over from
-        /// an earlier item can carry into the next one.
+        /// false for OR and NOT, and true for AND and NAND, for each item, so a criterion that is
+        /// not used does not decide the result.
         /// </summary>
         public void DF_Start_SearchOperation_Image()
         {
@@ -770,6 +797,7 @@ namespace DF_FileSearch
                 // If the search option is none of OR, AND, NOT or NAND, trueAddLine stays false
                 // and nothing is selected.
                 trueAddLine = false;
+                resultColorKW = resultFileNameKW = resultKWKW = resultDateKW = !(sSearchOption == "OR" || sSearchOption == "NOT");
 
                 //登録キーワード
                 string DBColorCheckDiplayOrNot = sDBColor[i];
@@ -831,7 +859,7 @@ namespace DF_FileSearch
                         //============================================
                         thumbnailNameWithExtension = dataFile.DF_Convert_FileName(sThumbnailNames[i], "THUMBNAIL-ORIGINAL");
                         // The date check only runs when the record can be read. Otherwise,
-                        // resultDateKW keeps its value from the previous item.
+                        // resultDateKW keeps its starting value.
                         if (dataFile.DF_SQLDataFile_ReadRecord(thumbnailNameWithExtension) == true)
                         {
                             long migrationDate = dataFile.lSQLiteDataList[0];
@@ -997,6 +1025,8 @@ namespace DF_FileSearch
                                                        dataFile.sSQLiteDataList[iSQLitePositionKWS2] + " " + //KW2
                                                        dataFile.sSQLiteDataList[iSQLitePositionKWS3] + " " + //KW3
                                                        dataFile.sSQLiteDataList[iSQLitePositionKWS4] + " " + //KW4
+                                                       dataFile.sSQLiteDataList[iSQLitePositionKWS5] + " " + //KWS5
+                                                       dataFile.sSQLiteDataList[iSQLitePositionKWS6] + " " + //KWS6
                                                        dataFile.sSQLiteDataList[iSQLitePositionKeyInput] + " " + //KW5(キーワード)
                                                        dataFile.sSQLiteDataList[iSQLitePositionTag] + " " + //KW6（タグ）
                                                        dataFile.sSQLiteDataList[iSQLitePositionExplanation] + " " + //KW7（概要説明）
@@ -1205,10 +1235,9 @@ namespace DF_FileSearch
                                     DBCreationDate = creatTime;
                                     break;
                                 case 1: //更新日
-                                    // Here case 1 uses the picture date, not the last-write time
-                                    // computed above. lastWrTime and lastAcTime are not used in
-                                    // this branch.
-                                    DBCreationDate = lPictureDate;
+                                    // Here case 1 uses the last-write time computed above.
+                                    // lastAcTime is not used in this branch.
+                                    DBCreationDate = lastWrTime;
                                     break;
                                 case 2: //移行日
                                     DBCreationDate = lMigrationDate;
@@ -1489,7 +1518,7 @@ namespace DF_FileSearch
                 if (operation == "KW") //changed 2017.8.18
                 {
                     //半角スペースと全角スペースで分割
-                    sSearchWordInput = searchInputRaw.Split(new char[] { '　', ' ' }); //半角スペースと全角スペースで分割
+                    sSearchWordInput = searchInputRaw.Split(new char[] { '　', ' ' }, StringSplitOptions.RemoveEmptyEntries); //半角スペースと全角スペースで分割
 
                     maxWord = sSearchWordInput.Length;
 
@@ -1502,7 +1531,7 @@ namespace DF_FileSearch
                 else if (operation == "COLOR") //changed 2017.8.18
                 {
                     //半角スペースと全角スペースで分割
-                    sSearchColorInput = searchInputRaw.Split(new char[] { '　', ' ' }); //半角スペースと全角スペースで分割
+                    sSearchColorInput = searchInputRaw.Split(new char[] { '　', ' ' }, StringSplitOptions.RemoveEmptyEntries); //半角スペースと全角スペースで分割
 
                     maxWord = sSearchColorInput.Length;
 
@@ -1515,7 +1544,7 @@ namespace DF_FileSearch
                 else if (operation == "FileName") //changed 2017.8.18
                 {
                     //半角スペースと全角スペースで分割
-                    sSearchFileNameInput = searchInputRaw.Split(new char[] { '　', ' ' }); //半角スペースと全角スペースで分割
+                    sSearchFileNameInput = searchInputRaw.Split(new char[] { '　', ' ' }, StringSplitOptions.RemoveEmptyEntries); //半角スペースと全角スペースで分割
 
                     maxWord = sSearchFileNameInput.Length;
 
