@@ -645,7 +645,9 @@ namespace DF_FileSearch
 				// The image is read through a stream that is closed right after, so the file is
 				// not held open while the dialog shows it.
 				FileStream fs1 = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-				pictureBoxTarget.Image = Image.FromStream(fs1);
+				Image imgTemp = Image.FromStream(fs1);
+				pictureBoxTarget.Image = new Bitmap(imgTemp);
+				imgTemp.Dispose();
 				fs1.Close();
 				fs1.Dispose();
 
