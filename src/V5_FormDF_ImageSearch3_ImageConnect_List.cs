@@ -472,7 +472,9 @@ namespace DF_FileSearch
                 // Any failure here, such as a missing or unreadable file, is swallowed and leaves
                 // the target box empty. The rest of the setup still runs.
                 FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                pictureBoxTarget.Image = System.Drawing.Image.FromStream(fs);
+                System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(fs);
+                pictureBoxTarget.Image = new Bitmap(imgTemp);
+                imgTemp.Dispose();
                 pictureBoxTarget.SizeMode = PictureBoxSizeMode.Zoom;
                 // R90 turns the picture a quarter turn clockwise and L90 a quarter turn
                 // anticlockwise (Rotate270). Any other stored value leaves it as is.
@@ -557,7 +559,9 @@ namespace DF_FileSearch
             try
             {
                 fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                pictureBoxTarget.Image = System.Drawing.Image.FromStream(fs);
+                System.Drawing.Image imgTemp = System.Drawing.Image.FromStream(fs);
+                pictureBoxTarget.Image = new Bitmap(imgTemp);
+                imgTemp.Dispose();
                 pictureBoxTarget.SizeMode = PictureBoxSizeMode.Zoom;
                 string rotation = dataFile.DF_SQLDataFile_GetRotationValue(fileName);
                 if (rotation == "R90")
@@ -913,13 +917,13 @@ namespace DF_FileSearch
                             {
                                 // ここから
                                 int fNum = 0;
-                                // One folder adds at most iImageNumMax (5000) picture files. A
-                                // further file throws, and the outer catch ends the scan of this
-                                // folder and its subfolders.
-                                string[] fList = new string[iImageNumMax];
-                                bool[] bResult = new bool[iImageNumMax];
+                                // Both arrays hold every file of the folder, and are never
+                                // smaller than iImageNumMax.
+                                string[] sAllFiles = Directory.GetFiles(dirName);
+                                string[] fList = new string[Math.Max(iImageNumMax, sAllFiles.Length)];
+                                bool[] bResult = new bool[fList.Length];
                                 //---ファイル名によるリストの作成（ファイル名の処理中の表示）
-                                foreach (string f in Directory.GetFiles(dirName))
+                                foreach (string f in sAllFiles)
                                 {
                                     if (dataFile.DF_Check_PictureFile(f))
                                     {
@@ -1717,8 +1721,8 @@ namespace DF_FileSearch
                                                         node.ImageIndex = 0;
                                                     }
                                                     DF_Read_TopFolder_SubLevel(dir1, select, index, 2);
+                                                    index[1]++;
                                                 }
-                                                index[1]++;
                                             }
                                             catch { }
                                         }
@@ -1781,10 +1785,10 @@ namespace DF_FileSearch
                             }
                             catch { }
                         }
+                        // Advanced after the recursive call, so that call saw the position of the
+                        // node just added.
+                        index[level]++;
                     }
-                    // Advanced after the recursive call, so that call saw the position of the node
-                    // just added.
-                    index[level]++;
                 }
             }
         }
@@ -2777,6 +2781,7 @@ namespace DF_FileSearch
                         sBackCheck = "SELECTED";
                         labelFolderName.Text = sTopFolderFull;
                         DF_Reset_ImageListTable();
+                        bSearchStart = true;
                         DF_Start_SearchOperation();
                     }
                 }
@@ -3967,7 +3972,7 @@ namespace DF_FileSearch
                 {
                     try
                     {
-                        string fileNameFull = sImageListAll[i];
+                        string fileNameFull = dataFile.DF_Convert_FileName(sImageListAllTM[iImageListIndexTM[i]], "THUMBNAIL-ORIGINAL");
                         string directory = Path.GetDirectoryName(fileNameFull);
                         dataFile.DF_SQLDataFile_UpdateARecord("", directory, fileNameFull, "Color", colorSelection);
                     }
@@ -4039,11 +4044,11 @@ namespace DF_FileSearch
                                             bool bShortList = false;
                                             string fileNameFull = reader.GetValue(iSQLitePositionFileName).ToString();
                                             // A row stores only the file name, and the path is
-                                            // rebuilt from sTopFolderFull. With no active search,
+                                            // rebuilt from folderName. With no active search,
                                             // every row that passes the picture check is listed
                                             // without checking that the file exists. During a
                                             // search, a missing file excludes the row.
-                                            string fileNameFull2 = sTopFolderFull + "\\" + reader.GetValue(iSQLitePositionFileName).ToString();
+                                            string fileNameFull2 = folderName + "\\" + reader.GetValue(iSQLitePositionFileName).ToString();
                                             fileNameFull = fileNameFull2;
                                             if (dataFile.DF_Check_PictureFile(fileNameFull))
                                             {
@@ -4488,6 +4493,8 @@ namespace DF_FileSearch
             progressBar.Value = 1;
             for (int i = 0; i < iFileSelectedNumTM; i++)
             {
+                lb[pbNum] = new System.Windows.Forms.PictureBox();
+                pb[pbNum] = new System.Windows.Forms.PictureBox();
                 if (dataFile.DF_Check_PictureFile(sImageListAllTM[iImageListIndexTM[i]]))
                 {
                     string pdfFile = "";
@@ -4499,8 +4506,6 @@ namespace DF_FileSearch
                     // thumbnail paths.
                     if (sImageListAllTM[iImageListIndexTM[i]].Contains("-DFThumbnail"))
                     {
-                        lb[pbNum] = new System.Windows.Forms.PictureBox();
-                        pb[pbNum] = new System.Windows.Forms.PictureBox();
                         try
                         {
                             lb[pbNum].Width = 15;
@@ -4619,15 +4624,15 @@ namespace DF_FileSearch
                             pb[pbNum].MouseEnter += new System.EventHandler(DF_PictureBox_MouseEnter);
                             pb[pbNum].MouseLeave += new System.EventHandler(DF_PictureBox_MouseLeave);
                             pbTp.BackColor = Color.White;
-                            pbNum++;
                             progressBar.Value += 1;
                         }
                         catch (Exception) { }
                     }
                 }
+                pbNum++;
             }
-            // iPictureDisplayed counts only the boxes actually shown, and it bounds the dispose
-            // loops elsewhere.
+            // iPictureDisplayed counts the boxes created, one per list position, and it bounds
+            // the dispose loops elsewhere.
             iPictureDisplayed = pbNum;
             iTotalNumberImageDisplayed = iTotalNumberImageDisplayed + iPictureDisplayed;
             //---
@@ -4698,7 +4703,7 @@ namespace DF_FileSearch
                 char[] delimiterChars = { '　', ' ' };
                 if (operation == "KW")
                 {
-                    sSearchWordInput = searchWordInputRaw.Split(delimiterChars);
+                    sSearchWordInput = searchWordInputRaw.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     iSSearchWordInputNum = sSearchWordInput.Length;
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
@@ -4707,7 +4712,7 @@ namespace DF_FileSearch
                 }
                 else if (operation == "COLOR")
                 {
-                    sSearchColorInput = searchWordInputRaw.Split(delimiterChars);
+                    sSearchColorInput = searchWordInputRaw.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     iSSearchWordInputNum = sSearchColorInput.Length;
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
@@ -4771,17 +4776,15 @@ namespace DF_FileSearch
                     iCount++;
                 }
             }
-            for (int i = 0; i < (iFileSelectedNumTM - 1); i++) // 取り消された写真の空欄を詰める
+            int iKeep = 0;
+            for (int i = 0; i < iFileSelectedNumTM; i++) // 取り消された写真の空欄を詰める
             {
-                if (sPictureListSelected[i].Length == 0)
+                if (sPictureListSelected[i].Length > 0)
                 {
-                    for (int j = i; j < (iFileSelectedNumTM - 1); j++)
-                    {
-                        sPictureListSelected[j] = sPictureListSelected[j + 1];
-                    }
+                    sPictureListSelected[iKeep++] = sPictureListSelected[i];
                 }
             }
-            for (int i = iFileSelectedNumTM - iCount; i < iFileSelectedNumTM; i++)
+            for (int i = iKeep; i < iFileSelectedNumTM; i++)
             {
                 sPictureListSelected[i] = "";
             }
