@@ -136,21 +136,33 @@ namespace DF_FileSearch
             if (buttonDelete == this.buttonDelete1)
             {
                 this.listViewKWSet1.Items.Clear();
+                this.labelKWSelected1.Text = "・";
+                this.labelKWSetName1.Text = "・";
+                this.sKWSetNameTable[0] = "";
                 this.iDisplayLocation = 0;
             }
             else if (buttonDelete == this.buttonDelete2)
             {
                 this.listViewKWSet2.Items.Clear();
+                this.labelKWSelected2.Text = "・";
+                this.labelKWSetName2.Text = "・";
+                this.sKWSetNameTable[1] = "";
                 this.iDisplayLocation = 1;
             }
             else if (buttonDelete == this.buttonDelete3)
             {
                 this.listViewKWSet3.Items.Clear();
+                this.labelKWSelected3.Text = "・";
+                this.labelKWSetName3.Text = "・";
+                this.sKWSetNameTable[2] = "";
                 this.iDisplayLocation = 2;
             }
             else if (buttonDelete == this.buttonDelete4)
             {
                 this.listViewKWSet4.Items.Clear();
+                this.labelKWSelected4.Text = "・";
+                this.labelKWSetName4.Text = "・";
+                this.sKWSetNameTable[3] = "";
                 this.iDisplayLocation = 3;
             }
         }
@@ -191,6 +203,7 @@ namespace DF_FileSearch
             {
                 listView1 = this.listViewKWSet1;
                 this.labelKWSetName1.Text = kwSetName;
+                this.labelKWSelected1.Text = (this.sOperation == "Search") ? "" : "・";
                 // sKWSetNameTable is public and always has four entries, one per column, in the
                 // same order as sKWSelected.
                 this.sKWSetNameTable[0] = kwSetName;
@@ -199,24 +212,28 @@ namespace DF_FileSearch
             {
                 listView1 = this.listViewKWSet2;
                 this.labelKWSetName2.Text = kwSetName;
+                this.labelKWSelected2.Text = (this.sOperation == "Search") ? "" : "・";
                 this.sKWSetNameTable[1] = kwSetName;
             }
             else if (this.iDisplayLocation == 2)
             {
                 listView1 = this.listViewKWSet3;
                 this.labelKWSetName3.Text = kwSetName;
+                this.labelKWSelected3.Text = (this.sOperation == "Search") ? "" : "・";
                 this.sKWSetNameTable[2] = kwSetName;
             }
             else if (this.iDisplayLocation == 3)
             {
                 listView1 = this.listViewKWSet4;
                 this.labelKWSetName4.Text = kwSetName;
+                this.labelKWSelected4.Text = (this.sOperation == "Search") ? "" : "・";
                 this.sKWSetNameTable[3] = kwSetName;
             }
             else
             {
                 listView1 = this.listViewKWSet1;
                 this.labelKWSetName1.Text = kwSetName;
+                this.labelKWSelected1.Text = (this.sOperation == "Search") ? "" : "・";
                 this.sKWSetNameTable[0] = kwSetName;
             }
             listView1.Columns.Clear();
