@@ -697,6 +697,8 @@ namespace DF_FileSearch
                                                             + (String)(sqlReader.GetValue(iSQLitePositionKWS2).ToString())
                                                             + (String)(sqlReader.GetValue(iSQLitePositionKWS3).ToString())
                                                             + (String)(sqlReader.GetValue(iSQLitePositionKWS4).ToString())
+                                                            + (String)(sqlReader.GetValue(iSQLitePositionKWS5).ToString())
+                                                            + (String)(sqlReader.GetValue(iSQLitePositionKWS6).ToString())
                                                             + (String)(sqlReader.GetValue(iSQLitePositionKeyInput).ToString())
                                                             + (String)(sqlReader.GetValue(iSQLitePositionTag).ToString())
                                                             + (String)(sqlReader.GetValue(iSQLitePositionExplanation).ToString())
@@ -1355,11 +1357,12 @@ namespace DF_FileSearch
                             // thumbnail until that file is deleted.
                             if ((System.IO.File.Exists(sFileNameFullThumbnail) == false))
                             {
+                                FileStream sFileStream = null;
                                 try
                                 {
-                                    // On any failure below the stream and image are left open
-                                    // until collected, and the file simply gets no thumbnail.
-                                    FileStream sFileStream = new FileStream(sImageListAll[ic], FileMode.Open, FileAccess.Read);
+                                    // On any failure below the image is left open until
+                                    // collected, and the file simply gets no thumbnail.
+                                    sFileStream = new FileStream(sImageListAll[ic], FileMode.Open, FileAccess.Read);
 
                                     Image image = Image.FromStream(sFileStream, false, false);
 
@@ -1395,6 +1398,7 @@ namespace DF_FileSearch
                                     }
 
                                     image1.Save(sFileNameFullThumbnail, ImageFormat.Jpeg);
+                                    image1.Dispose();
 
                                     image.Dispose();
                                     image = null;
@@ -1405,6 +1409,13 @@ namespace DF_FileSearch
                                 catch (Exception ex)
                                 {
 
+                                }
+                                finally
+                                {
+                                    if (sFileStream != null)
+                                    {
+                                        sFileStream.Close();
+                                    }
                                 }
                             }
                         }
