@@ -442,9 +442,9 @@ namespace DF_FileSearch {
                 DF_FileStore(sOperation, i);
 
                 if (sOperation == "FILESEARCH") {            // filesearch
-                    // The source is deleted even when the copy in DF_FileStore failed. Any delete
+                    // The source is deleted only when its copy from DF_FileStore exists. Any delete
                     // error is swallowed.
-                    if (sOriginalFileSaveOption == "DELETE") {
+                    if (sOriginalFileSaveOption == "DELETE" && System.IO.File.Exists(sNamingFileName)) {
                         try {
                             dataFile.DF_Delete_File(sFileList[i]);
                         } catch {
@@ -810,8 +810,9 @@ namespace DF_FileSearch {
 
                                 string thumbFileName = dataFile.DF_Convert_FileName(sNamingFileName, "THUMBNAIL");
                                 if (!System.IO.File.Exists(thumbFileName)) {
+                                    System.IO.FileStream fs = null;
                                     try {
-                                        System.IO.FileStream fs = new System.IO.FileStream(sOriginalFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                        fs = new System.IO.FileStream(sOriginalFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                                         System.Drawing.Image img = System.Drawing.Image.FromStream(fs, false, false);
                                         System.Drawing.Bitmap thumb;
 
@@ -848,6 +849,10 @@ namespace DF_FileSearch {
                                         img.Dispose();
                                         img = null;
                                     } catch (Exception) {
+                                    } finally {
+                                        if (fs != null) {
+                                            fs.Close();
+                                        }
                                     }
                                 }
                             }
@@ -1009,9 +1014,11 @@ namespace DF_FileSearch {
 
             // - 1 Create New Document
             iTextSharp.text.Document doc = new iTextSharp.text.Document();
+            System.IO.FileStream pdfStream = null;
             try {
                 // - 2 Init Writer
-                PdfWriter.GetInstance(doc, new System.IO.FileStream(sPDFFileNamePDF, FileMode.Create));
+                pdfStream = new System.IO.FileStream(sPDFFileNamePDF, FileMode.Create);
+                PdfWriter.GetInstance(doc, pdfStream);
 
                 // - 3 Set Document CustumePage Size
                 iTextSharp.text.Rectangle pageSize = new iTextSharp.text.Rectangle(
@@ -1122,8 +1129,8 @@ namespace DF_FileSearch {
                 }
                 formMessage.Close();
 
-                // When nothing is checked and the operation is not WINDOWS, the document is never
-                // closed.
+                // When nothing is checked and the operation is not WINDOWS, the empty PDF is
+                // closed and removed.
                 if (sOperation == "WINDOWS") {
                     doc.Close();
                 } else if (iFilePrintSelectedNum > 0) {
@@ -1133,10 +1140,15 @@ namespace DF_FileSearch {
                     doc.Close();
 
                 } else {
+                    pdfStream.Close();
+                    File.Delete(sPDFFileNamePDF);
                     FormDF_Message iMessage = new FormDF_Message("（ＰＤＦファイル作成）", "・　選択されたページがありません。", "MESSAGE");
                     iMessage.ShowDialog();
                 }
             } catch (IOException) {
+                if (pdfStream != null) {
+                    pdfStream.Close();
+                }
             }
         }
 
