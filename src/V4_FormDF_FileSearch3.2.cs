@@ -117,6 +117,7 @@ namespace DF_FileSearch
                                 catch
                                 {
                                 }
+                                tbList.KeyDown -= new KeyEventHandler(DF_ListViewTextBox_KeyDown);
                                 tbList.KeyDown += new KeyEventHandler(DF_ListViewTextBox_KeyDown);
                                 // The edit box is placed over the name column of the clicked row,
                                 // 3 pixels in from the column's left edge.
