@@ -1019,7 +1019,7 @@ namespace DF_FileSearch
             this.iSearchTableNumberDays = 0;
             if (searchTable.sSearchTableNumberDays.Length > 0)
             {
-                this.iSearchTableNumberDays = Convert.ToInt16(searchTable.sSearchTableNumberDays);
+                int.TryParse(searchTable.sSearchTableNumberDays, out this.iSearchTableNumberDays);
             }
 
             // The stored file-type flags and free-form types become the type masks of the search.
@@ -1353,6 +1353,7 @@ namespace DF_FileSearch
                         this.sSearchTarget = "FileName";
 
                         this.sSearchTableDateSearch = "NONE";
+                        this.bDateSearch = false;
                     }
 
                     // For a cabinet search the cabinet name stands in as the top folder, so the
