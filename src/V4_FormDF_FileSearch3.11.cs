@@ -481,6 +481,8 @@ namespace DF_FileSearch
                                                 Datareader.GetValue(iSQLitePositionKWS2).ToString() +
                                                 Datareader.GetValue(iSQLitePositionKWS3).ToString() +
                                                 Datareader.GetValue(iSQLitePositionKWS4).ToString() +
+                                                Datareader.GetValue(iSQLitePositionKWS5).ToString() +
+                                                Datareader.GetValue(iSQLitePositionKWS6).ToString() +
                                                 Datareader.GetValue(iSQLitePositionKeyInput).ToString() +
                                                 Datareader.GetValue(iSQLitePositionTag).ToString() +
                                                 Datareader.GetValue(iSQLitePositionExplanation).ToString() +
@@ -514,20 +516,20 @@ namespace DF_FileSearch
                                             // changes.
                                             sDate = Datareader.GetValue(iSQLitePositionMigrationDateTime + 28).ToString();
                                             // An empty value leaves the slot at 0 from the fresh
-                                            // array. Convert.ToInt32 limits the stored value to
-                                            // the int range, although the array holds longs.
+                                            // array. The value is parsed as a 64-bit number, as
+                                            // the array holds longs.
                                             if (sDate.Length > 0)
                                             {
-                                                lDBMigrationDate[iFileNumProg] = Convert.ToInt32(sDate);
+                                                lDBMigrationDate[iFileNumProg] = Convert.ToInt64(sDate);
                                             }
 
                                             // The same rule applies here: an empty value leaves 0,
-                                            // and text that is not an int throws and drops the
+                                            // and text that is not a number throws and drops the
                                             // record.
                                             sDate = Datareader.GetValue(iSQLitePositionCreationDate).ToString();
                                             if (sDate.Length > 0)
                                             {
-                                                lDBFileCreated[iFileNumProg] = Convert.ToInt32(sDate);
+                                                lDBFileCreated[iFileNumProg] = Convert.ToInt64(sDate);
                                             }
 
                                             sProgFolder = s + "\\" + sDBFileNameAlone[iFileNumProg];
@@ -719,13 +721,13 @@ namespace DF_FileSearch
                                             sDate = Datareader.GetValue(iSQLitePositionMigrationDateTime + 28).ToString();
                                             if (sDate.Length > 0)
                                             {
-                                                this.lDBMigrationDate[iProg] = Convert.ToInt32(sDate);
+                                                this.lDBMigrationDate[iProg] = Convert.ToInt64(sDate);
                                             }
 
                                             sDate = Datareader.GetValue(iSQLitePositionCreationDate).ToString();
                                             if (sDate.Length > 0)
                                             {
-                                                this.lDBFileCreated[iProg] = Convert.ToInt32(sDate);
+                                                this.lDBFileCreated[iProg] = Convert.ToInt64(sDate);
                                             }
 
                                             // Every record is tagged with the requested top
