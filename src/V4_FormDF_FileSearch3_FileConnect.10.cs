@@ -118,6 +118,7 @@ namespace DF_FileSearch
                     index++;
                 }
             }
+            iCopyAndPasteLen = index;
             Clipboard.SetFileDropList(strFileCopy);
         }
 
