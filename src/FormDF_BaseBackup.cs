@@ -23,6 +23,7 @@ namespace DF_FileSearch
 		private String  sRuleName = "";
 
 		private Boolean bListBoxOpen = false;
+		private Boolean bCopyError = false;
 
 		public FormDF_BaseBackup()
 		{
@@ -292,11 +293,12 @@ namespace DF_FileSearch
 								progressBar.Minimum = 0;
 								progressBar.Maximum = 100;
 								progressBar.Value     = 1;
+								bCopyError = false;
 
 								DF_CopyBackupDirectory( sBaseFolderNameFull );
 
 								progressBar.Value = 0;
-								labelMessage.Text = "・　バックアッが終了しました。";
+								labelMessage.Text = bCopyError ? "・　一部のフォルダをバックアップできませんでした。" : "・　バックアッが終了しました。";
 							}
 						}
 						catch
@@ -375,8 +377,8 @@ namespace DF_FileSearch
 			//--Subディレクトリを再帰呼出し--------------------------------
 			try
 			{
-				// If listing subfolders throws, for example on access denied, the empty catch
-				// below ends this level without a message. The files already copied stay.
+				// If listing subfolders throws, for example on access denied, the catch below
+				// ends this level and the finish message tells of it. The files already copied stay.
 				String[] subList = Directory.GetDirectories( dirName );
 				foreach( String subName in subList )
 				{
@@ -410,7 +412,7 @@ namespace DF_FileSearch
 					}
 				}
 			}
-			catch {}
+			catch { bCopyError = true; }
 		}
 
 		private String DF_ExtractDirNameDifference( String dName )
