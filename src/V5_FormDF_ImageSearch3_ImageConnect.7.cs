@@ -301,6 +301,7 @@ namespace DF_FileSearch
             {
                 iThumbnailNumColor = 10000;
             }
+            DF_Release_PictureBoxArray(pbColor);
             pbColor = new PictureBox[iThumbnailNumColor];
 
             sFileNameListColorImage = new string[iThumbnailNumColor];
