@@ -451,9 +451,10 @@ namespace DF_FileSearch
                         if ((dInfo.Attributes & FileAttributes.ReparsePoint) == 0)
                         {
                             int iPictureFileNum = 0;
-                            string[] sFName = new string[5000];
-                            bool[] bOut = new bool[5000];
-                            foreach (string strFileName in Directory.GetFiles(dirName))
+                            string[] sAllFiles = Directory.GetFiles(dirName);
+                            string[] sFName = new string[Math.Max(5000, sAllFiles.Length)];
+                            bool[] bOut = new bool[sFName.Length];
+                            foreach (string strFileName in sAllFiles)
                             {
                                 if (dataFile.DF_Check_PictureFile(strFileName))
                                 {
@@ -556,7 +557,7 @@ namespace DF_FileSearch
                 char[] delimiterChars = { '　', ' ' };
                 if (operation == "KW")
                 {
-                    sSearchWordInput = searchWordInputRaw.Split(delimiterChars);
+                    sSearchWordInput = searchWordInputRaw.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     iSSearchWordInputNum = sSearchWordInput.Length;
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
@@ -565,7 +566,7 @@ namespace DF_FileSearch
                 }
                 else if (operation == "FileName")
                 {
-                    sSearchFileNameInput = searchWordInputRaw.Split(delimiterChars);
+                    sSearchFileNameInput = searchWordInputRaw.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     iSSearchWordInputNum = sSearchFileNameInput.Length;
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
@@ -574,7 +575,7 @@ namespace DF_FileSearch
                 }
                 else if (operation == "COLOR")
                 {
-                    sSearchColorInput = searchWordInputRaw.Split(delimiterChars);
+                    sSearchColorInput = searchWordInputRaw.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                     iSSearchWordInputNum = sSearchColorInput.Length;
                     for (int index = 0; index < iSSearchWordInputNum; index++)
                     {
@@ -610,7 +611,8 @@ namespace DF_FileSearch
                           || (extension == sExtensionPP4) || (extension == sExtensionPP5) || (extension == sExtensionPP6)
                           || (extension == sExtensionPP7) || (extension == sExtensionPP8) || (extension == sExtensionPP9)
                           || (extension == sExtensionImage1) || (extension == sExtensionImage2) || (extension == sExtensionImage3)
-                          || (extension == sExtensionImage6)
+                          || (extension == sExtensionImage4) || (extension == sExtensionImage5) || (extension == sExtensionImage6)
+                          || (extension == sExtensionImage7)
                           || (extension == sExtensionPDF) || (extension == sExtensionCSV)
                           || (extension == sExtensionHTML1) || (extension == sExtensionHTML2) || (extension == sExtensionHTML3)
                           || (extension == sExtensionHTML4) || (extension == sExtensionHTML5) || (extension == sExtensionHTML6)
