@@ -101,6 +101,24 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void BinderInTwoCabinets_IsListedOnceInTheAllBindersList()
+        {
+            // the backup window's "all binders" list (Create_BinderAllList)
+            new V2_ReadWriteCabinet().ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
+            new V2_ReadWriteCabinet().ReadWriteCabinet_Table("Write", "Cabinet2", "Name", "キャビネット2");
+            string binderB = Path.Combine(root, "BinderB");
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.Add_NewBinderToCabinet("Cabinet1", "バインダーA", binder, "説明A", "ColorRed");
+            dataFile.Add_NewBinderToCabinet("Cabinet1", "バインダーB", binderB, "説明B", "ColorBlue");
+            dataFile.Add_NewBinderToCabinet("Cabinet2", "バインダーB", binderB, "説明B", "ColorBlue");
+
+            DFDataFile reader = new DFDataFile();
+            reader.Create_BinderAllList();
+            Assert.Equal(2, reader.iBinderNumAll);
+            Assert.Equal(new[] { binder, binderB }, new[] { reader.sBinderAllList[0], reader.sBinderAllList[1] });
+        }
+
+        [Fact]
         public void FileStoredIntoBinder_GetsDBRowAndCsv_AndReadsBack()
         {
             // a file pasted into a binder folder: record, keyword CSV and tag, as the store does
@@ -125,6 +143,22 @@ namespace DF_FileSearch.Tests
             reader.DFCheckCSVFile(file, false, "");
             Assert.Equal("EXIST", reader.CSV.sCSVExist);
             Assert.Equal("A-Corp,DFColor1", reader.CSV.sCSVLineData);
+        }
+
+        [Fact]
+        public void DeletedFile_LosesItsKeywordCsv()
+        {
+            // as the scan station's "削除" does after deleting the page itself
+            string file = NewFile(binder, "scan-001.txt");
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.DF_DFFolder_Create("CSVFile", binder);
+            string csv = dataFile.DF_Convert_FileName(file, "CSV");
+            dataFile.DF_Update_CSVFile(csv, "$KWS1$", "A-Corp", "memo", "");
+            Assert.True(File.Exists(csv));
+
+            dataFile.DF_Delete_File(file);
+            dataFile.DF_Delete_CSVThumbnailFiles(file);
+            Assert.False(File.Exists(csv));
         }
 
         [Fact]
@@ -302,6 +336,22 @@ namespace DF_FileSearch.Tests
 
             string existing = NewFile(binder, "doc.txt");
             Assert.EndsWith("doc-001.txt", dataFile.DF_Create_Renban(existing, "FILE").Replace('\\', '/'));
+        }
+
+        [Fact]
+        public void NamingComponent_KeywordTitle_GivesTheTitleNotTheKeyword()
+        {
+            // kwSet holds the keyword titles (sKWSTitle1..6), kwEntry the set name and keywords (sKWS1..)
+            DFDataFile dataFile = new DFDataFile();
+            string[] kwSet = { "会社", "", "", "", "", "" };
+            string[] kwEntry = { "取引", "A社", "", "", "", "", "" };
+            string[] folders = new string[8];
+            for (int i = 0; i < 8; i++) folders[i] = "";
+            Func<string, string> actual = component => dataFile.DF_NamingKeywordRule_ConvertComponent(
+                component, "ACTUAL", "NAME", "", "", kwSet, kwEntry, "", folders, folders, binder, binder,
+                "", "", "", "", "", "", "", "", new string[6, 2]);
+            Assert.Equal("会社", actual("$KWSTITLE1$"));
+            Assert.Equal("A社", actual("$KWS1$"));
         }
 
         [Fact]
