@@ -298,6 +298,31 @@ namespace DF_FileSearch.Tests
             Assert.Equal("", Column(Db(binder), "report.txt", "KWSSetName"));
         }
 
+        [Fact]
+        public void KeywordEdit_SwitchToAGroupWithFewerKeywords_StoresNoKeywordOfTheFirstGroup()
+        {
+            SeedKeywordTables();
+            var set = new string[500, 12];
+            for (int i = 0; i < 500; i++) for (int j = 0; j < 12; j++) set[i, j] = "";
+            string[] office = { "2", "1", "Office", "1", "2", "", "", "YES", "", "", "", "" };
+            string[] places = { "2", "2", "Places", "1", "", "", "", "", "", "", "", "" };
+            for (int j = 0; j < 12; j++) { set[0, j] = office[j]; set[1, j] = places[j]; }
+            Call(NewInternal("DFDataFile"), "DF_KWTable_ReadWrite", "SET", "WRITE", 2, set, KWFolder);
+            string file = AddFile("report.txt");
+            var edit = Open(new FormDF_KeywordEdit("Single", new[] { file }, binder, binder, 1));
+
+            Get<ComboBox>(edit, "comboBoxKWGroup").SelectedIndex = 2;        // group "Office"
+            Get<ComboBox>(edit, "comboBoxKWSet1").SelectedIndex = 2;         // Place: Osaka
+            Get<ComboBox>(edit, "comboBoxKWSet2").SelectedIndex = 1;         // Kind: Invoice
+            Get<ComboBox>(edit, "comboBoxKWGroup").SelectedIndex = 3;        // group "Places", Place only
+            Get<ComboBox>(edit, "comboBoxKWSet1").SelectedIndex = 1;         // Place: Tokyo
+            Answering(() => Click(edit, "buttonEdit"), On<FormDF_Message>(d => Click(d, "buttonOK")));
+
+            Assert.Equal("Places", Column(Db(binder), "report.txt", "KWSSetName"));
+            Assert.Equal("Tokyo", Column(Db(binder), "report.txt", "KWS1"));
+            Assert.Equal("", Column(Db(binder), "report.txt", "KWS2"));
+        }
+
         private string KWMultipleDb { get { return KWFolder + "\\DF-KWMultipleTable.db"; } }
 
         private string[][] KWMultipleRows(string table)
@@ -707,6 +732,22 @@ namespace DF_FileSearch.Tests
             Get<TextBox>(remove, "textBoxTag").Text = "";
             Click(remove, "buttonOK");
             Assert.Equal("", Column(Db(binder), "photo.jpg", "Tag"));
+        }
+
+        [Fact]
+        public void Tag_NewTagWhenTheBinderHasAHundredTags_IsStoredAndListedFirst()
+        {
+            string file = AddFile("photo.jpg");
+            var old = Enumerable.Range(0, 100).Select(i => "tag" + i).ToArray();
+            File.WriteAllLines(binder + "\\.dfconf\\DF-Tag.csv",
+                new[] { string.Join(",", old), string.Join(",", old.Select(t => "1")) }, System.Text.Encoding.GetEncoding("shift_jis"));
+            var add = Open(new FormDF_TAG_ContextMenu(binder, "UPDATE", file, ""));
+            Get<TextBox>(add, "textBoxTag").Text = "travel";
+            Click(add, "buttonOK");
+            Assert.Equal("travel", Column(Db(binder), "photo.jpg", "Tag"));
+            string[] stored = File.ReadAllLines(binder + "\\.dfconf\\DF-Tag.csv", System.Text.Encoding.GetEncoding("shift_jis"))[0].Split(',');
+            Assert.Equal(101, stored.Length);
+            Assert.Equal("travel", stored[0]);
         }
 
         [Fact]
