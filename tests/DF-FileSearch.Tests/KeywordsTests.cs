@@ -772,6 +772,48 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void IndexEdit_ColourDialogConfirmedWithoutAClick_KeepsTheFilesColour()
+        {
+            string file = AddFile("scan.txt", "DFColor3");
+            var index = new V5_FormDF_IndexEdit("Display", "scan.txt");
+            opened.Add(index);
+            Call(NewInternal("DFDataFile"), "Send_FileInformationToIndexEditor", index, file, "", binder);
+
+            Answering(() => Click(index, "buttonColorEdit"), On<V2_FormDF_Color_Editor>(d => Click(d, "buttonEdit")));
+
+            Assert.Equal("DFColor3", Column(Db(binder), "scan.txt", "Color"));
+        }
+
+        [Fact]
+        public void KeywordSets_DownBeforeAKeywordIsPicked_KeepsTheSetName()
+        {
+            SeedKeywordTables();
+            var edit = Open(new V2_FormDF_KeywordSet_GroupEdit(appData, false));
+
+            Click(edit, "buttonEntryDown");
+            Answering(() => Click(edit, "buttonUpdateDB"), On<FormDF_KeywordSet_Warning>(d => Click(d, "buttonOK")));
+
+            string[][] rows = Csv("DF-KWComponentTable.csv");
+            Assert.Equal(new[] { "Place", "Tokyo", "Osaka" }, new[] { rows[0][2], rows[0][3], rows[0][4] });
+        }
+
+        [Fact]
+        public void KeywordTable_FirstValueEditedThenSaved_LeavesNoOldRow()
+        {
+            var edit = Open(new V3_FormDF_KWMultiple_Edit());
+            Answering(() => Get<ComboBox>(edit, "comboBoxKWTable").SelectedItem = "新規追加",
+                On<V3_FormDF_KWMultiple_TableNameInput>(d => { Get<TextBox>(d, "textBoxTableName").Text = "Clients"; Click(d, "buttonOK"); }));
+            Get<TextBox>(edit, "textBoxC1").Text = "Company";
+            EditRow(edit, 0, "Acme", "Smith");
+            Click(edit, "buttonUpdateDB");
+
+            EditRow(edit, 0, "Apex", "Smith");
+            Click(edit, "buttonUpdateDB");
+
+            Assert.Equal(new[] { "Apex" }, KWMultipleRows("Clients").Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
         public void NewNumberInput_AcceptsOnlyWholeNumbers()
         {
             var input = Open(new FormDF_NewNumberInput());
