@@ -665,6 +665,25 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void SearchConditionEditor_DayCountAbove32767_IsApplied()
+        {
+            var edit = Open(new V4_FormDF_SearchTable_Edit(binder, "Binder1", "RULE", "FILE", "SETUP"));
+            CheckBox date = Get<CheckBox>(edit, "checkBoxDateNO");
+            date.Checked = true;
+            Call(edit, "DF_CheckBox_Selected", date, EventArgs.Empty);
+            RadioButton days = Get<RadioButton>(edit, "radioButtonDayInputNumber");
+            days.Checked = true;
+            Call(edit, "DF_RadioButton_Selected", days, EventArgs.Empty);
+            Get<TextBox>(edit, "textBoxDayInputNumber").Text = "40000";
+
+            Click(edit, "buttonUpdateDB");
+
+            Assert.Equal("COMPLETED", edit.sComplete);
+            Assert.Equal(40000, edit.iSearchTableNumberDays);
+            Assert.Equal(new DFDataFile().DF_Date_CalculateOneWeek(40000), edit.lDateOneWeek);
+        }
+
+        [Fact]
         public void BinderColours_NamedInTheEditor_AreShownWhenFilteringAndFilterByOne()
         {
             // name the five colours of the binder

@@ -451,6 +451,35 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void NamingRule_LastPartMovedDown_KeepsEveryPartWhenOneIsAdded()
+        {
+            var edit = new V4_FormDF_FileIndexRuleEdit("Full", "NAME", binder, "BinderA");
+            edit.Show();
+            // the rule holds $DATA1$ and $SOURCE$; the last part is moved down, then one is added
+            Call(edit, "DF_EntryButton_Clicked", Get<Button>(edit, "buttonE2"), EventArgs.Empty);
+            Click(edit, "buttonDown");
+            Choose(edit, "radioButtonUserName", "DF_Radiobutton_CheckedChanged");
+            Click(edit, "buttonAdd");
+            Click(edit, "buttonEdit");
+
+            Assert.Equal("$DATA1$,$SOURCE$,$USER$", new ReadIni_TopFolder().ReadWriteInitFile(binder, 31, "READ", ""));
+        }
+
+        [Fact]
+        public void NamingRule_ForANewInstructionFile_IsSavedIntoIt()
+        {
+            string file = Path.Combine(root, "新しい手順書.ini");
+            var edit = new V4_FormDF_FileIndexRuleEdit("NAME", file, binder, "新しい手順書", "", "");
+            edit.Show();
+            Choose(edit, "radioButtonFileName", "DF_Radiobutton_CheckedChanged");
+            Click(edit, "buttonAdd");
+            Click(edit, "buttonEdit");
+
+            Assert.Equal("COMPLETED", edit.sComplete);
+            Assert.Equal("$SOURCE$", ReadInstruction(file, 111));
+        }
+
+        [Fact]
         public void FolderManage_CreatesRenamesAndDeletesBinderFolders()
         {
             var f = new FormDF_FolderManage(binder, "BinderA");
