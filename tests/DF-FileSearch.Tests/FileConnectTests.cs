@@ -324,6 +324,68 @@ namespace DF_FileSearch.Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void SearchWithTwoSpacesBetweenWords_ListsOnlyFilesThatMatchAWord()
+        {
+            string a = AddFile("a.txt");
+            AddFile("b.txt");
+            AddFile("report-2024.txt");
+            AddFile("memo.txt");
+            AddCabinetWithBinder();
+
+            var fc = OpenFileConnect(a);
+            var lv = Get<ListView>(fc, "listView");
+            Get<TextBox>(fc, "textBoxSearchText").Text = "report  memo";
+            Call(fc, "DF_SimpleFilter_KeyDown", Get<TextBox>(fc, "textBoxSearchText"), new KeyEventArgs(Keys.Return));
+
+            Assert.NotNull(FindRow(lv, "report-2024.txt"));
+            Assert.NotNull(FindRow(lv, "memo.txt"));
+            Assert.Null(FindRow(lv, "b.txt"));
+            fc.Close();
+        }
+
+        [Fact]
+        public void SearchFindsAKeywordStoredInTheFifthSingleKeyword()
+        {
+            string a = AddFile("a.txt");
+            AddFile("b.txt");
+            string c = AddFile("c.txt");
+            // An instruction stores its fifth single keyword in KWS5 (column 65).
+            var dataFile = new DFDataFile();
+            Assert.True(dataFile.DF_SQLDataFile_ReadRecord(c));
+            dataFile.sSQLiteDataList[65] = "zebra";
+            dataFile.DF_SQLDataFile_UpdateFileData(c, dataFile.sSQLiteDataList, dataFile.lSQLiteDataList);
+            AddCabinetWithBinder();
+
+            var fc = OpenFileConnect(a);
+            var lv = Get<ListView>(fc, "listView");
+            Get<TextBox>(fc, "textBoxSearchText").Text = "zebra";
+            Call(fc, "DF_SimpleFilter_KeyDown", Get<TextBox>(fc, "textBoxSearchText"), new KeyEventArgs(Keys.Return));
+
+            Assert.NotNull(FindRow(lv, "c.txt"));
+            Assert.Null(FindRow(lv, "b.txt"));
+            fc.Close();
+        }
+
+        [Fact]
+        public void ClickingTheGreyFolderRowOfARefreshedList_DoesNotCrash()
+        {
+            string a = AddFile("a.txt");
+            AddFile("b.txt");
+            AddCabinetWithBinder();
+
+            var fc = OpenFileConnect(a);
+            var lv = Get<ListView>(fc, "listView");
+            // The list as a rename, delete or save-as refreshes it: a grey "[Top]" row, then the files.
+            FieldOf(fc.GetType(), "bListViewCreateInitial").SetValue(fc, true);
+            Call(fc, "DF_Start_SearchOperationSQLite", binder);
+            Assert.Equal(Color.LightGray, lv.Items[0].BackColor);
+            lv.Items[0].Selected = true;
+            Call(fc, "DF_SingleMouse_Clicked", lv, EventArgs.Empty);
+            Call(fc, "DFBaseSearchFile_Click", lv, EventArgs.Empty);
+            fc.Close();
+        }
+
         // ---------------------------------------------------------------- rules and error paths
 
         [Fact]
