@@ -697,5 +697,53 @@ namespace DF_FileSearch.Tests
             Assert.False(f.bCloseCheck);
             Assert.Equal("元の説明", ReadInstruction(file, 106));
         }
+
+        [Fact]
+        public void DeleteOption_SeveralFiles_KeepsTheOriginalWhoseCopyFailed()
+        {
+            // the middle file's stored name (key input + its name) is too long for the file system
+            string[] sources = { NewFile("a.txt", "A"), NewFile(new string('長', 83) + ".txt", "L"), NewFile("b.txt", "B") };
+
+            var f = new V4_FormDF_MigrationDirect2("FILESEARCH", sources, 3);
+            PickBinderAndFolder(f, "2024");
+            FillKeywords(f, "請求");
+            Get<CheckBox>(f, "checkBoxFileDelete").Checked = true;
+            Call(f, "DF_CheckBox_Clicked", Get<CheckBox>(f, "checkBoxFileDelete"), EventArgs.Empty);
+            FinishAndSave(f);
+
+            Assert.True(File.Exists(Path.Combine(folder2024, "請求-b.txt")));
+            Assert.False(File.Exists(sources[2]));
+            Assert.Equal("L", File.ReadAllText(sources[1]));
+        }
+
+        [Fact]
+        public void Instruction_ColorWithTagInKeywordRule_IsSetAtTheColorField()
+        {
+            new ReadIni_TopFolder().ReadWriteInitFile(binder, 41, "WRITE", "$DATA1$,$TAG$,$COLOR$");
+            CreateInstruction("見積書整理");
+            var f = new V4_FormDF_MigrationDirect2Instruction("EDIT", "");
+            OpenInstructionNode(f, "見積書整理");
+
+            Call(f, "DF_Color_AppendColorSelection", "DFColor1");   // as the colour button does after the editor
+
+            Assert.Equal("見積,DFColor1", Get<string>(f, "sKeywordDataFull"));
+        }
+
+        [Fact]
+        public void Instruction_Rename_CompanionNameTaken_KeepsTheOldCompanion()
+        {
+            CreateInstruction("見積書整理");
+            string dfconf = Path.Combine(binder, ".dfconf");
+            File.WriteAllText(Path.Combine(dfconf, "DF-Instruction-見積書整理.txt"), "手順のメモ");
+            File.WriteAllText(Path.Combine(dfconf, "DF-Instruction-見積書整理B.txt"), "別のメモ");
+
+            var f = new V4_FormDF_MigrationDirect2Instruction("EDIT", "");
+            OpenInstructionNode(f, "見積書整理");
+            Get<TextBox>(f, "textBoxInstructionName").Text = "見積書整理B";
+            AnswerDialogs(() => Click(f, "buttonFileSave"));
+
+            Assert.Equal("手順のメモ", File.ReadAllText(Path.Combine(dfconf, "DF-Instruction-見積書整理.txt")));
+            Assert.Equal("別のメモ", File.ReadAllText(Path.Combine(dfconf, "DF-Instruction-見積書整理B.txt")));
+        }
     }
 }
