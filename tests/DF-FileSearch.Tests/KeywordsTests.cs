@@ -833,6 +833,26 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void IndexEdit_KeywordColumnClearedBeforeConfirmStoresNoKeywordForIt()
+        {
+            SeedKeywordTables();
+            string file = AddFile("scan.txt");
+            var index = new V5_FormDF_IndexEdit("Display", "scan.txt");
+            opened.Add(index);
+            Call(NewInternal("DFDataFile"), "Send_FileInformationToIndexEditor", index, file, "", binder);
+
+            Answering(() => Click(index, "buttonKWEdit"), On<V5_FormDF_KWSet_Select>(d =>
+            {
+                SelectItem(d, "listViewKWSetAll", 1, "listViewKWSetAll_Clicked");     // set "Kind"
+                SelectItem(d, "listViewKWSet1", 1, "listViewKWSet_Clicked");          // "Letter"
+                Click(d, "buttonDelete1");                                            // column 1 is not to be chosen after all
+                Click(d, "buttonSelection");
+            }));
+            Assert.Equal("", Column(Db(binder), "scan.txt", "KWSTitle1"));
+            Assert.Equal("", Column(Db(binder), "scan.txt", "KWS1"));
+        }
+
+        [Fact]
         public void NewNumberInput_AcceptsOnlyWholeNumbers()
         {
             var input = Open(new FormDF_NewNumberInput());

@@ -561,6 +561,47 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void BackupBinders_BinderPickedAfterAllBindersBacksUpOnlyThatBinder()
+        {
+            WriteCabinet("Cabinet1", "書類");
+            MakeBinder(NewFolder("one", "a.txt"), "一");
+            MakeBinder(NewFolder("two", "b.txt"), "二");
+            string backup = NewFolder("backup");
+
+            var f = new V5_FormDF_BackupBinders();
+            using (var script = new DialogScript().Then<V5_FormDF_CabinetBinder_Manage>(m => Click(m, "buttonDoEdit")))
+            {
+                Click(f, "buttonBackupAll");
+                Assert.Empty(script.Errors);
+            }
+            using (var script = new DialogScript()
+                .Then<V5_FormDF_CabinetBinder_Manage>(m => { ClickNode(m, CabinetNode(m, 0).Nodes[1]); Click(m, "buttonDoEdit"); }))
+            {
+                Click(f, "buttonBinder1");
+                Assert.Empty(script.Errors);
+            }
+            SetField(f, "sBackUpFolderNameFull", backup);
+            // An all-binders run would ask for confirmation first; nothing answers it here.
+            using (var script = new DialogScript())
+            {
+                Click(f, "buttonDoBackup");
+                Assert.Empty(script.Errors);
+            }
+
+            Assert.Equal("data of b.txt", File.ReadAllText(Path.Combine(backup, "two", "b.txt")));
+            Assert.False(Directory.Exists(Path.Combine(backup, "one")));
+        }
+
+        [Fact]
+        public void CabinetManager_ClickOnTheRootNodeIsNoChoice()
+        {
+            WriteCabinet("Cabinet1", "書類");
+            var m = new V5_FormDF_CabinetBinder_Manage("Binder-Select");
+            ClickNode(m, ((TreeView)Field(m, "treeViewCabinetBinder")).Nodes[0]);
+            Assert.False(m.bStatus);
+        }
+
+        [Fact]
         public void BaseBackup_FromToolsWindow_CopiesBinderTreeIntoItsBackupFolder()
         {
             WriteCabinet("Cabinet1", "書類");
