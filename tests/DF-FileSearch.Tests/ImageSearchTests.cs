@@ -456,6 +456,50 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void ConnectDialog_SimpleFilterWithTwoSpaces_MatchesOnlyTheWords()
+        {
+            string beach = AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "sunset.jpg");
+            AddPhoto(binder, "mountain.jpg");
+            AddCabinetWithBinder();
+
+            var connect = new V5_FormDF_ImageSearch3_ImageConnect("ADD", "DISPLAY", beach, binder, "BinderA", "キャビネット1", "", "Cabinet1");
+            connect.Show();
+            var tree = Get<TreeView>(connect, "treeViewCabinetBinder");
+            TreeNode binderNode = tree.Nodes[0].Nodes[0].Nodes[0];
+            Call(connect, "DF_NodeSelected_CabinetBinder", tree, new TreeNodeMouseClickEventArgs(binderNode, MouseButtons.Left, 1, tree.Width - 2, tree.Height - 2));
+
+            // the filter box, two spaces typed between the words
+            SetText(connect, "textBoxSearchText", "beach  sunset");
+            Call(connect, "DF_DoSearchSimple_List");
+
+            Assert.Equal(new[] { "beach.jpg", "sunset.jpg" }, ShownNames(connect));
+        }
+
+        [Fact]
+        public void ListDialog_RemovingTwoAdjacentLinks_KeepsTheRest()
+        {
+            string beach = AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "a.jpg");
+            AddPhoto(binder, "b.jpg");
+            AddPhoto(binder, "c.jpg");
+            // the links as stored on Windows, folder + "\\" + name
+            string a = binder + "\\a.jpg", b = binder + "\\b.jpg", c = binder + "\\c.jpg";
+            string[] slots = { a, b, c, "", "", "", "", "", "", "" };
+
+            using (var list = new V5_FormDF_ImageSearch3_ImageConnect_List("DISPLAY-DELETE", "DISPLAY", beach, binder, "BinderA", slots, 3))
+            {
+                PictureBox[] boxes = Get<PictureBox[]>(list, "pb");
+                boxes[0].Text = "Selected";
+                boxes[1].Text = "Selected";
+                Call(list, "DF_PictureConnect_DeleteFromList");
+
+                Assert.Equal(c, list.sPictureListSelected[0]);
+                Assert.Equal("", list.sPictureListSelected[1]);
+            }
+        }
+
+        [Fact]
         public void ConnectWithNothingSelected_ConnectsNothing()
         {
             string beach = AddPhoto(binder, "beach.jpg");
