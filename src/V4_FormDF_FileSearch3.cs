@@ -78,7 +78,7 @@ namespace DF_FileSearch
         private string sSelectedFullFileName = "";
 
         private const int iFileTypeNumTotal = 13;
-        private const int iSearchNameNumMax = 100;
+        private const int iSearchNameNumMax = 200;
         private const int iSearchTableEntryNum = 15;
         private const int iCopyAndPasteLenMax = 200;
         private const int iCheckBoxColorNumMax = 6;
@@ -446,7 +446,7 @@ namespace DF_FileSearch
         private string sSearchTableColor = "";
         public string sSearchTableNumberDays = "";
         /// <summary>
-        /// One row per saved search, up to 100 rows. Each row has 15 columns, one per search-table
+        /// One row per saved search, up to 200 rows. Each row has 15 columns, one per search-table
         /// entry such as name, words, type, dates, colour and day count.
         /// </summary>
         private string[,] sSearchNameList = new string[iSearchNameNumMax, iSearchTableEntryNum];
