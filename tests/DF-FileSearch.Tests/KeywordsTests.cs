@@ -542,6 +542,22 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void SearchCondition_RegisteredInTheFileWindow_WithMoreThan100Saved_IsAppended()
+        {
+            // the condition editor keeps up to 200; the file window read only 100 and then threw
+            SaveConditions(Enumerable.Range(1, 101).Select(i => "w" + i).ToArray());
+            var form = OpenFileWindow();
+            Answering(() => Click(form, "buttonSetupRegister"), On<FormDF_NewNameInput>(d =>
+            {
+                Get<TextBox>(d, "textBoxName").Text = "Trips";
+                Click(d, "buttonOK");
+            }));
+            Assert.Equal(102, SavedNames().Length);
+            Assert.Equal("Trips", Saved("102", 1));
+            Assert.Equal("w101", Saved("101", 3));
+        }
+
+        [Fact]
         public void SearchCondition_PickedInTheFileWindow_FiltersTheBinder()
         {
             AddTaggedFile("a.txt", "work");
