@@ -1,6 +1,6 @@
 // Stand-in for Microsoft Outlook's interop assembly (Microsoft.Office.Interop.Outlook), which is a
 // host program and cannot be had here. It replaces only the members DF_FileSearch calls:
-//   DFDataFile.5.cs        contacts:  Application.Session.GetDefaultFolder(olFolderContacts).Items
+//   DFDataFile             contacts:  Application.Session.GetDefaultFolder(olFolderContacts).Items
 //                                     as _ContactItem (FirstName, LastName, Email1Address,
 //                                     Business2TelephoneNumber, BusinessAddress)
 //   V2_FormDF_MailSetup    sending:   Application.CreateItem(olMailItem) as MailItem
