@@ -8,7 +8,7 @@ using Xunit;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// Data layer (issue 3): DFDataFile, the INI readers (ReadIni, ReadIni_TopFolder,
+    /// Data layer: DFDataFile, the INI readers (ReadIni, ReadIni_TopFolder,
     /// V2_ReadWriteCabinet) and the per-folder SQLite index .DFCSVFolder\DFData.db.
     /// </summary>
     public class DataLayerTests : IDisposable

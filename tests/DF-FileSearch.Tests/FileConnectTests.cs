@@ -15,9 +15,9 @@ using static DF_FileSearch.Tests.FormAccess;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// Related files (issue 5): the file window's "関連ファイルの追加" opens
+    /// Related files: the file window's "関連ファイルの追加" opens
     /// V4_FormDF_FileSearch3_FileConnect, and "関連ファイルの表示" opens
-    /// V4_FormDF_FileSearch3_FileConnect_List ("EDIT"); in photo mode (issue 15) the photo menu's
+    /// V4_FormDF_FileSearch3_FileConnect_List ("EDIT"); in photo mode the photo menu's
     /// "関連写真の追加" / "関連写真の表示" open V5_FormDF_ImageSearch3_ImageConnect and its list.
     /// </summary>
     public class FileConnectTests : IDisposable

@@ -14,7 +14,7 @@ using static DF_FileSearch.Tests.FormAccess;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// The file and photo window V4_FormDF_FileSearch3 (issue 4), opened as Program.cs opens it
+    /// The file and photo window V4_FormDF_FileSearch3, opened as Program.cs opens it
     /// for FILE and IMAGE: a binder is clicked in the cabinet tree, rows are selected and the
     /// list's context menu is used; the dialogs it opens are answered through their own buttons.
     /// </summary>

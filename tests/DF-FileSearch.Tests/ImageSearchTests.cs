@@ -13,7 +13,7 @@ using static DF_FileSearch.Tests.FormAccess;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// Photo windows (issue 6): V5_FormDF_ImageSearch3 (browse, search, colour, tags, rotation),
+    /// Photo windows: V5_FormDF_ImageSearch3 (browse, search, colour, tags, rotation),
     /// V5_FormDF_ImageSearch3_ImageConnect (pick related photos) and
     /// V5_FormDF_ImageSearch3_ImageConnect_List (list them).
     /// </summary>

@@ -14,7 +14,7 @@ namespace DF_FileSearch.Tests
 {
     /// <summary>
     /// Keywords, keyword sets and groups, the multiple-keyword tables, search conditions, colours
-    /// and tags (issue 9). Each test works in a fresh temp folder with DF_APPDATA pointing into it,
+    /// and tags. Each test works in a fresh temp folder with DF_APPDATA pointing into it,
     /// drives the forms through their own handlers, answers the dialogs they open as a user would,
     /// and checks what was written: the keyword CSV tables, the SQLite databases, the INI files.
     /// Binder paths are joined with "\" as on Windows (MONO_IOMAP maps them), because the colour

@@ -16,7 +16,7 @@ using static DF_FileSearch.Tests.FormAccess;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// Mail (issue 10): the allowed mailing lists kept by V2_FormDF_MailingList_Editor, sending the
+    /// Mail: the allowed mailing lists kept by V2_FormDF_MailingList_Editor, sending the
     /// file window's selected files through V2_FormDF_MailServerSelection and
     /// V2_FormDF_MailSetupSMTP (to a sink on 127.0.0.1:25) or V2_FormDF_MailSetup (to the Outlook
     /// stand-in in DF_OUTLOOK_FOLDER), and reading Outlook contacts.

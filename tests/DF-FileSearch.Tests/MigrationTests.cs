@@ -11,7 +11,7 @@ using static DF_FileSearch.Tests.FormAccess;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// Storing files into binders (issue 7): the storing wizard V4_FormDF_MigrationDirect2, the
+    /// Storing files into binders: the storing wizard V4_FormDF_MigrationDirect2, the
     /// instruction editor V4_FormDF_MigrationDirect2Instruction and running an instruction, the
     /// naming rule editor V4_FormDF_FileIndexRuleEdit and the folder editor FormDF_FolderManage.
     /// Each test builds a cabinet with one binder (BinderA, folder 2024), drives the forms through

@@ -10,7 +10,7 @@ using Xunit;
 namespace DF_FileSearch.Tests
 {
     /// <summary>
-    /// The start (issue 2): each button of the start window, and each mode of Program.Main,
+    /// The start: each button of the start window, and each mode of Program.Main,
     /// opens its window. A timer closes the window that opened and records its type. The two Outlook
     /// modes close their window themselves (MigrationTests runs them).
     /// </summary>
