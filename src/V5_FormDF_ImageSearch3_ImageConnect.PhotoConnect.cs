@@ -522,8 +522,8 @@ namespace DF_FileSearch
             {
                 if (dataFile.DF_SQLDataFile_ReadRecord(sSelectedImageNameFull) == true)
                 {
-                    string[] sDataRecord = new string[68];
-                    for (int i = 0; i < 68; i++)
+                    string[] sDataRecord = new string[iSQLiteEntryNumMax];
+                    for (int i = 0; i < iSQLiteEntryNumMax; i++)
                     {
                         sDataRecord[i] = dataFile.sSQLiteDataList[i];
                     }
