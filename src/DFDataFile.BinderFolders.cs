@@ -627,6 +627,7 @@ namespace DF_FileSearch
                 {
                     break;
                 }
+                MailingListAllowedNum++;
                 string sMailingAddress;
                 string sMailingName;
                 for (j = 0; j < 100; j++)
@@ -650,7 +651,7 @@ namespace DF_FileSearch
                 }
 
                 }
-                iCabinetNumRead = MailingListAllowedNum;
+                iMailingListAllowedNumRead = MailingListAllowedNum;
         }
         
         /// <summary>

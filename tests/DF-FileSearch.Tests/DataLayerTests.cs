@@ -101,6 +101,18 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void AllowedMailingLists_AreCounted_AndTheCabinetCountStays()
+        {
+            new V2_ReadWriteCabinet().ReadWriteCabinet_Table("Write", "Cabinet1", "Name", "キャビネット1");
+            new V2_ReadWriteMailingList().ReadWriteMailingList_Table("Write", "MailingListAllowed1", "Name", "取引先");
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.Read_CabinetIniFile();
+            dataFile.DF_Read_EntriesMailingListAllowed();
+            Assert.Equal(1, dataFile.iCabinetNumRead);
+            Assert.Equal(1, dataFile.iMailingListAllowedNumRead);
+        }
+
+        [Fact]
         public void BinderInTwoCabinets_IsListedOnceInTheAllBindersList()
         {
             // the backup window's "all binders" list (Create_BinderAllList)
