@@ -862,8 +862,8 @@ namespace DF_FileSearch
                                 sqlite_data_set = sqlite_data_set + "MigrationTime=" + DF_AddSQLiteParameter(command, lSQLiteDataList[1].ToString()) + ", ";
                                 sqlite_data_set = sqlite_data_set + "CreationDate=" + DF_AddSQLiteParameter(command, lSQLiteDataList[2].ToString()) + ", ";
                                 sqlite_data_set = sqlite_data_set + "CreationTime=" + DF_AddSQLiteParameter(command, lSQLiteDataList[3].ToString()) + ", ";
-                                sqlite_data_set = sqlite_data_set + "CreationDate=" + DF_AddSQLiteParameter(command, lSQLiteDataList[4].ToString()) + ", ";
-                                sqlite_data_set = sqlite_data_set + "CreationTime=" + DF_AddSQLiteParameter(command, lSQLiteDataList[5].ToString()) + " ";
+                                sqlite_data_set = sqlite_data_set + "PictureTakenDate=" + DF_AddSQLiteParameter(command, lSQLiteDataList[4].ToString()) + ", ";
+                                sqlite_data_set = sqlite_data_set + "PictureTakenTime=" + DF_AddSQLiteParameter(command, lSQLiteDataList[5].ToString()) + " ";
 
 
                                 // The match is on file name only, within this folder's database.

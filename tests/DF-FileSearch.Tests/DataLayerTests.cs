@@ -191,6 +191,25 @@ namespace DF_FileSearch.Tests
                 + " " + reader.DF_Reformat_MigrationTime(reader.sSQLiteDataList[iPictureTime]));
         }
 
+        [Fact]
+        public void FullRecordUpdate_StoresThePictureDate_AndKeepsTheCreationDate()
+        {
+            string file = NewFile(binder, "c.txt");
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, file);
+            Assert.True(dataFile.DF_SQLDataFile_ReadRecord(file));
+            long created = dataFile.lSQLiteDataList[2];
+            dataFile.lSQLiteDataList[4] = 20231130;
+            dataFile.lSQLiteDataList[5] = 81542;
+            dataFile.DF_SQLDataFile_UpdateFileData(file, dataFile.sSQLiteDataList, dataFile.lSQLiteDataList);
+
+            DFDataFile reader = new DFDataFile();
+            Assert.True(reader.DF_SQLDataFile_ReadRecord(file));
+            Assert.Equal(created, reader.lSQLiteDataList[2]);
+            Assert.Equal(20231130L, reader.lSQLiteDataList[4]);
+            Assert.Equal(81542L, reader.lSQLiteDataList[5]);
+        }
+
         // A small JPEG with an APP1 Exif block: Make, Model (IFD0) and DateTimeOriginal (Exif IFD).
         private static byte[] JpegWithExif(string make, string model, string dateTime)
         {
