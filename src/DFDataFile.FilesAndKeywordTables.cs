@@ -19,11 +19,11 @@ namespace DF_FileSearch
             string difference = "";
             string wkDriveCode = "";
 
-            // A path counts as a network path when it contains a double backslash. It is rewritten
-            // to a local drive path built from the last character of the share root. For example,
-            // "\\pc\c\docs\a.txt" has the root "\\pc\c", which becomes "c:", so the result is
-            // "c:\docs\a.txt".
-            if (fileName.Contains(@"\\"))
+            // A network path to a share on this computer is rewritten to a local drive path built
+            // from the last character of the share root. For example, "\\pc\c\docs\a.txt" on the
+            // computer "pc" has the root "\\pc\c", which becomes "c:", so the result is
+            // "c:\docs\a.txt". A path to another computer's share is deleted as given.
+            if (fileName.StartsWith(@"\\" + Environment.MachineName + @"\", StringComparison.OrdinalIgnoreCase))
             {
                 try
                 {
