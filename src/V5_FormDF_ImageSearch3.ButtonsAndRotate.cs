@@ -349,6 +349,11 @@ namespace DF_FileSearch
                 // operation "SLIDESHOW", "ROTATE-BY-UPDATE", "ROTATE-NO-UPDATE", "SEND-MAIL"
 
                  int i = 0;
+                 // The passed box's position in pb is its slot on the page.
+                 for (int ii = 0; ii < iFileSelectedNumTM; ii++)
+                 {
+                     if (pictureBox == pb[ii]) { i = ii; }
+                 }
                  // Each page shows eight thumbnails, so the first image on page n is slot 8 * n.
                  // For example, page 2 starts at slot 16.
                  i += 8 * iPageNum;

@@ -127,6 +127,22 @@ namespace DF_FileSearch.Tests
         // ---------------------------------------------------------------- jobs
 
         [Fact]
+        public void CheckSelection_TakesThePassedThumbnail()
+        {
+            AddPhoto(binder, "beach.jpg");
+            AddPhoto(binder, "mountain.jpg");
+            var form = OpenBinder();
+
+            // the second thumbnail on the page
+            PictureBox box = Get<PictureBox[]>(form, "pb")[1];
+            Call(form, "DF_Check_Selection", box, "SLIDESHOW");
+
+            string photo = new DFDataFile().DF_Convert_FileName(box.Tag.ToString(), "THUMBNAIL-ORIGINAL");
+            Assert.Equal(Norm(photo), Norm(Get<string>(form, "sSelectedImageNameFull")));
+            Assert.Equal(1, Get<int>(form, "iIndexSelected"));
+        }
+
+        [Fact]
         public void BrowseABindersPhotos_AsThumbnails()
         {
             AddPhoto(binder, "beach.jpg");
