@@ -598,13 +598,12 @@ namespace DF_FileSearch
                     iImageListIndex[i] = iImageListIndexOrg[i];
                 }
 
-                // The thumbnail list uses the main list's dates as keys, and only as many entries
-                // as both lists hold are copied.
+                // The thumbnail list uses its own dates as keys, over all its entries.
                 if (iFileSelectedNumTM >= iFileSelectedNum)
                 {
-                    for (int i = 0; i < iFileSelectedNum; i++)
+                    for (int i = 0; i < iFileSelectedNumTM; i++)
                     {
-                        sImageListSortTM[i] = sImageListDate[i];
+                        sImageListSortTM[i] = sImageListDateTM[i];
                         iImageListIndexTM[i] = iImageListIndexOrgTM[i];
                     }
                 }
@@ -612,7 +611,7 @@ namespace DF_FileSearch
                 {
                     for (int i = 0; i < iFileSelectedNumTM; i++)
                     {
-                        sImageListSortTM[i] = sImageListDate[i];
+                        sImageListSortTM[i] = sImageListDateTM[i];
                         iImageListIndexTM[i] = iImageListIndexOrgTM[i];
                     }
 
