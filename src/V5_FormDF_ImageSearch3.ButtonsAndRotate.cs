@@ -349,6 +349,11 @@ namespace DF_FileSearch
                 // operation "SLIDESHOW", "ROTATE-BY-UPDATE", "ROTATE-NO-UPDATE", "SEND-MAIL"
 
                  int i = 0;
+                 // The passed box's position in pb is its slot on the page.
+                 for (int ii = 0; ii < iFileSelectedNumTM; ii++)
+                 {
+                     if (pictureBox == pb[ii]) { i = ii; }
+                 }
                  // Each page shows eight thumbnails, so the first image on page n is slot 8 * n.
                  // For example, page 2 starts at slot 16.
                  i += 8 * iPageNum;
@@ -593,13 +598,12 @@ namespace DF_FileSearch
                     iImageListIndex[i] = iImageListIndexOrg[i];
                 }
 
-                // The thumbnail list uses the main list's dates as keys, and only as many entries
-                // as both lists hold are copied.
+                // The thumbnail list uses its own dates as keys, over all its entries.
                 if (iFileSelectedNumTM >= iFileSelectedNum)
                 {
-                    for (int i = 0; i < iFileSelectedNum; i++)
+                    for (int i = 0; i < iFileSelectedNumTM; i++)
                     {
-                        sImageListSortTM[i] = sImageListDate[i];
+                        sImageListSortTM[i] = sImageListDateTM[i];
                         iImageListIndexTM[i] = iImageListIndexOrgTM[i];
                     }
                 }
@@ -607,7 +611,7 @@ namespace DF_FileSearch
                 {
                     for (int i = 0; i < iFileSelectedNumTM; i++)
                     {
-                        sImageListSortTM[i] = sImageListDate[i];
+                        sImageListSortTM[i] = sImageListDateTM[i];
                         iImageListIndexTM[i] = iImageListIndexOrgTM[i];
                     }
 
