@@ -635,6 +635,15 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void BaseBackup_ContextMenu_ShowsEachEntryOnce()
+        {
+            var f = new FormDF_BaseBackup(NewFolder("base"), "基本", "");
+            var menu = (ContextMenuStrip)Field(f, "DFContextMenuStrip");
+            Call(f, "DF_TAG_ContextMenuOpening", menu, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal(11, menu.Items.Count);
+        }
+
+        [Fact]
         public void DatabaseManager_ShowsBinderRowsAndEditsOne()
         {
             WriteCabinet("Cabinet1", "書類");
