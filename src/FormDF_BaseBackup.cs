@@ -282,8 +282,8 @@ namespace DF_FileSearch
 					fdfNC.ShowDialog();
 					if( fdfNC.bContinueOrBack )
 					{
-						// An exception from folder creation or copying ends the run here. The
-						// finish message is then not set and the bar keeps its last value.
+						// An exception from folder creation or copying ends the run here, and the
+						// message tells of it. The bar keeps its last value.
 						try
 						{
 							// False when the target subfolder already exists, so an earlier backup
@@ -303,6 +303,7 @@ namespace DF_FileSearch
 						}
 						catch
 						{
+							labelMessage.Text = "・　バックアップを完了できませんでした。";
 						}
 					}
 				}

@@ -635,6 +635,22 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void BaseBackup_DestinationCannotBeCreated_SaysTheBackupDidNotFinish()
+        {
+            string taken = Path.Combine(root, "taken");
+            File.WriteAllText(taken, "a file where the backup folder should go");
+            var f = new FormDF_BaseBackup(NewFolder("base", "a.txt"), "基本", taken);
+            SetText(f, "comboBoxNewName", "base");
+
+            using (var script = new DialogScript().Then<FormDF_NewNameConfirm>(c => Click(c, "buttonOK")))
+            {
+                Click(f, "buttonStart", "button_Clicked");
+                Assert.Empty(script.Errors);
+            }
+            Assert.NotEqual("", Text(f, "labelMessage"));
+        }
+
+        [Fact]
         public void BaseBackup_ContextMenu_ShowsEachEntryOnce()
         {
             var f = new FormDF_BaseBackup(NewFolder("base"), "基本", "");
