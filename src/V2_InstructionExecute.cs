@@ -1317,9 +1317,9 @@ namespace DF_FileSearch {
             // update SQLite only new file detected
             // do not update existing record
             try {
-                // A row is looked up by bare file name only, not by folder. A same-named file
-                // already indexed here therefore blocks the insert, and an existing row is never
-                // updated.
+                // A row is looked up by bare file name only, not by folder, in the stored form
+                // with apostrophes as spaces. A same-named file already indexed here therefore
+                // blocks the insert, and an existing row is never updated.
                 bool blRecordExist = false;
                 // Check whether File Exists
                 string folderNameSQLiteFull = sRuleTargetFolderSQLiteFull;
@@ -1334,7 +1334,7 @@ namespace DF_FileSearch {
                                 try {
                                     sConnect.Open();
                                     sCommand.CommandText = "Select * from FileInfo WHERE FileName==@FileName";
-                                    sCommand.Parameters.AddWithValue("@FileName", fileNameOnly);
+                                    sCommand.Parameters.AddWithValue("@FileName", sSQLiteDataList[iSQLitePositionFileName]);
 
                                     SQLiteDataReader reader = sCommand.ExecuteReader();
 

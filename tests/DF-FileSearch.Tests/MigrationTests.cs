@@ -421,6 +421,25 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void RunningAnInstructionTwice_ForAnOutlookMailWithAnApostrophe_KeepsOneRow()
+        {
+            string file = CreateInstruction("見積書整理");
+            new ReadIni_Instruction().ReadWriteInitFile(file, 206, "WRITE", "O'Brien");   // key input
+            for (int run = 0; run < 2; run++)
+            {
+                new V2_InstructionExecute().DF_Instruction_Execute("MS-OUTLOOK", new[] { "" }, 1, Path.GetFileName(file), "NONE", binder);
+            }
+
+            using (var cn = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(folder2024, ".DFCSVFolder", "DFData.db")))
+            using (var cmd = cn.CreateCommand())
+            {
+                cn.Open();
+                cmd.CommandText = "SELECT COUNT(*) FROM FileInfo";
+                Assert.Equal(1L, (long)cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void EditedNamingRule_NamesTheNextStoredFile()
         {
             var edit = new V4_FormDF_FileIndexRuleEdit("Full", "NAME", binder, "BinderA");
