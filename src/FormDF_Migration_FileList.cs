@@ -60,6 +60,7 @@ namespace DF_FileSearch
         DFDataFile dataFile           = new DFDataFile();
 
         SystemIconsImageList sysIcons = new SystemIconsImageList();
+        private int iImageListBase = 0;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PictureBox pictureBoxDFLogo;
@@ -176,6 +177,14 @@ namespace DF_FileSearch
             if (File.Exists(sIconFileColor6Full))
             {
                 ilSmall.Images.Add(Image.FromFile(sIconFileColor6Full));
+            }
+            // These images go after the file-type icons in the lists assigned to listView, from
+            // iImageListBase on, so the colour marks can pick them.
+            iImageListBase = sysIcons.SmallIconsImageList.Images.Count;
+            foreach (Image image in ilSmall.Images)
+            {
+                sysIcons.SmallIconsImageList.Images.Add(image);
+                sysIcons.LargeIconsImageList.Images.Add(image);
             }
 
             this.DF_DisplayFile_ColumnHeader();
@@ -378,31 +387,31 @@ namespace DF_FileSearch
                         strColorCSV = strColorCSV.Trim();
 
                         // A colour of "" or "0" keeps the system icon. "DFColorN", for N from 1 to
-                        // 5, picks image index N + 2, so "DFColor4" gives 6. Any other value,
-                        // including "DFColor6", also keeps the system icon. These indexes point
-                        // into the sysIcons lists assigned to listView.
+                        // 5, picks image N + 2 of those the constructor added from
+                        // iImageListBase on, so "DFColor4" gives iImageListBase + 6. Any other
+                        // value, including "DFColor6", also keeps the system icon.
                         if (strColorCSV == "" || strColorCSV == "0")
                         {
                         }
                         else if (strColorCSV == "DFColor1")
                         {
-                            lvi.ImageIndex = 3;
+                            lvi.ImageIndex = iImageListBase + 3;
                         }
                         else if (strColorCSV == "DFColor2")
                         {
-                            lvi.ImageIndex = 4;
+                            lvi.ImageIndex = iImageListBase + 4;
                         }
                         else if (strColorCSV == "DFColor3")
                         {
-                            lvi.ImageIndex = 5;
+                            lvi.ImageIndex = iImageListBase + 5;
                         }
                         else if (strColorCSV == "DFColor4")
                         {
-                            lvi.ImageIndex = 6;
+                            lvi.ImageIndex = iImageListBase + 6;
                         }
                         else if (strColorCSV == "DFColor5")
                         {
-                            lvi.ImageIndex = 7;
+                            lvi.ImageIndex = iImageListBase + 7;
                         }
 
                         if (sToolTipDisplay == "DISPLAY" && sFolderNameFull.Length > 0)
