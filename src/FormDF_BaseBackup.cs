@@ -282,8 +282,8 @@ namespace DF_FileSearch
 					fdfNC.ShowDialog();
 					if( fdfNC.bContinueOrBack )
 					{
-						// An exception from folder creation or copying ends the run here. The
-						// finish message is then not set and the bar keeps its last value.
+						// An exception from folder creation or copying ends the run here, and the
+						// message tells of it. The bar keeps its last value.
 						try
 						{
 							// False when the target subfolder already exists, so an earlier backup
@@ -303,6 +303,7 @@ namespace DF_FileSearch
 						}
 						catch
 						{
+							labelMessage.Text = "・　バックアップを完了できませんでした。";
 						}
 					}
 				}
@@ -469,90 +470,6 @@ namespace DF_FileSearch
 		{
 			// Cleared first because the items are added again on every opening.
 			DFContextMenuStrip.Items.Clear();
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
-
-			DFContextMenuStrip.Items.Add("ファイルを開く") ;
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("名前の変更");
-			DFContextMenuStrip.Items.Add("名前を付けて保存");
-			DFContextMenuStrip.Items.Add("コピー");
-			DFContextMenuStrip.Items.Add("削除");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　「みんなのきまり」でファイルの整理");
-			DFContextMenuStrip.Items.Add("[JALNERO] 　説明文の編集");
-			DFContextMenuStrip.Items.Add("-");
-			DFContextMenuStrip.Items.Add("メニューを閉じる");
 
 			DFContextMenuStrip.Items.Add("ファイルを開く") ;
 			DFContextMenuStrip.Items.Add("-");
