@@ -829,9 +829,6 @@ namespace DF_FileSearch
 
             DF_Set_ToolTip();
 
-            /* SearchTable Read for Current File Type */
-            DF_SearchTable_ReadCurrentFileType();
-
             bSearchStart = true;
 
             // Maps the caller's operation name to an index: FILE = 0, MAIL = 1, EXCEL = 2,
@@ -852,6 +849,8 @@ namespace DF_FileSearch
             // Must run after iOperationType is set, since the masks can depend on which operation
             // opened the form.
             FormDF_SetFileTypeMasks();
+            /* SearchTable Read for Current File Type */
+            DF_SearchTable_ReadCurrentFileType();
             treeViewCabinetBinder.BringToFront();
             // The tree must exist before its ContextMenuStrip is accessed below. If the tree had
             // no strip assigned, subscribing to Opening would throw NullReferenceException.

@@ -558,6 +558,19 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void SearchCondition_RegisteredInTheFileWindow_KeepsTheFileTypesItSearches()
+        {
+            var form = OpenFileWindow();
+            Answering(() => Click(form, "buttonSetupRegister"), On<FormDF_NewNameInput>(d =>
+            {
+                Get<TextBox>(d, "textBoxName").Text = "Trips";
+                Click(d, "buttonOK");
+            }));
+            // Word, Excel, PowerPoint, image, HTML and PDF are searched, as the window opened
+            Assert.StartsWith("1 1 1 1 1 1 0 0", Saved("1", 11));
+        }
+
+        [Fact]
         public void SearchCondition_PickedInTheFileWindow_FiltersTheBinder()
         {
             AddTaggedFile("a.txt", "work");
