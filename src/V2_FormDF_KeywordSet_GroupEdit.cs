@@ -259,9 +259,11 @@ namespace DF_FileSearch
 		    }
 		    else if (bt == buttonBack)
 		    {
-                // After a confirmed save the form closes without asking again.
+                // After a confirmed save the form closes without asking again. The table is written
+                // first, so edits made since the save are kept.
                 if (sUpdateCancel == "UPDATED")
                 {
+                    dataFile.DF_KWTable_ReadWrite("COMPONENT", "WRITE", iKWComponentTableNum, sKWComponentTable, sKWGroupFolderFull);
                     Close();
                 }
                 else

@@ -220,6 +220,21 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void KeywordSets_EditedAfterSavingThenBack_KeepTheEdit()
+        {
+            var edit = Open(new V2_FormDF_KeywordSet_GroupEdit(appData, false));
+            Answering(() => Click(edit, "buttonAddKWComponent"), On(TypeName("Place")));
+            Get<TextBox>(edit, "textBoxE1").Text = "Tokyo";
+            Answering(() => Click(edit, "buttonUpdateDB"), On<FormDF_KeywordSet_Warning>(d => Click(d, "buttonOK")));
+
+            Get<TextBox>(edit, "textBoxE2").Text = "Osaka";
+            Click(edit, "buttonBack");
+
+            string[][] rows = Csv("DF-KWComponentTable.csv");
+            Assert.Equal(new[] { "Place", "Tokyo", "Osaka" }, new[] { rows[0][2], rows[0][3], rows[0][4] });
+        }
+
+        [Fact]
         public void KeywordGroups_CreateRenameAndDelete_AreSavedToTheSetTable()
         {
             SeedKeywordTables();
