@@ -491,20 +491,22 @@ namespace DF_FileSearch
     {
        ListViewItem lvi = new ListViewItem(Path.GetFileName(fName),0);
        string bTop = Path.GetDirectoryName(fName);
-       lvi.ImageIndex = 1;
+       // The file and colour images of DFImageList sit in the list view's lists from
+       // iImageListBase on.
+       lvi.ImageIndex = iImageListBase + 1;
        // replace with target Icon
        if (color != "" && color != "0")
        {
            if (color == "DFColor1")
-              lvi.ImageIndex = 3;
+              lvi.ImageIndex = iImageListBase + 3;
            else if (color == "DFColor2")
-              lvi.ImageIndex = 4;
+              lvi.ImageIndex = iImageListBase + 4;
            else if (color == "DFColor3")
-              lvi.ImageIndex = 5;
+              lvi.ImageIndex = iImageListBase + 5;
            else if (color == "DFColor4")
-              lvi.ImageIndex = 6;
+              lvi.ImageIndex = iImageListBase + 6;
            else if (color == "DFColor5")
-              lvi.ImageIndex = 7;
+              lvi.ImageIndex = iImageListBase + 7;
        }
 
        try

@@ -386,6 +386,7 @@ namespace DF_FileSearch {
 
 		private ImageList DFImageList					= new ImageList();
 		private SystemIconsImageList sysIcons			= new SystemIconsImageList();
+		private int iImageListBase						= 0;
 		private int iImageIndexNum						= 0;
 
 		private string sFolderNamePrevious				= "";
@@ -620,11 +621,17 @@ namespace DF_FileSearch {
 			if (File.Exists(DFIndexDataFull)) {
 				DFImageList.Images.Add(Image.FromFile(DFIndexDataFull));
 			}
-			// The list is shared by the tree and both context menus, so removing or reordering an
-			// entry above changes icons in all three.
+			// The list is shared by the tree and both context menus, and copied after the file-type
+			// icons of the list view's lists from iImageListBase on, so removing or reordering an
+			// entry above changes icons in all four.
 			treeViewCabinetBinder.ImageList	= DFImageList;
 			DFContextMenuStrip.ImageList	= DFImageList;
 			DFContextMenuStripTree.ImageList	= DFImageList;
+			iImageListBase = sysIcons.SmallIconsImageList.Images.Count;
+			foreach (Image image in DFImageList.Images) {
+				sysIcons.SmallIconsImageList.Images.Add(image);
+				sysIcons.LargeIconsImageList.Images.Add(image);
+			}
 		}
 //		ImageListの　初期化　Ｆｉｎｉｓｈ
 //		--------------------------------------------------------------------------------------------------
