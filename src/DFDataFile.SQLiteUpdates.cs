@@ -620,8 +620,9 @@ namespace DF_FileSearch
 
                     #region 初期データファイルの追加
 
-                    // Existence is checked by file name alone. If any row exists, the insert below
-                    // is skipped and the old row stays untouched.
+                    // Existence is checked by file name alone, in its stored form with apostrophes
+                    // as spaces. If any row exists, the insert below is skipped and the old row
+                    // stays untouched.
                     Boolean existR = false;
                     if (File.Exists(sqlitedb))
                     {
@@ -642,7 +643,7 @@ namespace DF_FileSearch
                                         //　命令文をコマンドに教える
                                         //--------------------
 
-                                        command.CommandText = "Select * from FileInfo WHERE FileName==" + DF_AddSQLiteParameter(command, sFileName);
+                                        command.CommandText = "Select * from FileInfo WHERE FileName==" + DF_AddSQLiteParameter(command, sSQLiteDataList[2]);
 
 
                                         SQLiteDataReader data = command.ExecuteReader();

@@ -265,6 +265,26 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void FileWithAnApostrophe_MovedAwayAndBack_KeepsOneRow()
+        {
+            string file = NewFile(binder, "O'Brien.txt");
+            string moved = Path.Combine(binder, "2024", "O'Brien.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(moved));
+            DFDataFile dataFile = new DFDataFile();
+            dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, binder, file);   // as a paste registers it
+            V5_FormDF_FileImageMove.DF_MoveFileWithData(dataFile, file, moved, null);
+            V5_FormDF_FileImageMove.DF_MoveFileWithData(dataFile, moved, file, null);
+
+            using (var cn = new SQLiteConnection("Data Source=" + Path.Combine(binder, ".DFCSVFolder", "DFData.db")))
+            using (var cmd = cn.CreateCommand())
+            {
+                cn.Open();
+                cmd.CommandText = "SELECT COUNT(*) FROM FileInfo";
+                Assert.Equal(1L, (long)cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void ColorRotationAndKeywords_SetOnAFile_ReadBack()
         {
             string file = NewFile(binder, "photo.txt");
