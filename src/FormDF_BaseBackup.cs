@@ -388,7 +388,7 @@ namespace DF_FileSearch
 						String strNewDir = DF_ExtractDirNameDifference( subName );
 						String sCopyTo   = sBaseFolderNewBackupFull + strNewDir;
 						String formatDir = DF_GetBodyDirName( sCopyTo );
-						if( !Directory.Exists( formatDir ) )
+						if( !Directory.Exists( sCopyTo ) )
 						{
 							// The bar counts created subfolders, not a share of the work. It wraps
 							// to 0 past 99, so Value never leaves the 0..100 range set before the

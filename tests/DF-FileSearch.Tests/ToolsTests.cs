@@ -651,6 +651,31 @@ namespace DF_FileSearch.Tests
         }
 
         [Fact]
+        public void BaseBackup_SubfolderNamedLikeOneInTheWorkingFolder_IsBackedUp()
+        {
+            string dest = NewFolder("dest");
+            var f = new FormDF_BaseBackup(NewFolder("base", "a.txt", @"Resources/r.txt"), "基本", dest);
+            SetText(f, "comboBoxNewName", "base");
+            // The program started from its own folder: the working folder holds a folder named
+            // like the target's last part ("Resources" with "\" paths, "base/Resources" here).
+            string saved = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = NewFolder("program", @"base/Resources/x.txt");
+            try
+            {
+                using (var script = new DialogScript().Then<FormDF_NewNameConfirm>(c => Click(c, "buttonOK")))
+                {
+                    Click(f, "buttonStart", "button_Clicked");
+                    Assert.Empty(script.Errors);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = saved;
+            }
+            Assert.Equal("data of Resources/r.txt", File.ReadAllText(Path.Combine(dest, "base", "Resources", "r.txt")));
+        }
+
+        [Fact]
         public void BaseBackup_ContextMenu_ShowsEachEntryOnce()
         {
             var f = new FormDF_BaseBackup(NewFolder("base"), "基本", "");
