@@ -647,13 +647,12 @@ namespace DF_FileSearch
                                                     bool bSelected = false;
 
                                                     // Column 2 holds the file name relative to the
-                                                    // folder; the full path is built from
-                                                    // sTopFolderFull, not from the folderName argument,
-                                                    // so in recursive calls a name is joined to the top
-                                                    // folder rather than to the subfolder being read.
+                                                    // folder; the full path is built from the
+                                                    // folderName argument, so in recursive calls a name
+                                                    // is joined to the subfolder being read.
                                                     string sFileName1 = (string)(sqlReader.GetValue(2).ToString());
 
-                                                    String sFileNameFull = sTopFolderFull + "\\" + (String)(sqlReader.GetValue(2).ToString());
+                                                    String sFileNameFull = folderName + "\\" + (String)(sqlReader.GetValue(2).ToString());
 
                                                     // Column 68 is read as a date number; a non-numeric
                                                     // value makes ToInt64 throw, and the per-row catch

@@ -519,5 +519,22 @@ namespace DF_FileSearch.Tests
             new DFDataFile().DF_FileConnect_AddToSQLite(beach, connect.iPictureConnectSelectedNum, connect.sPictureListSelected);
             Assert.All(ReadSlots(beach), s => Assert.Equal("", s));
         }
+
+        [Fact]
+        public void SubfolderDisplay_FindsPhotosInSubfolders()
+        {
+            AddPhoto(binder, "top.jpg");
+            string sub = Path.Combine(binder, "sub");
+            Directory.CreateDirectory(sub);
+            AddPhoto(sub, "deep.jpg");
+            var form = OpenBinder();
+
+            var all = Get<CheckBox>(form, "checkBoxDisplayAll");
+            all.Checked = true;
+            Call(form, "DF_CheckBox_Clicked", all, EventArgs.Empty);
+            Search(form, "AND", "FileName", "");
+
+            Assert.Equal(new[] { "deep.jpg", "top.jpg" }, ShownNames(form));
+        }
     }
 }
