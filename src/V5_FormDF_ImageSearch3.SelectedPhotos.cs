@@ -247,7 +247,12 @@ namespace DF_FileSearch
 
             iCutAndPasteLen = i;
 
-            System.Windows.Forms.Clipboard.SetFileDropList(ic);
+            // The clipboard refuses an empty file drop list, so with nothing selected it is left
+            // as it was.
+            if ((i > 0))
+            {
+                System.Windows.Forms.Clipboard.SetFileDropList(ic);
+            }
         }
 
         /// <summary>
