@@ -1485,10 +1485,12 @@ namespace DF_FileSearch
 
                                 pb[iImageOpenNum] = new PictureBox();
 
-                                // Image.FromStream needs its stream kept open for the life of the
-                                // image, so closing the stream just after may fail when the image
-                                // is later drawn or saved.
-                                pb[iImageOpenNum].Image = Image.FromStream(sFileStream);
+                                // The box gets a copy of the image, which does not need the
+                                // stream that is closed just after.
+                                using (Image streamImage = Image.FromStream(sFileStream))
+                                {
+                                    pb[iImageOpenNum].Image = new Bitmap(streamImage);
+                                }
 
                                 pb[iImageOpenNum].Width = iPictureBoxWidth;
                                 pb[iImageOpenNum].Height = iPictureBoxHeight;
