@@ -1471,19 +1471,24 @@ namespace DF_FileSearch
                 flowLayoutPanel.BringToFront();
                 flowLayoutPanel.Controls.Clear();
 
-                for (int ic = iStart; ic < iEnd; ic++)
+                // Every list position gets its own box, so pb[i] is the box of list entry i as the
+                // selection loops expect; a box whose thumbnail is not shown stays hidden.
+                for (int ic = iStart; ic < iEnd; ic++, iImageOpenNum++)
                 {
+                    pb[iImageOpenNum] = new PictureBox();
+                    pb[iImageOpenNum].Visible = false;
+                    pb[iImageOpenNum].Tag = sImageListAllTM[iImageListIndexTM[ic]];
+                    sThumbnailNames[iImageOpenNum] = sImageListAllTM[iImageListIndexTM[ic]];   // 整理・スライドショーが読む
+
                     if ((dataFile.DF_Check_PictureFile(sImageListAllTM[iImageListIndexTM[ic]]) == true))
                     {
-                        // Only entries whose path already names a thumbnail get a picture box;
-                        // originals in the list are not shown here.
+                        // Only entries whose path already names a thumbnail are shown; originals
+                        // in the list are not shown here.
                         if (sImageListAllTM[iImageListIndexTM[ic]].Contains("-DFThumbnail"))
                         {
                             if ((System.IO.File.Exists(sImageListAllTM[iImageListIndexTM[ic]]) == true))
                             {
                                 FileStream sFileStream = new FileStream(sImageListAllTM[iImageListIndexTM[ic]], FileMode.Open, FileAccess.Read);
-
-                                pb[iImageOpenNum] = new PictureBox();
 
                                 // The box gets a copy of the image, which does not need the
                                 // stream that is closed just after.
@@ -1496,8 +1501,6 @@ namespace DF_FileSearch
                                 pb[iImageOpenNum].Height = iPictureBoxHeight;
 
                                 pb[iImageOpenNum].SizeMode = PictureBoxSizeMode.Zoom;
-                                pb[iImageOpenNum].Tag = sImageListAllTM[iImageListIndexTM[ic]];
-                                sThumbnailNames[iImageOpenNum] = sImageListAllTM[iImageListIndexTM[ic]];   // 整理・スライドショーが読む
 
                                 sFileStream.Close();
                             }
@@ -1506,23 +1509,18 @@ namespace DF_FileSearch
                                 continue;
                             }
 
-                            // If the thumbnail file does not exist, pb[iImageOpenNum] was never
-                            // created and this line throws.
+                            // A missing thumbnail file leaves the box hidden and out of the panel.
                             pb[iImageOpenNum].ContextMenuStrip = DFContextMenuStrip;
 
                             this.flowLayoutPanel.Controls.Add(pb[iImageOpenNum]);
 
+                            pb[iImageOpenNum].Visible = true;
                             pb[iImageOpenNum].Enabled = true;
 
                             pb[iImageOpenNum].MouseClick += new MouseEventHandler(DF_PictureBox_MouseClick);
                             pb[iImageOpenNum].MouseMove += new MouseEventHandler(DF_PictureBox_MouseMove);
                             pb[iImageOpenNum].MouseEnter += new EventHandler(DF_PictureBox_MouseEnter);
                             pb[iImageOpenNum].MouseLeave += new EventHandler(DF_PictureBox_MouseLeave);
-
-                            // Boxes are packed densely by iImageOpenNum, while the selection loops
-                            // index pb by list position, so the two indices agree only when every
-                            // list entry produced a box.
-                            iImageOpenNum += 1;
                         }
                     }
                 }

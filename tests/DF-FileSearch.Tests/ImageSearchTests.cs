@@ -536,5 +536,20 @@ namespace DF_FileSearch.Tests
 
             Assert.Equal(new[] { "deep.jpg", "top.jpg" }, ShownNames(form));
         }
+
+        [Fact]
+        public void PhotoWithoutThumbnailListedFirst_SelectionTakesTheClickedPhoto()
+        {
+            string noThumb = AddPhoto(binder, "a.jpg");
+            File.Delete(new DFDataFile().DF_Convert_FileName(noThumb, "THUMBNAIL"));
+            string b = AddPhoto(binder, "b.jpg");
+            var form = OpenBinder();
+
+            Click(form, BoxOf(form, "b.jpg"));
+            form.DF_ImageListSelected_Create();
+
+            Assert.Equal(1, Get<int>(form, "iImageListSelectedNum"));
+            Assert.Equal(Norm(b), Norm(Get<string[]>(form, "sImageListSelected")[0]));
+        }
     }
 }
