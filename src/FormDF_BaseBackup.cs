@@ -387,7 +387,6 @@ namespace DF_FileSearch
 					{
 						String strNewDir = DF_ExtractDirNameDifference( subName );
 						String sCopyTo   = sBaseFolderNewBackupFull + strNewDir;
-						String formatDir = DF_GetBodyDirName( sCopyTo );
 						if( !Directory.Exists( sCopyTo ) )
 						{
 							// The bar counts created subfolders, not a share of the work. It wraps
