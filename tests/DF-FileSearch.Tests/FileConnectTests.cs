@@ -396,30 +396,16 @@ namespace DF_FileSearch.Tests
             dataFile.sSQLiteDataList[8] = "DFColor1";
             dataFile.DF_SQLDataFile_UpdateFileData(red, dataFile.sSQLiteDataList, dataFile.lSQLiteDataList);
             AddCabinetWithBinder();
-            // The stand-in images beside the program are all white: a red one is lent for the red mark.
-            string mark = Path.Combine(Application.StartupPath, "Resources", "FileColor1W-255-0-0-16x16.bmp");
-            byte[] kept = File.ReadAllBytes(mark);
-            using (var bmp = new Bitmap(16, 16))
+            Form fc = null;
+            AssertShowsRedMark(() =>
             {
-                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
-                bmp.Save(mark, ImageFormat.Bmp);
-            }
-            try
-            {
-                var fc = OpenFileConnect(a);
-                var lv = Get<ListView>(fc, "listView");
+                fc = OpenFileConnect(a);
                 // The list as a rename, delete, paste or colour edit refreshes it.
                 FieldOf(fc.GetType(), "bListViewCreateInitial").SetValue(fc, true);
                 Call(fc, "DF_Start_SearchOperationSQLite", binder);
-                ListViewItem item = lv.Items.Cast<ListViewItem>().First(i => i.Text == "red.txt");
-                Assert.InRange(item.ImageIndex, 0, lv.SmallImageList.Images.Count - 1);
-                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)lv.SmallImageList.Images[item.ImageIndex]).GetPixel(8, 8).ToArgb());
-                fc.Close();
-            }
-            finally
-            {
-                File.WriteAllBytes(mark, kept);
-            }
+                return Get<ListView>(fc, "listView");
+            }, "red.txt");
+            fc.Close();
         }
 
         // ---------------------------------------------------------------- rules and error paths

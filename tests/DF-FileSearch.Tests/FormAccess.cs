@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace DF_FileSearch.Tests
 {
@@ -76,6 +77,31 @@ namespace DF_FileSearch.Tests
             dataFile.DF_SQLDataFile_UpdateRuleFolder_InsertNewFile(false, folder, path);
             dataFile.DF_RuleFolder_CreateThumbnail(folder, path);
             return path;
+        }
+
+        /// <summary>Opens a list with openList and checks that the item itemText shows the red
+        /// colour mark. The stand-in images beside the program are all white, so a red one is lent
+        /// for the red mark meanwhile.</summary>
+        internal static void AssertShowsRedMark(Func<ListView> openList, string itemText)
+        {
+            string mark = Path.Combine(Application.StartupPath, "Resources", "FileColor1W-255-0-0-16x16.bmp");
+            byte[] kept = File.ReadAllBytes(mark);
+            using (var bmp = new Bitmap(16, 16))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
+                bmp.Save(mark, ImageFormat.Bmp);
+            }
+            try
+            {
+                ListView list = openList();
+                ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == itemText);
+                Assert.InRange(item.ImageIndex, 0, list.SmallImageList.Images.Count - 1);
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)list.SmallImageList.Images[item.ImageIndex]).GetPixel(8, 8).ToArgb());
+            }
+            finally
+            {
+                File.WriteAllBytes(mark, kept);
+            }
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -447,26 +445,8 @@ namespace DF_FileSearch.Tests
             string file = Path.Combine(folder2024, "mark.txt");
             File.WriteAllText(file, "x");
             new DFDataFile().DF_ReadWriteCSVFile_Component(file, "WRITE", "$COLOR$", "DFColor1");
-            // The stand-in images beside the program are all white: a red one is lent for the red mark.
-            string red = Path.Combine(Application.StartupPath, "Resources", "FileColor1W-255-0-0-16x16.bmp");
-            byte[] kept = File.ReadAllBytes(red);
-            using (var bmp = new Bitmap(16, 16))
-            {
-                using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
-                bmp.Save(red, ImageFormat.Bmp);
-            }
-            try
-            {
-                var f = new FormDF_Migration_FileList(folder2024, "", binder);   // as the storing wizard's folder list opens it
-                ListView list = Get<ListView>(f, "listView");
-                ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == "mark.txt");
-                Assert.InRange(item.ImageIndex, 0, list.SmallImageList.Images.Count - 1);
-                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)list.SmallImageList.Images[item.ImageIndex]).GetPixel(8, 8).ToArgb());
-            }
-            finally
-            {
-                File.WriteAllBytes(red, kept);
-            }
+            // as the storing wizard's folder list opens it
+            AssertShowsRedMark(() => Get<ListView>(new FormDF_Migration_FileList(folder2024, "", binder), "listView"), "mark.txt");
         }
 
         [Fact]
